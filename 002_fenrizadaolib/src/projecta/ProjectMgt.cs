@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using System.Data.OleDb;
+using MySql.Data.MySqlClient;
+
+namespace fenriza.daolib.projecta
+{
+    public class ProjectBean
+    {
+        public string 사업코드;        
+        public string 사업명;
+        public string 발주처;        
+        public string 사업시작일;
+        public string 사업완료일;
+    }
+
+    public class ProjectMgr
+    {
+        public static ProjectBean GetItem(string sDatabase, string sUserID, string sUserPwd, string sCondition)
+        {
+            ProjectBean item = null;
+
+            MySqlDataReader reader = core.MySqlUser.Instance("203.0.113.10", "3306", sDatabase, sUserID, sUserPwd).GetDataReader("사업정보", "*", sCondition);
+
+            while (reader.Read())
+            {
+                item = new ProjectBean();
+                item.사업코드 = reader["사업코드"].ToString();
+                item.사업명 = reader["사업명"].ToString();
+                item.발주처 = reader["발주처"].ToString();
+                item.사업시작일 = reader["사업시작일"].ToString().Remove(10);
+                item.사업완료일 = reader["사업완료일"].ToString().Remove(10);
+            }
+
+            reader.Close();
+
+            return item;
+        }
+
+        public static ProjectBean OleGetItem(string sProvider, string sDataSource, string sTable, string sColumn, string sCondition)
+        {
+            ProjectBean item = null;
+            OleDbDataReader reader = null;
+
+            if (sCondition != null && sCondition.Length > 0)
+            {
+                reader = core.OleMgr.Instance.GetDataReader(sProvider, sDataSource, sTable, sColumn, sCondition);
+            }
+            else
+            {
+                reader = core.OleMgr.Instance.GetDataReader(sProvider, sDataSource, sTable, sColumn);
+            }
+
+            while (reader.Read())
+            {
+                item = new ProjectBean();
+                item.사업코드 = reader["사업코드"].ToString();
+                item.사업명 = reader["사업명"].ToString();
+                item.발주처 = reader["발주처"].ToString();
+                item.사업시작일 = reader["사업시작일"].ToString().Remove(10);
+                item.사업완료일 = reader["사업완료일"].ToString().Remove(10);
+            }
+
+            reader.Close();
+
+            return item;
+        }
+    }
+}
