@@ -1,4 +1,4 @@
-namespace fenriza.daolib.common
+namespace ElmeLix.Common
 {
     public sealed class Constant
     {
@@ -10,10 +10,14 @@ namespace fenriza.daolib.common
 
         public const bool IsPackage = true;
 
-        public static readonly string CompanyName = core.AssemblyMgr.AssemblyCompany;
-        public static readonly string AppName = core.AssemblyMgr.AssemblyProduct;
-        public static readonly string AppFile = core.AssemblyMgr.AssemblyProduct + "exe";
+        public static readonly string CompanyName = fenriza.daolib.core.AssemblyMgr.AssemblyCompany;
+        public static readonly string AppName = fenriza.daolib.core.AssemblyMgr.AssemblyProduct;
+        public static readonly string AppFile = fenriza.daolib.core.AssemblyMgr.AssemblyProduct + "exe";
         public static string AppVersion = "2015-04-10";
+
+        public static readonly string AppPath = System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+        public static readonly string DBFolder = System.IO.Path.Combine(AppPath, "DB");
+        public static readonly string OutputFolder = System.IO.Path.Combine(AppPath, "Output");
 
         public static string Provider = "";
         private static string sDataSource;

@@ -1,0 +1,66 @@
+#!/usr/bin/env bash
+# The services ElmeLix needs here, on loopback only: MariaDB (Sicasmaster and the member
+# databases), CUPS with a cups-pdf default printer, and the sign-in stand-in server.
+#   source scripts/services.sh; install_packages; start_services; ... ; stop_services
+ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
+RUN="${ELMELIX_RUN:-/tmp/elmelix-run}"
+PACKAGES="mono-devel libmono-system-windows-forms4.0-cil libmono-sqlite4.0-cil xvfb xauth fonts-nanum cups printer-driver-cups-pdf mariadb-server mariadb-client"
+
+install_packages() {
+  local missing=""
+  for p in $PACKAGES; do
+    dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"
+  done
+  if [ -n "$missing" ]; then
+    echo "installing:$missing"
+    apt-get update -qq
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $missing >/dev/null
+  fi
+}
+
+start_mariadb() {
+  mkdir -p "$RUN"
+  if [ ! -d "$RUN/mysql/mysql" ]; then
+    mariadb-install-db --datadir="$RUN/mysql" --user=root --auth-root-authentication-method=normal >/dev/null
+    FRESH=1
+  fi
+  mariadbd --no-defaults --datadir="$RUN/mysql" --socket="$RUN/mysql.sock" --pid-file="$RUN/mysql.pid" \
+    --bind-address=127.0.0.1 --port=3306 --user=root --skip-name-resolve >"$RUN/mysql.log" 2>&1 &
+  for _ in $(seq 60); do
+    [ -S "$RUN/mysql.sock" ] && break
+    sleep 1
+  done
+  if [ -n "${FRESH:-}" ] && [ -f "$ROOT/db/mysql/account.sql" ]; then
+    sed "s/@ADMIN_PWD@/$ADMIN_PWD/g" "$ROOT/db/mysql/account.sql" | mariadb --socket="$RUN/mysql.sock" -uroot
+  fi
+  for f in "$ROOT"/db/mysql/[0-9]*.sql; do
+    if [ -f "$f" ]; then mariadb --socket="$RUN/mysql.sock" -uroot -p"$ADMIN_PWD" < "$f"; fi
+  done
+}
+
+start_cups() {
+  pgrep -x cupsd >/dev/null || { cupsd; CUPS_STARTED=1; }
+  for _ in $(seq 20); do lpstat -r 2>/dev/null | grep -q "is running" && break; sleep 0.5; done
+  lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null \
+    || lpadmin -p PDF -E -v cups-pdf:/ -m raw
+  lpadmin -d PDF
+}
+
+start_server() {
+  :
+}
+
+start_services() {
+  ADMIN_PWD="$(sed -n 's/.*AdminPwd = "\(.*\)";.*/\1/p' "$ROOT/002_fenrizadaolib/src/common/Constant.cs")"
+  export ADMIN_PWD
+  start_mariadb
+  start_cups
+  start_server
+}
+
+stop_services() {
+  if [ -f "$RUN/server.pid" ]; then kill "$(cat "$RUN/server.pid")" 2>/dev/null; fi
+  if [ -f "$RUN/mysql.pid" ]; then kill "$(cat "$RUN/mysql.pid")" 2>/dev/null; sleep 2; fi
+  if [ -n "${CUPS_STARTED:-}" ]; then pkill -x cupsd; fi
+  rm -rf "$RUN"
+}
