@@ -47,7 +47,14 @@ start_cups() {
 }
 
 start_server() {
-  :
+  mkdir -p "$RUN"
+  dotnet build "$ROOT/stubs/ElmeLixServer/ElmeLixServer.csproj" -nologo -v q
+  mono "$ROOT/stubs/ElmeLixServer/bin/Debug/net48/ElmeLixServer.exe" --bind 127.0.0.1 --port 2010 >"$RUN/server.log" 2>&1 &
+  echo $! >"$RUN/server.pid"
+  for _ in $(seq 60); do
+    (exec 3<>/dev/tcp/127.0.0.1/2010) 2>/dev/null && break
+    sleep 0.5
+  done
 }
 
 start_services() {

@@ -1,0 +1,147 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ElmeLix.Common;
+using ElmeLix.GUI;
+using ElmeLix.Net;
+using MySql.Data.MySqlClient;
+using Xunit;
+
+namespace ElmeLix.Tests
+{
+    [CollectionDefinition("NetClient", DisableParallelization = true)]
+    public class NetClientCollection
+    {
+    }
+
+    /// <summary>
+    /// Sign-in through the stand-in server (scripts/services.sh start_server) with the main form
+    /// as NetClient's parent, as FrmMain sets it. Message boxes and the login re-prompt are
+    /// answered from a timer.
+    /// </summary>
+    [Collection("NetClient")]
+    public class NetClientTests : IDisposable
+    {
+        private const string ID = "nettest";
+        private const string Pwd = "net1234";
+
+        public NetClientTests()
+        {
+            Constant.ServerIP = "127.0.0.1";
+            Constant.ShowBiz = false;
+            Sql("DELETE FROM Users WHERE UserID = @id", "INSERT INTO Users (UserName, UserID, UserPwd, Company, Coin) VALUES ('망조사', @id, @pwd, '시험조사', 12345)");
+        }
+
+        public void Dispose()
+        {
+            NetClient.Instance.Dispose();
+            Sql("DELETE FROM Users WHERE UserID = @id", "DROP DATABASE IF EXISTS `nettest`", "DROP USER IF EXISTS 'nettest'@'%'");
+        }
+
+        [Fact]
+        public void AcceptedLoginReachesUpdateConnected()
+        {
+            using (FrmMain frm = new FrmMain())
+            using (DialogAnswerer dialogs = new DialogAnswerer())
+            {
+                // A handle lets NetClient's reader thread Invoke onto this thread.
+                IntPtr handle = frm.Handle;
+
+                NetClient.Instance.Connect(Constant.ServerIP, Constant.ServerPort, ID, Pwd);
+                Pump(() => frm.tslblNetwork.Text == "온라인 상태");
+
+                Assert.True(NetClient.Instance.IsConnected);
+                Assert.Equal("망조사", NetClient.Instance.UserName);
+                Assert.Equal(12345, NetClient.Instance.UserCoin);
+                Assert.Equal(ID, NetClient.Instance.UserDB);
+                Assert.Equal("시험조사", NetClient.Instance.GetSurveryorName());
+            }
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefusedThenLoginIsAskedAgain()
+        {
+            using (FrmMain frm = new FrmMain())
+            using (DialogAnswerer dialogs = new DialogAnswerer())
+            {
+                // A handle lets NetClient's reader thread Invoke onto this thread.
+                IntPtr handle = frm.Handle;
+
+                NetClient.Instance.Connect(Constant.ServerIP, Constant.ServerPort, ID, "NET1234");
+                Pump(() => dialogs.Seen.Contains("FrmLogin"));
+
+                Assert.Equal(new[] { "로그인 인증 실패", "서버와의 연결이 끊겼습니다.", "FrmLogin" }, dialogs.Seen.Take(3));
+                // The re-prompt was answered with the right password.
+                Pump(() => frm.tslblNetwork.Text == "온라인 상태");
+            }
+        }
+
+        /// <summary>
+        /// Closes every message box (its text is recorded) and answers the login form with the
+        /// right password (recorded as "FrmLogin").
+        /// </summary>
+        private class DialogAnswerer : IDisposable
+        {
+            public readonly List<string> Seen = new List<string>();
+            private readonly System.Windows.Forms.Timer m_timer = new System.Windows.Forms.Timer();
+
+            public DialogAnswerer()
+            {
+                m_timer.Interval = 100;
+                m_timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        if (f.GetType().Name == "MessageBoxForm")
+                        {
+                            Seen.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                            f.Close();
+                        }
+                        else if (f is FrmLogin)
+                        {
+                            Seen.Add("FrmLogin");
+                            NetClient.Instance.UserPwd = Pwd;
+                            f.DialogResult = DialogResult.OK;
+                        }
+                    }
+                };
+                m_timer.Start();
+            }
+
+            public void Dispose()
+            {
+                m_timer.Dispose();
+            }
+        }
+
+        private static void Pump(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!done())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        private static void Sql(params string[] queries)
+        {
+            using (MySqlConnection conn = new MySqlConnection("server=" + Constant.ServerIP + ";port=3306;user id=" + Constant.AdminID
+                + ";password=" + Constant.AdminPwd + ";database=" + Constant.AdminDB + ";charset=utf8"))
+            {
+                conn.Open();
+                foreach (string query in queries)
+                {
+                    MySqlCommand cmd = new MySqlCommand(query, conn);
+                    cmd.Parameters.AddWithValue("@id", ID);
+                    cmd.Parameters.AddWithValue("@pwd", Pwd);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+    }
+}
