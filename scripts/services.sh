@@ -25,7 +25,8 @@ start_mariadb() {
     FRESH=1
   fi
   mariadbd --no-defaults --datadir="$RUN/mysql" --socket="$RUN/mysql.sock" --pid-file="$RUN/mysql.pid" \
-    --bind-address=127.0.0.1 --port=3306 --user=root --skip-name-resolve >"$RUN/mysql.log" 2>&1 &
+    --bind-address=127.0.0.1 --port=3306 --user=root --skip-name-resolve \
+    --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci >"$RUN/mysql.log" 2>&1 &
   for _ in $(seq 60); do
     [ -S "$RUN/mysql.sock" ] && break
     sleep 1

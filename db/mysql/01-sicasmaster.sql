@@ -4,6 +4,7 @@
 -- Loaded on every start of the services: everything here may run again.
 -- Each member's own database is named after the member's user ID and is made by
 -- FrmManageRptNet.GetCreateDBQuery (by the sign-in server when it is missing).
+SET NAMES utf8mb4;
 CREATE DATABASE IF NOT EXISTS Sicasmaster DEFAULT CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
 USE Sicasmaster;
 

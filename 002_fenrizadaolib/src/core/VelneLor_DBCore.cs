@@ -927,7 +927,7 @@ namespace fenriza.daolib.core
 		{
 			get
 			{
-				if (m_instance == null) m_instance = new MySqlAdmin("203.0.113.10", "3306", "Sicasmaster", "root", "<db-password>");
+				if (m_instance == null) m_instance = new MySqlAdmin(ElmeLix.Common.Constant.ServerIP, ElmeLix.Common.Constant.DBServerPort, ElmeLix.Common.Constant.AdminDB, ElmeLix.Common.Constant.AdminID, ElmeLix.Common.Constant.AdminPwd);
 				return m_instance;
 			}
 		}

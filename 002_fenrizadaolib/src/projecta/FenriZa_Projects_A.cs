@@ -29,7 +29,7 @@ namespace fenriza.daolib.projecta
 		{
 			DefectBean item = null;
 
-			MySqlUser user = MySqlUser.Instance("203.0.113.10", "3306", sDatabase, sUserID, sUserPwd);
+			MySqlUser user = MySqlUser.Instance(ElmeLix.Common.Constant.ServerIP, ElmeLix.Common.Constant.DBServerPort, sDatabase, sUserID, sUserPwd);
 			using (MySql.Data.MySqlClient.MySqlDataReader drDefect = 
 				user.GetDataReader("이상정보", "보고서번호,이상번호,주행방향,거리,등급,이상항목,사분면,비고,이상그림위치", sCondition))
 			{

@@ -19,7 +19,7 @@ namespace fenriza.daolib.projecta
         {
             ProjectBean item = null;
 
-            MySqlDataReader reader = core.MySqlUser.Instance("203.0.113.10", "3306", sDatabase, sUserID, sUserPwd).GetDataReader("사업정보", "*", sCondition);
+            MySqlDataReader reader = core.MySqlUser.Instance(ElmeLix.Common.Constant.ServerIP, ElmeLix.Common.Constant.DBServerPort, sDatabase, sUserID, sUserPwd).GetDataReader("사업정보", "*", sCondition);
 
             while (reader.Read())
             {

@@ -13,7 +13,7 @@ namespace fenriza.daolib.projecta
 		public static ReportBean GetItem(string sDatabase, string sUserID, string sUserPwd, string sCondition)
 		{
 			ReportBean bean = null;
-			MySqlUser db = MySqlUser.Instance("203.0.113.10", "3306",sDatabase,sUserID,sUserPwd);
+			MySqlUser db = MySqlUser.Instance(ElmeLix.Common.Constant.ServerIP, ElmeLix.Common.Constant.DBServerPort,sDatabase,sUserID,sUserPwd);
 
 			MySqlDataReader reader = db.GetDataReader("보고서정보", "*", sCondition);
 			while( reader.Read() )
