@@ -130,7 +130,7 @@ namespace ElmeLix.Tests
 
         private static void Sql(params string[] queries)
         {
-            using (MySqlConnection conn = new MySqlConnection("server=" + Constant.ServerIP + ";port=3306;user id=" + Constant.AdminID
+            using (MySqlConnection conn = new MySqlConnection("server=" + Constant.ServerIP + ";port=" + Constant.DBServerPort + ";user id=" + Constant.AdminID
                 + ";password=" + Constant.AdminPwd + ";database=" + Constant.AdminDB + ";charset=utf8"))
             {
                 conn.Open();
