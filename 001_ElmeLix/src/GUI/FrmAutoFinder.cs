@@ -472,7 +472,7 @@ namespace ElmeLix.GUI
                 string[] strFiles = ofdFile.FileNames;
                 System.Array.Sort(strFiles);
                 string strAVIPath = Utility.GetFolderFromPath(strFiles[0]);
-                XmlData.Instance.SaveConfigString("Document", "ImgPath", strAVIPath);
+                XmlData.Instance.SaveConfigString("Document", "AVIPath", strAVIPath);
 
                 foreach (string strFile in strFiles)
                 {
@@ -791,15 +791,16 @@ namespace ElmeLix.GUI
         }
 
         /// <summary>
-        /// Only sets the PCActive flag on m_DShow24; nothing else in this form writes a capture
+        /// Sets the PCActive flag on m_DShow24; the grab callback saves the next frame as a capture
         /// file.
         /// </summary>
-        private void btnCapture_Click(object sender, System.EventArgs e) { m_DShow24.PCActive = true; }
+        private void btnCapture_Click(object sender, System.EventArgs e) { m_DShow24.StartGrab(); m_DShow24.PCActive = true; }
 
         private void btnExit_Click(object sender, System.EventArgs e) { this.Close(); }
 
         private void btnPlay_Click(object sender, System.EventArgs e)
         {
+            m_DShow24.StartGrab();
             m_DShow24.Play();
             m_ticker.Start();
 

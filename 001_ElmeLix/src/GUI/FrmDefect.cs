@@ -1406,6 +1406,31 @@ namespace ElmeLix.GUI
 
 		private void m_dgvDefect_DragDrop(object sender, DragEventArgs e)
 		{
+			if (e.Data.GetDataPresent(typeof(ListView.SelectedListViewItemCollection)))
+			{
+				FrmAutoFinder fAuto = Utility.FindMdiChild(m_parent.MdiParent, "FrmAutoFinder") as FrmAutoFinder;
+				if (fAuto == null) return;
+
+				System.Collections.Generic.List<string> lstItem = new System.Collections.Generic.List<string>();
+				foreach (ListViewItem item in (ListView.SelectedListViewItemCollection)e.Data.GetData(typeof(ListView.SelectedListViewItemCollection)))
+				{
+					lstItem.Add(item.SubItems[0].Text);
+				}
+				lstItem.Sort();
+				for (int i = 0; i < lstItem.Count; i++)
+				{
+					AddCapFile(fAuto.SelectedFolderPath + "\\" + lstItem[i]);
+				}
+			}
+			else if (e.Data.GetDataPresent(DataFormats.FileDrop))
+			{
+				string[] fileNames = (string[])e.Data.GetData(DataFormats.FileDrop);
+				Array.Sort(fileNames);
+				for (int i = 0; i < fileNames.Length; i++)
+				{
+					AddCapFile(fileNames[i]);
+				}
+			}
 		}
 		
 		public void ticker_Tick(object sender, System.EventArgs e)

@@ -179,6 +179,7 @@ namespace ElmeLix.GUI
             // the configuration XML.
             NetClient.Instance.UserID = XmlData.Instance.GetConfigString("Network", "UserID"); ;
             NetClient.Instance.UserPwd = XmlData.Instance.GetConfigString("Network", "UserPwd");
+            Constant.ServerIP = XmlData.Instance.GetConfigString("Network", "ServerIP");
 
             // These four flags are fixed here and not read from the XML. ShowBiz = true makes
             // UpdateConnected open the job list after each connect.
@@ -566,7 +567,7 @@ namespace ElmeLix.GUI
         /// </summary>
         private void ShowFrmPrintSumExcel()
         {
-            if (!Utility.HasMdiChild(this, "FrmPrintSumExcel"))
+            if (!Utility.HasMdiChild(this, "FrmExcelSum"))
             {
                 try
                 {

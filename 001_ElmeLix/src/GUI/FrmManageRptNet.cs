@@ -10,10 +10,8 @@ using MySql.Data.MySqlClient;
 
 
 using fenriza.daolib.core;
-using fenriza.daolib.node;
 
 using ElmeLix.Apps;
-using ElmeLix.Parser;
 using ElmeLix.Control;
 using ElmeLix.Common;
 using ElmeLix.Net;
@@ -595,7 +593,7 @@ namespace ElmeLix.GUI
             OleDbConnection source = null;
             OleDbCommand cmd = null, cmd1 = null;
             OleDbDataReader rdr = null, rdr1 = null;
-            string outString2 = MySqlAdmin.Instance.GetDBConnString("203.0.113.10", "3306", NetClient.Instance.UserDB, "root", "YOUR_DB_PASSWORD");
+            string outString2 = MySqlAdmin.Instance.GetDBConnString(Constant.ServerIP, Constant.DBServerPort, NetClient.Instance.UserDB, Constant.AdminID, Constant.AdminPwd);
             MySqlConnection destination = null;
             MySqlCommand insCmd = null, insCmd1 = null, cntCmd = null;
             MySqlConnection destination2 = null;
@@ -759,7 +757,7 @@ namespace ElmeLix.GUI
             prgWork.Value = 0;
 
             // 연결정보
-            string outString = MySqlAdmin.Instance.GetDBConnString(Constant.ServerIP, "3306", NetClient.Instance.UserDB, "root", "YOUR_DB_PASSWORD");
+            string outString = MySqlAdmin.Instance.GetDBConnString(Constant.ServerIP, Constant.DBServerPort, NetClient.Instance.UserDB, Constant.AdminID, Constant.AdminPwd);
             MySqlConnection source = null;
             MySqlConnection source2 = null;
             MySqlCommand cmd = null;
@@ -941,7 +939,7 @@ namespace ElmeLix.GUI
             }
 
             // MySqlGate를 열어서 정보를 보여준다
-            MySqlGate.Instance.Open("203.0.113.10", "3306", NetClient.Instance.UserDB, "root", "YOUR_DB_PASSWORD");
+            MySqlGate.Instance.Open(Constant.ServerIP, Constant.DBServerPort, NetClient.Instance.UserDB, Constant.AdminID, Constant.AdminPwd);
             // A null DBConn after Open is the only failure signal checked here.
             if (MySqlGate.Instance.DBConn != null)
             {
@@ -1037,7 +1035,7 @@ namespace ElmeLix.GUI
             // none remain, the report grid is not rebound.
             if (MessageBox.Show("정말로 삭제하시겠습니까?\r\n\r\n종속된 하위정보도 함께 삭제되며 삭제된 정보는\r\n복구할 수 없습니다. 미리 백업하시기 바랍니다.", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
             {
-                string connStr = MySqlAdmin.Instance.GetDBConnString("203.0.113.10", "3306", NetClient.Instance.UserDB, "root", "YOUR_DB_PASSWORD");
+                string connStr = MySqlAdmin.Instance.GetDBConnString(Constant.ServerIP, Constant.DBServerPort, NetClient.Instance.UserDB, Constant.AdminID, Constant.AdminPwd);
                 MySqlConnection myConnection = null;
                 MySqlCommand myCommand = null;
 
@@ -1077,7 +1075,7 @@ namespace ElmeLix.GUI
             // deleted. The cascade removes each report's 이상정보 rows.
             foreach (DataGridViewRow dr in m_dgvOutRpt.SelectedRows)
             {
-                string connStr = MySqlAdmin.Instance.GetDBConnString("203.0.113.10", "3306", NetClient.Instance.UserDB, "root", "YOUR_DB_PASSWORD");
+                string connStr = MySqlAdmin.Instance.GetDBConnString(Constant.ServerIP, Constant.DBServerPort, NetClient.Instance.UserDB, Constant.AdminID, Constant.AdminPwd);
                 MySqlConnection myConnection = null;
                 MySqlCommand myCommand = null;
 

@@ -592,7 +592,7 @@ namespace ElmeLix.GUI
                     nLeft = nLeft + nUnit * 4;
 
                     e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit * 4, nCellHeight);
-                    e.Graphics.DrawString(m_dtRpt.Rows[m_nCurRpt]["매설년수"].ToString(), m_ftFore, Brushes.Black, new RectangleF(nLeft, nTop, nUnit * 4, 28), m_sfLeft);
+                    e.Graphics.DrawString(m_dtRpt.Rows[m_nCurRpt]["도엽번호"].ToString(), m_ftFore, Brushes.Black, new RectangleF(nLeft, nTop, nUnit * 4, 28), m_sfLeft);
                     nLeft = nLeft + nUnit * 4;
 
                     e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit * 3, nCellHeight);

@@ -141,7 +141,7 @@ namespace ElmeLix.GUI
 
         private void InitCboBiz()
         {
-            DBHelper dbHelper = OleGate.Instance(Constant.Provider,
+            OleGate dbHelper = OleGate.Instance(Constant.Provider,
                 Constant.DataSource);
             m_dtBiz = dbHelper.ExecuteQueryTable("사업정보",
                 DBHelper.dicColsString["사업정보"], "", 0, "");

@@ -2359,6 +2359,7 @@ namespace ElmeLix.GUI
             this.rbLogo1.TabStop = true;
             this.rbLogo1.Text = "이미지 방식";
             this.rbLogo1.UseVisualStyleBackColor = true;
+            this.rbLogo1.CheckedChanged += new EventHandler(this.rbLogo1_CheckedChanged);
             // 
             // rbLogo2
             // 
@@ -2370,6 +2371,7 @@ namespace ElmeLix.GUI
             this.rbLogo2.TabStop = true;
             this.rbLogo2.Text = "텍스트 방식";
             this.rbLogo2.UseVisualStyleBackColor = true;
+            this.rbLogo2.CheckedChanged += new EventHandler(this.rbLogo2_CheckedChanged);
             // 
             // groupBox8
             // 

@@ -982,7 +982,7 @@ namespace ElmeLix.GUI
         private void m_dgvDefect_LinkClicked(int nCol, int nRow)
         {
             var gw = OleMgr.Instance;
-            string sMediaPath = gw.GetColumnValue(Constant.Provider, Constant.DataSource, "보고서정보", "동영상파일", "보고서번호='" + m_FKCode.Replace("'", "''") + "'");
+            string sMediaPath = gw.GetColumnValue(Constant.Provider, Constant.DataSource, "보고서정보", "동영상파일", "보고서번호='" + m_PKCode.Replace("'", "''") + "'");
             // If the stored video path is missing, the user can pick a new file, which is written
             // back. Declining either prompt returns without opening the defect dialog.
             if(!File.Exists(sMediaPath))
@@ -996,7 +996,7 @@ namespace ElmeLix.GUI
                     ofd.Filter = "Video Files (avi qt mov mpg mpeg m1v mp4)|*.avi;*.asf;*.wmv;*.wma;*.wmf;*.qt;*.mov;*.mpg;*.mpeg;*.m1v;*.mp4|All Files (*.*)|*.*";
                     if (ofd.ShowDialog() == DialogResult.OK)
                     {
-                        gw.UpdateRow(Constant.Provider, Constant.DataSource, "보고서정보", "동영상파일='" + ofd.FileName.Replace("'", "''") + "'", "보고서번호='" + m_FKCode.Replace("'", "''") + "'");
+                        gw.UpdateRow(Constant.Provider, Constant.DataSource, "보고서정보", "동영상파일='" + ofd.FileName.Replace("'", "''") + "'", "보고서번호='" + m_PKCode.Replace("'", "''") + "'");
                     }
                     else
                     {

@@ -479,7 +479,7 @@ namespace ElmeLix.GUI
                 }
                 OleMgr.Instance.UpdateRow(Constant.Provider, Constant.DataSource, "보고서정보", "동영상파일='" + EscapeSql(dialog.FileName) + "'", "보고서번호='" + EscapeSql(this.m_dgvRpt.SelectedRows[0].Cells["보고서번호"].Value.ToString()) + "'");
             }
-            new FrmDefect(this, (DataView) this.m_dgvDefect.DataSource) { FKCode = this.m_dgvRpt.SelectedRows[0].Cells[1].Value.ToString(), PKCode = ((DataView) this.m_dgvDefect.DataSource)[nRow]["이상번호"].ToString() }.Dispose();
+            new FrmDefect(this, (DataView) this.m_dgvDefect.DataSource) { FKCode = this.m_dgvRpt.SelectedRows[0].Cells[1].Value.ToString(), PKCode = ((DataView) this.m_dgvDefect.DataSource)[nRow]["이상번호"].ToString() }.ShowDialog();
         }
 
         /// <summary>
