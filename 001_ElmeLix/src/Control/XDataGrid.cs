@@ -684,7 +684,7 @@ namespace ElmeLix.Control
                 popup.ImageSource = Image.FromStream(ms);
 			}
 			else
-				popup.ImageSource = Image.FromFile(Common.Constant.AppPath + "\\Image\\noimage.bmp");
+				popup.ImageSource = Image.FromFile(Common.Constant.AppPath + "/Image/noimage.bmp");
 
 			// The image is written back only on OK and only if the preview reports a change.
 			DialogResult result = popup.ShowDialog(this);

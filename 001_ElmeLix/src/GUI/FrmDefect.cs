@@ -1283,7 +1283,7 @@ namespace ElmeLix.GUI
 			}
 			else
 			{
-				pbxCap.Image = new Bitmap(System.Drawing.Image.FromFile(Constant.AppPath + "\\Image\\noimage.bmp"), pbxCap.Width, pbxCap.Height);
+				pbxCap.Image = new Bitmap(System.Drawing.Image.FromFile(Constant.AppPath + "/Image/noimage.bmp"), pbxCap.Width, pbxCap.Height);
 			}
 			if ( _img != null )
 			{

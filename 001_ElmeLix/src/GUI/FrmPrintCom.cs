@@ -420,19 +420,19 @@ using ElmeLix.Net;
 
 			// Pipe images load once from the Image folder beside the application. A missing file
 			// throws during form load.
-			m_imgPipeCoverT = Image.FromFile(Constant.AppPath + "\\Image\\pipe_covert.gif");
-			m_imgPipeCoverB = Image.FromFile(Constant.AppPath + "\\Image\\pipe_coverb.gif");
-			m_imgPipe = Image.FromFile(Constant.AppPath + "\\Image\\pipe_bg.gif");
-			m_imgOrderRun = Image.FromFile(Constant.AppPath + "\\Image\\downstream.gif");
-			m_imgRevRun = Image.FromFile(Constant.AppPath + "\\Image\\upstream.gif");
+			m_imgPipeCoverT = Image.FromFile(Constant.AppPath + "/Image/pipe_covert.gif");
+			m_imgPipeCoverB = Image.FromFile(Constant.AppPath + "/Image/pipe_coverb.gif");
+			m_imgPipe = Image.FromFile(Constant.AppPath + "/Image/pipe_bg.gif");
+			m_imgOrderRun = Image.FromFile(Constant.AppPath + "/Image/downstream.gif");
+			m_imgRevRun = Image.FromFile(Constant.AppPath + "/Image/upstream.gif");
 
-			m_imgPipeOCoverT = Image.FromFile(Constant.AppPath + "\\Image\\pipeo_covert.gif");
-			m_imgPipeOCoverB = Image.FromFile(Constant.AppPath + "\\Image\\pipeo_coverb.gif");
-			m_imgPipeO = Image.FromFile(Constant.AppPath + "\\Image\\pipeo_bg.gif");
+			m_imgPipeOCoverT = Image.FromFile(Constant.AppPath + "/Image/pipeo_covert.gif");
+			m_imgPipeOCoverB = Image.FromFile(Constant.AppPath + "/Image/pipeo_coverb.gif");
+			m_imgPipeO = Image.FromFile(Constant.AppPath + "/Image/pipeo_bg.gif");
 
-			m_imgPipeUCoverT = Image.FromFile(Constant.AppPath + "\\Image\\pipeu_covert.gif");
-			m_imgPipeUCoverB = Image.FromFile(Constant.AppPath + "\\Image\\pipeu_coverb.gif");
-			m_imgPipeU = Image.FromFile(Constant.AppPath + "\\Image\\pipeu_bg.gif");
+			m_imgPipeUCoverT = Image.FromFile(Constant.AppPath + "/Image/pipeu_covert.gif");
+			m_imgPipeUCoverB = Image.FromFile(Constant.AppPath + "/Image/pipeu_coverb.gif");
+			m_imgPipeU = Image.FromFile(Constant.AppPath + "/Image/pipeu_bg.gif");
 
 			m_dtXML = XmlData.Instance.ExecuteQueryTable("사분면");
 		}

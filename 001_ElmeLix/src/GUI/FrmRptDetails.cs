@@ -905,7 +905,7 @@ namespace ElmeLix.GUI
             else
             {
                 // This fallback image must exist under the application path, or FromFile throws.
-                this.pbxCap.Image = Image.FromFile(Constant.AppPath + @"\Image\noimage.bmp");
+                this.pbxCap.Image = Image.FromFile(Constant.AppPath + "/Image/noimage.bmp");
             }
             if (imgOld != null) imgOld.Dispose();
         }
