@@ -4,7 +4,7 @@
 #   source scripts/services.sh; install_packages; start_services; ... ; stop_services
 ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
 RUN="${ELMELIX_RUN:-/tmp/elmelix-run}"
-PACKAGES="mono-devel libmono-system-windows-forms4.0-cil libmono-sqlite4.0-cil xvfb xauth fonts-nanum cups printer-driver-cups-pdf mariadb-server mariadb-client"
+PACKAGES="mono-devel libmono-system-windows-forms4.0-cil libmono-sqlite4.0-cil sqlite3 xvfb xauth fonts-nanum cups printer-driver-cups-pdf mariadb-server mariadb-client"
 
 install_packages() {
   local missing=""
