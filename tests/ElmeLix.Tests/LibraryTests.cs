@@ -81,7 +81,7 @@ namespace ElmeLix.Tests
             Assert.Equal(new[] { "사업정보", "보고서정보", "이상정보" }, DBHelper.dicTables.Keys);
             Assert.Equal(46, DBHelper.dicTables["보고서정보"].Count);
             Assert.Equal(typeof(DateTime), DBHelper.dicTables["사업정보"]["사업시작일"]);
-            Assert.Equal(typeof(double), DBHelper.dicTables["보고서정보"]["맨홀EL"]);
+            Assert.Equal(typeof(float), DBHelper.dicTables["보고서정보"]["맨홀EL"]);
             Assert.Equal(typeof(string), DBHelper.dicTables["이상정보"]["이상번호"]);
             Assert.Equal(typeof(byte[]), DBHelper.dicTables["이상정보"]["이상그림"]);
 
@@ -138,7 +138,7 @@ namespace ElmeLix.Tests
 
             DataTable saved = Read("이상정보", sCond, DBHelper.PKColPosDefect, "R1");
             Assert.Equal(2, saved.Rows.Count);
-            Assert.Equal(new object[] { "D1", "C", 12.5 }, new[] { saved.Rows[0]["이상번호"], saved.Rows[0]["등급"], saved.Rows[0]["거리"] });
+            Assert.Equal(new object[] { "D1", "C", 12.5f }, new[] { saved.Rows[0]["이상번호"], saved.Rows[0]["등급"], saved.Rows[0]["거리"] });
             Assert.Equal("D3", saved.Rows[1]["이상번호"]);
 
             // A defect of an unknown report breaks the foreign key: the edit saved with it is rolled back too.
@@ -180,7 +180,7 @@ namespace ElmeLix.Tests
 
             DataTable rpt = OleMgr.Instance.GetDataSet(Provider, sSource, "보고서정보", DBHelper.dicColsString["보고서정보"], "사업코드='B1'").Tables["보고서정보"];
             Assert.Equal(1, rpt.Rows.Count);
-            Assert.Equal(42.5, rpt.Rows[0]["연장"]);
+            Assert.Equal(42.5f, rpt.Rows[0]["연장"]);
             Assert.Equal("C:\\영상\\R1.avi", rpt.Rows[0]["동영상파일"]);
         }
     }
