@@ -38,12 +38,21 @@ start_mariadb() {
   done
 }
 
+# cups-pdf writes every job as a PDF into ELMELIX_PDF_DIR (Out in /etc/cups/cups-pdf.conf; the
+# backend reads it for each job, so cupsd needs no restart).
 start_cups() {
-  pgrep -x cupsd >/dev/null || { cupsd; CUPS_STARTED=1; }
-  for _ in $(seq 20); do lpstat -r 2>/dev/null | grep -q "is running" && break; sleep 0.5; done
-  lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null \
-    || lpadmin -p PDF -E -v cups-pdf:/ -m raw
+  ELMELIX_PDF_DIR="$RUN/pdf"
+  export ELMELIX_PDF_DIR
+  mkdir -p "$ELMELIX_PDF_DIR"
+  sed -i -e "s|^Out .*|Out $ELMELIX_PDF_DIR|" -e "s|^#\?AnonDirName .*|AnonDirName $ELMELIX_PDF_DIR|" /etc/cups/cups-pdf.conf
+  if ! lpstat -r 2>/dev/null | grep -q "is running"; then
+    cupsd -f >"$RUN/cupsd.log" 2>&1 &
+    echo $! >"$RUN/cupsd.pid"
+    for _ in $(seq 40); do lpstat -r 2>/dev/null | grep -q "is running" && break; sleep 0.5; done
+  fi
+  lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd
   lpadmin -d PDF
+  echo "PDF printer: PDF files go to $ELMELIX_PDF_DIR"
 }
 
 start_server() {
@@ -61,6 +70,6 @@ start_services() {
 stop_services() {
   if [ -f "$RUN/server.pid" ]; then kill "$(cat "$RUN/server.pid")" 2>/dev/null; fi
   if [ -f "$RUN/mysql.pid" ]; then kill "$(cat "$RUN/mysql.pid")" 2>/dev/null; sleep 2; fi
-  if [ -n "${CUPS_STARTED:-}" ]; then pkill -x cupsd; fi
+  if [ -f "$RUN/cupsd.pid" ]; then kill "$(cat "$RUN/cupsd.pid")" 2>/dev/null; fi
   rm -rf "$RUN"
 }
