@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
@@ -44,6 +45,36 @@ namespace ElmeLix.Tests
                 Assert.Equal(Color.White.ToArgb(), bmp.GetPixel(160, 160).ToArgb());
             }
             Directory.Delete(folder, true);
+        }
+    
+        [Fact]
+        public void ExcelDgvWritesHeaderAndRowsIntoTheShownWorkbook()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("보고서번호", typeof(string));
+            dt.Columns.Add("조사연장", typeof(double));
+            dt.Columns.Add("이상그림", typeof(byte[]));
+            dt.Columns.Add("비고", typeof(string));
+            dt.Rows.Add("R-001", 12.5, new byte[] { 1 }, "관로, 파손");
+            dt.Rows.Add("R-002", 3, null, DBNull.Value);
+
+            TextWriter stdout = Console.Out;
+            StringWriter captured = new StringWriter();
+            Console.SetOut(captured);
+            try
+            {
+                new ExcelDgv().DataTableToExcel(dt, "");
+            }
+            finally
+            {
+                Console.SetOut(stdout);
+            }
+
+            string output = captured.ToString();
+            string path = output.Substring(output.IndexOf("-> ") + 3).Trim();
+            string[] lines = File.ReadAllLines(path);
+            Assert.Equal(new[] { "보고서번호,조사연장,비고", "R-001,12.5,\"관로, 파손\"", "R-002,3," }, lines);
+            File.Delete(path);
         }
     }
 }
