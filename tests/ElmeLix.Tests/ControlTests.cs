@@ -14,7 +14,20 @@ namespace ElmeLix.Tests
         [Fact]
         public void KeepsNonNumericTextAndValuesOutOfRangeOut()
         {
+            CultureInfo old = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo("ko-KR");
+            try
+            {
+                Check();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = old;
+            }
+        }
+
+        private static void Check()
+        {
             using (var box = new XTextBox.NumericTextBox())
             {
                 box.AllowNegative = true;
