@@ -50,8 +50,11 @@ namespace ElmeLix.Apps
             m_nPage++;
 
             float dpi = PageDpi * m_fScale;
-            int width = (int)Math.Ceiling(e.PageBounds.Width * dpi / 100f);
-            int height = (int)Math.Ceiling(e.PageBounds.Height * dpi / 100f);
+            // Mono 의 PageBounds 는 가로방향(Landscape) 페이지에서도 용지의 세로 크기 그대로이다
+            Size page = e.PageSettings.Landscape && e.PageBounds.Width < e.PageBounds.Height
+                ? new Size(e.PageBounds.Height, e.PageBounds.Width) : e.PageBounds.Size;
+            int width = (int)Math.Ceiling(page.Width * dpi / 100f);
+            int height = (int)Math.Ceiling(page.Height * dpi / 100f);
 
             m_bmpPage = new Bitmap(width, height, PixelFormat.Format24bppRgb);
             // 그리는 동안은 100 dpi 로 두어 폰트의 포인트 크기가 1/100 inch 좌표와 맞게 하고,
