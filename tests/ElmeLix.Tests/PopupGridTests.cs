@@ -6,6 +6,8 @@ using Xunit;
 
 namespace ElmeLix.Tests
 {
+    /// <summary>LoadXml must not overlap XmlDataTests' save and reload (see there).</summary>
+    [Collection("Project database")]
     public class PopupGridTests
     {
         /// <summary>

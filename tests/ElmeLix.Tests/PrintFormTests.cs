@@ -9,7 +9,6 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ElmeLix.Common;
-using ElmeLix.Data;
 using ElmeLix.GUI;
 using fenriza.daolib.core;
 using Xunit;
@@ -45,7 +44,7 @@ namespace ElmeLix.Tests
         /// <summary>
         /// 하수관거 조사 집계표: printing to the (cups-pdf) printer counts each report's defects per 이상항목 and
         /// 등급 and leaves a PDF; the totals per 이상항목 show beside the check boxes. 이미지 파일 writes the
-        /// landscape pages into Output\<사업코드> and opens the output folder.
+        /// landscape pages into Output\<사업코드> (opening the folder after it fails here: FormDialogs.FolderNotOpened).
         /// </summary>
         [Fact]
         public void PrintSumCountsDefectsPrintsToPdfAndExportsImages()
@@ -210,7 +209,6 @@ namespace ElmeLix.Tests
         /// </summary>
         public void Open()
         {
-            XmlData.Instance.LoadXml();
             Constant.Provider = Provider;
             Constant.DataSource = FileName;
             foreach (IDictionary dic in new IDictionary[] { DBHelper.dicTables, DBHelper.dicColsString, DBHelper.dicColsString2,
@@ -283,13 +281,20 @@ namespace ElmeLix.Tests
 
         public int Count(string sFile, string sTable, string sCondition)
         {
-            return Convert.ToInt32(OleMgr.Instance.GetDataSet(Provider, sFile, sTable, "COUNT(*) AS N", sCondition).Tables[0].Rows[0][0]);
+            DataSet ds = sCondition.Length == 0 ? OleMgr.Instance.GetDataSet(Provider, sFile, sTable, "COUNT(*) AS N")
+                : OleMgr.Instance.GetDataSet(Provider, sFile, sTable, "COUNT(*) AS N", sCondition);
+            return Convert.ToInt32(ds.Tables[0].Rows[0][0]);
         }
 
         /// <summary>Calls a form's private event handler as its control would.</summary>
         public static void Click(Form frm, string handler)
         {
-            frm.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+            Invoke(frm, handler, EventArgs.Empty);
+        }
+
+        public static void Invoke(Form frm, string handler, EventArgs e)
+        {
+            frm.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, e });
         }
 
         public static T Field<T>(object obj, string name)
