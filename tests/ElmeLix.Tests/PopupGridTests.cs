@@ -6,8 +6,6 @@ using Xunit;
 
 namespace ElmeLix.Tests
 {
-    /// <summary>LoadXml must not overlap XmlDataTests' save and reload (see there).</summary>
-    [Collection("Project database")]
     public class PopupGridTests
     {
         /// <summary>

@@ -7,11 +7,6 @@ using Xunit;
 
 namespace ElmeLix.Tests
 {
-    /// <summary>
-    /// The forms of the "Project database" tests read XmlData.Instance too; its first use loads the file,
-    /// which must not run during this class's save and reload, so both share one collection.
-    /// </summary>
-    [Collection("Project database")]
     public class XmlDataTests
     {
         [Fact]
