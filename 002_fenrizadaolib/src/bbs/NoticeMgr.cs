@@ -32,7 +32,7 @@ namespace fenriza.daolib.bbs
             int nUID;
             int.TryParse(sUID, out nUID);
 
-            MySqlDataReader rdr = MySqlAdmin.Instance.GetDataReaderTop("Notice", "UID,Title", " UID<" + nUID + " ORDER BY UID ASC");
+            MySqlDataReader rdr = MySqlAdmin.Instance.GetDataReaderTop("Notice", "UID,Title", " UID<" + nUID + " ORDER BY UID DESC");
             while (rdr.Read())
             {
                 item = new NoticeBean();
