@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using ElmeLix.Apps;
@@ -123,9 +124,16 @@ namespace ElmeLix.GUI
             if (MessageBox.Show(ResStrMsg.DeleteWithSubOK, ResStrMsg.Warning, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
 
+            // The rows are deleted in the bound view, which the grid follows; the autosave then
+            // writes the deletion.
+            List<DataRowView> arDel = new List<DataRowView>();
             foreach (DataGridViewRow row in m_dgvBiz.SelectedRows)
             {
-                m_dgvBiz.Rows.Remove(row);
+                arDel.Add((DataRowView)row.DataBoundItem);
+            }
+            foreach (DataRowView drv in arDel)
+            {
+                drv.Delete();
             }
         }
 
