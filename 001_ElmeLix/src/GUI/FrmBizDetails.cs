@@ -291,8 +291,8 @@ namespace ElmeLix.GUI
                     this.txtPKColNameBiz.Text = rowArray[0][0].ToString();
                     this.txt사업명.Text = rowArray[0][1].ToString();
                     this.txt발주처.Text = rowArray[0][2].ToString();
-                    this.dtp사업시작일.Text = rowArray[0][3].ToString();
-                    this.dtp사업완료일.Text = rowArray[0][4].ToString();
+                    this.dtp사업시작일.Text = (rowArray[0][3] is DateTime ? ((DateTime)rowArray[0][3]).ToShortDateString() : rowArray[0][3].ToString());
+                    this.dtp사업완료일.Text = (rowArray[0][4] is DateTime ? ((DateTime)rowArray[0][4]).ToShortDateString() : rowArray[0][4].ToString());
                 }
             }
         }
