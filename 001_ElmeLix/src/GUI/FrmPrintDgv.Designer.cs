@@ -48,8 +48,6 @@ namespace ElmeLix.GUI
             // chkLandscape
             // 
             this.chkLandscape.AutoSize = true;
-            this.chkLandscape.Checked = true;
-            this.chkLandscape.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chkLandscape.Location = new System.Drawing.Point(90, 42);
             this.chkLandscape.Name = "chkLandscape";
             this.chkLandscape.Size = new System.Drawing.Size(96, 16);

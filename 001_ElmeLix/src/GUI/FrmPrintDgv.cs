@@ -56,13 +56,12 @@ namespace ElmeLix.GUI
         private void printDoc_BeginPrint(object sender, PrintEventArgs e)
         {
             m_arCols.Clear();
-            DataGridViewColumn col = m_dgv.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-            while (col != null)
+            foreach (DataGridViewColumn col in m_dgv.Columns)
             {
-                if (!(col is DataGridViewImageColumn))
+                if (col.Visible && !(col is DataGridViewImageColumn))
                     m_arCols.Add(col);
-                col = m_dgv.Columns.GetNextColumn(col, DataGridViewElementStates.Visible, DataGridViewElementStates.None);
             }
+            m_arCols.Sort(delegate(DataGridViewColumn a, DataGridViewColumn b) { return a.DisplayIndex.CompareTo(b.DisplayIndex); });
             m_nCurRow = 0;
             m_nPageNo = 0;
         }
