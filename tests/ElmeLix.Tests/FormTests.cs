@@ -53,6 +53,7 @@ namespace ElmeLix.Tests
         public void LoginRefusesAnEmptyID()
         {
             NetClient.Instance.UserID = "demo";
+            NetClient.Instance.UserPwd = "demo1234";
             FrmLogin frm = new FrmLogin();
             using (DialogAnswerer answerer = new DialogAnswerer())
             {
