@@ -10,7 +10,6 @@
 using System;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using ElmeLix.Common;
@@ -182,10 +181,7 @@ namespace ElmeLixServer
                 if (Convert.ToInt32(cmd.ExecuteScalar()) > 0)
                     return;
 
-                // FrmManageRptNet is in the program assembly but enters its build only together
-                // with the other forms, so it is reached by name.
-                MethodInfo miCreate = typeof(Constant).Assembly.GetType("ElmeLix.GUI.FrmManageRptNet", true).GetMethod("GetCreateDBQuery");
-                string sQuery = (string)miCreate.Invoke(null, new object[] { sUserID, sUserID, sUserPwd });
+                string sQuery = ElmeLix.GUI.FrmManageRptNet.GetCreateDBQuery(sUserID, sUserID, sUserPwd);
 
                 new MySqlCommand(sQuery, conn).ExecuteNonQuery();
                 Console.WriteLine("created database {0}", sUserID);
