@@ -1,0 +1,5 @@
+using Xunit;
+
+// The library keeps its state in statics (DBHelper's column dictionaries, the OleGate, MySqlAdmin and
+// NetClient singletons, Constant.DataSource), as the program does: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
