@@ -114,7 +114,7 @@ namespace ElmeLix.Tests
                 OleGate.ResetInstance();
                 frm = new FrmManageRptNet();
                 frm.Show();
-                Assert.Equal(0, Field<MultiComboBox>(frm, "cboCurBiz").Items.Count);
+                Assert.Empty(Field<MultiComboBox>(frm, "cboCurBiz").Items);
                 Call(frm, "btnConnect_Click");
                 Select(frm, "cboOutBiz", "m_dgvOutRpt", "B1", "R1");
                 Call(frm, "btnMerge_Click");
@@ -161,7 +161,7 @@ namespace ElmeLix.Tests
                 Assert.Equal(0L, Scalar("SELECT (SELECT COUNT(*) FROM 사업정보) + (SELECT COUNT(*) FROM 보고서정보) + (SELECT COUNT(*) FROM 이상정보)"));
                 Assert.Equal(new[] { "접속 되었습니다.", "정말로 삭제하시겠습니까?\r\n\r\n종속된 하위정보도 함께 삭제되며 삭제된 정보는\r\n복구할 수 없습니다. 미리 백업하시기 바랍니다.",
                     "정말로 삭제하시겠습니까?\r\n\r\n종속된 하위정보도 함께 삭제되며 삭제된 정보는\r\n복구할 수 없습니다. 미리 백업하시기 바랍니다." }, answerer.Take());
-                Assert.Equal(0, Field<MultiComboBox>(frm, "cboOutBiz").Items.Count);
+                Assert.Empty(Field<MultiComboBox>(frm, "cboOutBiz").Items);
                 frm.Close();
             }
         }
