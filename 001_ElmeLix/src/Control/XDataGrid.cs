@@ -80,7 +80,7 @@ namespace ElmeLix.Control
 			this.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
 			this.RowHeadersWidth = 21;
 			this.ColumnHeadersHeight = 20;
-			this.RowTemplate.Height = 17;
+			this.RowTemplate.Height = 18;	// Mono draws no cell text in a row under 18 px
 			this.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			this.ColumnHeadersDefaultCellStyle.Padding = new Padding(0);
 			this.DefaultCellStyle.Padding = new Padding(0);
