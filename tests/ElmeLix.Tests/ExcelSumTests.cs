@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using ElmeLix.GUI;
+using Xunit;
+
+namespace ElmeLix.Tests
+{
+    /// <summary>
+    /// The summary table to Excel (FrmExcelSum): business, drainage type, report range and items chosen on
+    /// the form, the button clicked, and the workbook read back from the CSV the Excel stand-in writes when
+    /// it is shown. CalculateSumData counts the levels 대/중/소 (m_arLevel), so the defects carry those.
+    /// </summary>
+    [Collection("Project database")]
+    public class ExcelSumTests : IDisposable
+    {
+        private readonly ProjectFile m_project = new ProjectFile();
+
+        public ExcelSumTests()
+        {
+            m_project.AddBiz("B1", "하수관로 정밀조사");
+            m_project.AddReport("B1", "R1", "합류", 60f, 55f);
+            m_project.AddDefect("R1", "순주행(시작->끝)", 1f, "대", "파손", "12시");
+            m_project.AddDefect("R1", "순주행(시작->끝)", 2f, "대", "파손", "3시");
+            m_project.AddDefect("R1", "순주행(시작->끝)", 3f, "중", "균열", "3시");
+            m_project.AddDefect("R1", "순주행(시작->끝)", 4f, "소", "토사퇴적", "6시");
+            m_project.AddDefect("R1", "역주행(끝->시작)", 5f, "대", "역경사", "전체");
+            m_project.AddReport("B1", "R2", "합류", 30f, 20f);
+            m_project.AddDefect("R2", "순주행(시작->끝)", 1f, "소", "파손", "9시");
+            m_project.AddDefect("R2", "순주행(시작->끝)", 2f, "중", "침입수", "1시");
+            m_project.AddDefect("R2", "순주행(시작->끝)", 3f, "대", "균열", "1시");
+            m_project.AddReport("B1", "R3", "오수", 40f, 40f);
+            m_project.AddDefect("R3", "순주행(시작->끝)", 1f, "대", "파손", "12시");
+            m_project.AddBiz("B2", "다른 사업");
+            m_project.AddReport("B2", "R9", "합류", 10f, 10f);
+            m_project.AddDefect("R9", "순주행(시작->끝)", 1f, "대", "파손", "12시");
+        }
+
+        public void Dispose()
+        {
+            m_project.Dispose();
+        }
+
+        [Fact]
+        public void WritesTheCountsOfTheChosenReportsAndItems()
+        {
+            FrmExcelSum frm = new FrmExcelSum();
+            frm.Show();
+            // B1, 합류 only: R1 and R2; 균열 left out of the items.
+            PrintComTests.Field<ComboBox>(frm, "cboBiz").SelectedIndex = 0;
+            PrintComTests.Invoke(frm, "cboBiz_SelectionChangeCommitted");
+            PrintComTests.Field<ComboBox>(frm, "cboDrainType").SelectedItem = "합류";
+            PrintComTests.Invoke(frm, "cboDrainType_SelectionChangeCommitted");
+            Assert.Equal(new object[] { "R1", "R2" }, PrintComTests.Field<ComboBox>(frm, "cboEnd").Items.Cast<object>());
+            CheckedListBox lbx = PrintComTests.Field<CheckedListBox>(frm, "chkLbxDefect");
+            lbx.SetItemChecked(lbx.Items.IndexOf("균열"), false);
+
+            List<string[]> rows = Csv(ClickAndReadWorkbook(frm, new List<string>()));
+            frm.Close();
+
+            Assert.Equal("하수관로 정밀조사", rows[2][1]);
+            Assert.Equal("R1~R2", rows[3][1]);
+            Assert.Equal("2건", rows[4][1]);
+            Assert.Equal(new[] { "1", "P-R1", "MH-R1-1", "MH-R1-2" }, rows[11].Take(4));
+            Assert.Equal(new[] { "2", "P-R2" }, rows[12].Take(2));
+            Assert.Equal(new[] { "소   계", "합   계" }, new[] { rows[13][0], rows[14][0] });
+            Assert.Equal(15, rows.Count);
+            Assert.DoesNotContain("균열", rows[9]);
+
+            // 대, 중, 소 of each report, then 소계, then the 합계 row (one number per item)
+            Assert.Equal(new[] { "3", "", "1", "", "1", "1", "3", "1", "2", "6" }, Block(rows, "합계"));
+            Assert.Equal(new[] { "2", "", "", "", "", "1", "2", "", "1", "3" }, Block(rows, "파손"));
+            Assert.Equal(new[] { "", "", "1", "", "", "", "", "", "1", "1" }, Block(rows, "토사퇴적"));
+            Assert.Equal(new[] { "", "", "", "", "1", "", "", "1", "", "1" }, Block(rows, "침입수"));
+            Assert.Equal(new[] { "1", "", "", "", "", "", "1", "", "", "1" }, Block(rows, "역경사"));
+        }
+
+        [Fact]
+        public void RefusesAStartAfterTheEnd()
+        {
+            FrmExcelSum frm = new FrmExcelSum();
+            frm.Show();
+            PrintComTests.Field<ComboBox>(frm, "cboBiz").SelectedIndex = 0;
+            PrintComTests.Invoke(frm, "cboBiz_SelectionChangeCommitted");
+            PrintComTests.Field<ComboBox>(frm, "cboStart").SelectedIndex = 2;
+            PrintComTests.Field<ComboBox>(frm, "cboEnd").SelectedIndex = 1;
+
+            List<string> seen = new List<string>();
+            Assert.Null(ClickAndReadWorkbook(frm, seen));
+            Assert.Equal(new[] { "끝보고서 순서는 시작보고서 순서보다 크거나 같아야 합니다." }, seen);
+            frm.Close();
+        }
+
+        // Clicks 집계표 출력 (엑셀 파일); returns the CSV the shown workbook was written to, or null.
+        private static string ClickAndReadWorkbook(FrmExcelSum frm, List<string> seen)
+        {
+            TextWriter stdout = Console.Out;
+            StringWriter captured = new StringWriter();
+            Console.SetOut(captured);
+            try
+            {
+                using (DialogAnswerer dialogs = new DialogAnswerer())
+                {
+                    PrintComTests.Field<Button>(frm, "btnPrintPage").PerformClick();
+                    seen.AddRange(dialogs.Seen);
+                }
+            }
+            finally
+            {
+                Console.SetOut(stdout);
+            }
+            // "Excel: Book1 Sheet1 -> <path>" (NAR also writes here: the stand-in's objects are no COM objects)
+            string line = captured.ToString().Split('\n').FirstOrDefault(l => l.StartsWith("Excel: "));
+            if (line == null) return null;
+            string path = line.Substring(line.IndexOf("-> ") + 3).Trim();
+            string text = File.ReadAllText(path);
+            File.Delete(path);
+            return text;
+        }
+
+        // The three level columns under the header sHead (row 10), read down the two report rows, 소계,
+        // and the first cell of 합계.
+        private static string[] Block(List<string[]> rows, string sHead)
+        {
+            int c = Array.IndexOf(rows[9], sHead);
+            Assert.Equal(new[] { "대", "중", "소" }, rows[10].Skip(c).Take(3));
+            return rows.Skip(11).Take(3).SelectMany(r => r.Skip(c).Take(3)).Concat(new[] { rows[14][c] }).ToArray();
+        }
+
+        private static List<string[]> Csv(string text)
+        {
+            List<string[]> rows = new List<string[]>();
+            foreach (string line in text.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                List<string> fields = new List<string>();
+                StringBuilder sb = new StringBuilder();
+                bool bQuoted = false;
+                for (int i = 0; i < line.Length; i++)
+                {
+                    if (line[i] == '"') bQuoted = !bQuoted;
+                    else if (line[i] == ',' && !bQuoted) { fields.Add(sb.ToString()); sb.Clear(); }
+                    else sb.Append(line[i]);
+                }
+                fields.Add(sb.ToString());
+                rows.Add(fields.ToArray());
+            }
+            return rows;
+        }
+    }
+}
