@@ -85,13 +85,14 @@ namespace ElmeLix.Tests
 
                 // J59 preview: cover, R1 (2 pages), R2
                 int nPreviewPages = -1;
+                DateTime giveUp = DateTime.Now.AddSeconds(60);
                 dialogs.OnForm = f =>
                 {
                     PrintPreviewDialog pd = f as PrintPreviewDialog;
                     if (pd == null) return false;
                     Array pages = PreviewPages(pd.PrintPreviewControl);
-                    if (pages == null) return false;
-                    nPreviewPages = pages.Length;
+                    if (pages == null && DateTime.Now < giveUp) return false;
+                    nPreviewPages = pages == null ? -1 : pages.Length;
                     pd.Close();
                     return true;
                 };
