@@ -12,7 +12,7 @@ namespace ElmeLix.Tests
     /// <summary>
     /// The summary table to Excel (FrmExcelSum): business, drainage type, report range and items chosen on
     /// the form, the button clicked, and the workbook read back from the CSV the Excel stand-in writes when
-    /// it is shown. CalculateSumData counts the levels 대/중/소 (m_arLevel), so the defects carry those.
+    /// it is shown. CalculateSumData counts the grades A/B/C (m_arLevel), as the captures write them.
     /// </summary>
     [Collection("Project database")]
     public class ExcelSumTests : IDisposable
@@ -23,20 +23,20 @@ namespace ElmeLix.Tests
         {
             m_project.AddBiz("B1", "하수관로 정밀조사");
             m_project.AddReport("B1", "R1", "합류", 60f, 55f);
-            m_project.AddDefect("R1", "순주행(시작->끝)", 1f, "대", "파손", "12시");
-            m_project.AddDefect("R1", "순주행(시작->끝)", 2f, "대", "파손", "3시");
-            m_project.AddDefect("R1", "순주행(시작->끝)", 3f, "중", "균열", "3시");
-            m_project.AddDefect("R1", "순주행(시작->끝)", 4f, "소", "토사퇴적", "6시");
-            m_project.AddDefect("R1", "역주행(끝->시작)", 5f, "대", "역경사", "전체");
+            m_project.AddDefect("R1", "순주행(시작->끝)", 1f, "A", "파손", "12시");
+            m_project.AddDefect("R1", "순주행(시작->끝)", 2f, "A", "파손", "3시");
+            m_project.AddDefect("R1", "순주행(시작->끝)", 3f, "B", "균열", "3시");
+            m_project.AddDefect("R1", "순주행(시작->끝)", 4f, "C", "토사퇴적", "6시");
+            m_project.AddDefect("R1", "역주행(끝->시작)", 5f, "A", "역경사", "전체");
             m_project.AddReport("B1", "R2", "합류", 30f, 20f);
-            m_project.AddDefect("R2", "순주행(시작->끝)", 1f, "소", "파손", "9시");
-            m_project.AddDefect("R2", "순주행(시작->끝)", 2f, "중", "침입수", "1시");
-            m_project.AddDefect("R2", "순주행(시작->끝)", 3f, "대", "균열", "1시");
+            m_project.AddDefect("R2", "순주행(시작->끝)", 1f, "C", "파손", "9시");
+            m_project.AddDefect("R2", "순주행(시작->끝)", 2f, "B", "침입수", "1시");
+            m_project.AddDefect("R2", "순주행(시작->끝)", 3f, "A", "균열", "1시");
             m_project.AddReport("B1", "R3", "오수", 40f, 40f);
-            m_project.AddDefect("R3", "순주행(시작->끝)", 1f, "대", "파손", "12시");
+            m_project.AddDefect("R3", "순주행(시작->끝)", 1f, "A", "파손", "12시");
             m_project.AddBiz("B2", "다른 사업");
             m_project.AddReport("B2", "R9", "합류", 10f, 10f);
-            m_project.AddDefect("R9", "순주행(시작->끝)", 1f, "대", "파손", "12시");
+            m_project.AddDefect("R9", "순주행(시작->끝)", 1f, "A", "파손", "12시");
         }
 
         public void Dispose()
@@ -70,7 +70,7 @@ namespace ElmeLix.Tests
             Assert.Equal(15, rows.Count);
             Assert.DoesNotContain("균열", rows[9]);
 
-            // 대, 중, 소 of each report, then 소계, then the 합계 row (one number per item)
+            // A, B, C of each report, then 소계, then the 합계 row (one number per item)
             Assert.Equal(new[] { "3", "", "1", "", "1", "1", "3", "1", "2", "6" }, Block(rows, "합계"));
             Assert.Equal(new[] { "2", "", "", "", "", "1", "2", "", "1", "3" }, Block(rows, "파손"));
             Assert.Equal(new[] { "", "", "1", "", "", "", "", "", "1", "1" }, Block(rows, "토사퇴적"));
@@ -126,7 +126,7 @@ namespace ElmeLix.Tests
         private static string[] Block(List<string[]> rows, string sHead)
         {
             int c = Array.IndexOf(rows[9], sHead);
-            Assert.Equal(new[] { "대", "중", "소" }, rows[10].Skip(c).Take(3));
+            Assert.Equal(new[] { "A", "B", "C" }, rows[10].Skip(c).Take(3));
             return rows.Skip(11).Take(3).SelectMany(r => r.Skip(c).Take(3)).Concat(new[] { rows[14][c] }).ToArray();
         }
 

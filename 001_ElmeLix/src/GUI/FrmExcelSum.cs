@@ -31,7 +31,7 @@ namespace ElmeLix.GUI
 
 		private string strTitle = "하수관거 조사 집계표";
 		private List<string> m_arDefectName = new List<string>(); // 이상항목들을 선택된 순서로 배열에 담는다.
-		private string[] m_arLevel = new string[] { "대", "중", "소" };
+		private string[] m_arLevel = new string[] { "A", "B", "C" };
 
 		string[] m_arMaxGrade; // 보고서별 최대 상태 등급
 		string[] m_arAvgGrade; // 보고서별 평균 상태 등급
