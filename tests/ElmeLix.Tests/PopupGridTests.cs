@@ -6,6 +6,7 @@ using Xunit;
 
 namespace ElmeLix.Tests
 {
+    [Collection("Project database")]
     public class PopupGridTests
     {
         /// <summary>
