@@ -13,18 +13,13 @@ using ElmeLix.GUI;
 using fenriza.daolib.core;
 using Xunit;
 
+// One test at a time: Mono's WinForms and libgdiplus (fonts, X11) and the program's singletons (XmlData, OleGate,
+// DBHelper) are not safe on two test threads at once; run in parallel, the form tests failed at random or
+// crashed the test host.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ElmeLix.Tests
 {
-    /// <summary>
-    /// Tests on the project file and the static state around it (DBHelper, OleGate, Constant.DataSource, XmlData), and
-    /// the WinForms tests: under Mono, forms shown on two test threads at once disturb each other or crash the run,
-    /// so this collection runs alone.
-    /// </summary>
-    [CollectionDefinition("Project database", DisableParallelization = true)]
-    public class ProjectDatabaseCollection
-    {
-    }
-
     /// <summary>
     /// The grid and the dialogs around it on a copy of the project template, bound as FrmWork binds its grids:
     /// the program's Constant.Provider/DataSource point at the copy, so the grids' autosave writes into it.

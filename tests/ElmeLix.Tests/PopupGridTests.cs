@@ -6,7 +6,6 @@ using Xunit;
 
 namespace ElmeLix.Tests
 {
-    [Collection("Project database")]
     public class PopupGridTests
     {
         /// <summary>
