@@ -13,11 +13,6 @@ using ElmeLix.GUI;
 using fenriza.daolib.core;
 using Xunit;
 
-// One test at a time: Mono's WinForms and libgdiplus (fonts, X11) and the program's singletons (XmlData, OleGate,
-// DBHelper) are not safe on two test threads at once; run in parallel, the form tests failed at random or
-// crashed the test host.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace ElmeLix.Tests
 {
     /// <summary>
