@@ -323,7 +323,7 @@ namespace ElmeLix.Tests
         }
 
         [Fact]
-        public void StartupFallsBackToTheDefaultProjectAndLogoutAsksForLoginAgain()
+        public void SessionStartsOnTheDefaultProjectLogoutAsksAgainExitDoesNot()
         {
             Constant.ServerIP = "";
             Constant.DataSource = "";
@@ -339,6 +339,28 @@ namespace ElmeLix.Tests
                 Click(frm, "tsmiNetLogout");
                 Pump(() => answerer.Seen.Count == 2 && frm.tslblNetwork.Text == "온라인 상태");
                 Assert.Equal(new[] { "접속 종료됐습니다.", "FrmLogin" }, answerer.Seen);
+
+                // exit: a disconnect that reaches the window after it is gone asks for nothing
+                frm.Dispose();
+                frm.UpdateDisconnected("접속 종료됐습니다.");
+                Application.DoEvents();
+                Thread.Sleep(300);
+                Application.DoEvents();
+                Assert.Equal(2, answerer.Seen.Count);
+            }
+        }
+
+        [Fact]
+        public void HelpAndSiteItemsHandTheirAddressesToTheSystemAndTheProgramGoesOn()
+        {
+            using (DialogAnswerer answerer = new DialogAnswerer())
+            using (FrmMain frm = new FrmMain())
+            {
+                // Here no program opens web addresses: the system's refusal is shown
+                foreach (string item in new[] { "tsmiHelpSite", "tsmiSiteCyvibex", "tsmiSiteTap" })
+                    Click(frm, item);
+                Assert.False(frm.IsDisposed);
+                Assert.Equal(3, answerer.Seen.Count);
             }
         }
 

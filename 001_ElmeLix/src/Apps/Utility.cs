@@ -110,11 +110,18 @@ namespace ElmeLix.Apps
 		}
 
 		/// <summary>
-		/// 웹 주소를 시스템의 기본 브라우저로 연다.
+		/// 웹 주소를 시스템의 기본 브라우저로 연다. 열 프로그램이 없으면 그 오류를 알린다.
 		/// </summary>
 		public static void NavagateURL(string url)
 		{
-			Process.Start(url);
+			try
+			{
+				Process.Start(url);
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message);
+			}
 		}
 	}
 }

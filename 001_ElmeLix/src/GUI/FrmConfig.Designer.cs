@@ -138,7 +138,6 @@ namespace ElmeLix.GUI
             this.numCapBeginTime.Name = "numCapBeginTime";
             this.numCapBeginTime.Size = new System.Drawing.Size(100, 21);
             this.numCapBeginTime.TabIndex = 7;
-            this.numCapBeginTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lblCapGapTime
             // 
@@ -168,7 +167,6 @@ namespace ElmeLix.GUI
             this.numCapGapTime.Name = "numCapGapTime";
             this.numCapGapTime.Size = new System.Drawing.Size(100, 21);
             this.numCapGapTime.TabIndex = 9;
-            this.numCapGapTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lblAsysGapTime
             // 
@@ -198,7 +196,6 @@ namespace ElmeLix.GUI
             this.numAsysGapTime.Name = "numAsysGapTime";
             this.numAsysGapTime.Size = new System.Drawing.Size(100, 21);
             this.numAsysGapTime.TabIndex = 11;
-            this.numAsysGapTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lblColorBoundry
             // 
@@ -222,7 +219,6 @@ namespace ElmeLix.GUI
             this.numColorBoundry.Name = "numColorBoundry";
             this.numColorBoundry.Size = new System.Drawing.Size(100, 21);
             this.numColorBoundry.TabIndex = 13;
-            this.numColorBoundry.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lblPixelBoundry
             // 
@@ -246,7 +242,6 @@ namespace ElmeLix.GUI
             this.numPixelBoundry.Name = "numPixelBoundry";
             this.numPixelBoundry.Size = new System.Drawing.Size(100, 21);
             this.numPixelBoundry.TabIndex = 15;
-            this.numPixelBoundry.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lblSearchWidth
             // 
@@ -270,7 +265,6 @@ namespace ElmeLix.GUI
             this.numSearchWidth.Name = "numSearchWidth";
             this.numSearchWidth.Size = new System.Drawing.Size(100, 21);
             this.numSearchWidth.TabIndex = 17;
-            this.numSearchWidth.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lblSearchHeight
             // 
@@ -294,7 +288,6 @@ namespace ElmeLix.GUI
             this.numSearchHeight.Name = "numSearchHeight";
             this.numSearchHeight.Size = new System.Drawing.Size(100, 21);
             this.numSearchHeight.TabIndex = 19;
-            this.numSearchHeight.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // gbDocument
             // 

@@ -409,6 +409,11 @@ namespace ElmeLix.GUI
                 return;
             }
 
+            // Under Mono an Invoke queued before the window closed still runs after it: a late
+            // disconnect then has nothing to update and no login to ask for.
+            if (this.IsDisposed)
+                return;
+
             tslblWork.Text = "서버와의 연결이 끊겼습니다.";
             tslblNetwork.Text = "오프라인 상태";
             tslblNetwork.ForeColor = System.Drawing.Color.Black;
