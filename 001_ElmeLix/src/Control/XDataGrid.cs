@@ -80,7 +80,7 @@ namespace ElmeLix.Control
 			this.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
 			this.RowHeadersWidth = 21;
 			this.ColumnHeadersHeight = 20;
-			this.RowTemplate.Height = 17;
+			this.RowTemplate.Height = 18;
 			this.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			this.ColumnHeadersDefaultCellStyle.Padding = new Padding(0);
 			this.DefaultCellStyle.Padding = new Padding(0);

@@ -347,7 +347,7 @@ namespace ElmeLix.GUI
                         this.txt관로번호.Text = rows[0]["관로번호"].ToString();
                         this.txt도엽번호.Text = rows[0]["도엽번호"].ToString();
                         this.cbo조사목적.Text = rows[0]["조사목적"].ToString();
-                        dtp조사일자.Text = rows[0]["조사일자"].ToString();
+                        dtp조사일자.Text = rows[0]["조사일자"] is DateTime ? ((DateTime)rows[0]["조사일자"]).ToShortDateString() : rows[0]["조사일자"].ToString();
                         // The surveyor box always shows the current client's surveyor name, not
                         // the value stored in the row.
                         this.txt조사자.Text = NetClient.Instance.GetSurveryorName();

@@ -774,7 +774,7 @@ namespace ElmeLix.GUI
             string str2 = this.tstxtKeyword.Text.Trim();
             if (str2.Length != 0)
             {
-                if (this.m_dgvRpt.Columns[columnName].ValueType == Type.GetType("System.String"))
+                if (((DataView) this.m_dgvRpt.DataSource).Table.Columns[columnName].DataType == Type.GetType("System.String"))
                 {
                     ((DataView) this.m_dgvRpt.DataSource).RowFilter = columnName + " LIKE '%" + str2 + "%'";
                 }
