@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using ElmeLix.Control;
 using ElmeLix.GUI;
 using Xunit;
+using static ElmeLix.Tests.TestSupport;
 
 namespace ElmeLix.Tests
 {
@@ -27,11 +28,12 @@ namespace ElmeLix.Tests
             SelectRow(grid, 0, "B2");
             m_dialogs.OnForm = f =>
             {
-                if (!(f is FrmBizDetails)) return;
+                if (!(f is FrmBizDetails)) return false;
                 Assert.Equal("우수관로 조사", Field<TextBox>(f, "txt사업명").Text);
                 Field<TextBox>(f, "txtPKColNameBiz").Text = "B3";
                 Field<TextBox>(f, "txt사업명").Text = "우수관로 정밀조사";
                 ClickLater(f, "btnOK");
+                return true;
             };
             Invoke(biz, "tsbUpdate_Click");
 
@@ -51,11 +53,11 @@ namespace ElmeLix.Tests
             FrmBiz biz = OpenBizList();
             XDataGrid grid = Field<XDataGrid>(biz, "m_dgvBiz");
             SelectRow(grid, 0, "B1");
-            m_dialogs.Answer = DialogResult.No;
+            m_dialogs.Answer = text => DialogResult.No;
             Invoke(biz, "tsbDelete_Click");
             Assert.Equal(1, Count("사업정보", "WHERE 사업코드='B1'"));
 
-            m_dialogs.Answer = DialogResult.Yes;
+            m_dialogs.Answer = text => DialogResult.Yes;
             Invoke(biz, "tsbDelete_Click");
 
             Assert.Equal(2, m_dialogs.Seen.Count);

@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using ElmeLix.GUI;
 using Xunit;
+using static ElmeLix.Tests.TestSupport;
 
 namespace ElmeLix.Tests
 {
@@ -21,6 +22,7 @@ namespace ElmeLix.Tests
 
         public ExcelSumTests()
         {
+            m_project.Open();
             m_project.AddBiz("B1", "하수관로 정밀조사");
             m_project.AddReport("B1", "R1", "합류", 60f, 55f);
             m_project.AddDefect("R1", "순주행(시작->끝)", 1f, "A", "파손", "12시");
@@ -50,12 +52,12 @@ namespace ElmeLix.Tests
             FrmExcelSum frm = new FrmExcelSum();
             frm.Show();
             // B1, 합류 only: R1 and R2; 균열 left out of the items.
-            PrintComTests.Field<ComboBox>(frm, "cboBiz").SelectedIndex = 0;
-            PrintComTests.Invoke(frm, "cboBiz_SelectionChangeCommitted");
-            PrintComTests.Field<ComboBox>(frm, "cboDrainType").SelectedItem = "합류";
-            PrintComTests.Invoke(frm, "cboDrainType_SelectionChangeCommitted");
-            Assert.Equal(new object[] { "R1", "R2" }, PrintComTests.Field<ComboBox>(frm, "cboEnd").Items.Cast<object>());
-            CheckedListBox lbx = PrintComTests.Field<CheckedListBox>(frm, "chkLbxDefect");
+            Field<ComboBox>(frm, "cboBiz").SelectedIndex = 0;
+            Invoke(frm, "cboBiz_SelectionChangeCommitted");
+            Field<ComboBox>(frm, "cboDrainType").SelectedItem = "합류";
+            Invoke(frm, "cboDrainType_SelectionChangeCommitted");
+            Assert.Equal(new object[] { "R1", "R2" }, Field<ComboBox>(frm, "cboEnd").Items.Cast<object>());
+            CheckedListBox lbx = Field<CheckedListBox>(frm, "chkLbxDefect");
             lbx.SetItemChecked(lbx.Items.IndexOf("균열"), false);
 
             List<string[]> rows = Csv(ClickAndReadWorkbook(frm, new List<string>()));
@@ -83,10 +85,10 @@ namespace ElmeLix.Tests
         {
             FrmExcelSum frm = new FrmExcelSum();
             frm.Show();
-            PrintComTests.Field<ComboBox>(frm, "cboBiz").SelectedIndex = 0;
-            PrintComTests.Invoke(frm, "cboBiz_SelectionChangeCommitted");
-            PrintComTests.Field<ComboBox>(frm, "cboStart").SelectedIndex = 2;
-            PrintComTests.Field<ComboBox>(frm, "cboEnd").SelectedIndex = 1;
+            Field<ComboBox>(frm, "cboBiz").SelectedIndex = 0;
+            Invoke(frm, "cboBiz_SelectionChangeCommitted");
+            Field<ComboBox>(frm, "cboStart").SelectedIndex = 2;
+            Field<ComboBox>(frm, "cboEnd").SelectedIndex = 1;
 
             List<string> seen = new List<string>();
             Assert.Null(ClickAndReadWorkbook(frm, seen));
@@ -104,7 +106,7 @@ namespace ElmeLix.Tests
             {
                 using (DialogAnswerer dialogs = new DialogAnswerer())
                 {
-                    PrintComTests.Field<Button>(frm, "btnPrintPage").PerformClick();
+                    Field<Button>(frm, "btnPrintPage").PerformClick();
                     seen.AddRange(dialogs.Seen);
                 }
             }

@@ -1,16 +1,10 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Data;
-using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ElmeLix.Common;
 using ElmeLix.GUI;
 using ElmeLix.Net;
-using fenriza.daolib.core;
 using Xunit;
+using static ElmeLix.Tests.TestSupport;
 
 namespace ElmeLix.Tests
 {
@@ -22,31 +16,16 @@ namespace ElmeLix.Tests
     [Collection("Project database")]
     public class FormTests : IDisposable
     {
-        private const string Provider = "Microsoft.ACE.OLEDB.12.0";
-        private readonly string m_sFile;
-        private readonly string m_sOldProvider = Constant.Provider;
-        private readonly string m_sOldDataSource = Constant.DataSource;
+        private readonly ProjectFile m_project = new ProjectFile();
 
         public FormTests()
         {
-            m_sFile = Path.Combine(Path.GetTempPath(), "cyvibex_" + Guid.NewGuid().ToString("N") + ".mdb");
-            File.Copy(Path.Combine(Constant.DBFolder, "cyvibex.mdb.org"), m_sFile);
-            foreach (IDictionary dic in new IDictionary[] { DBHelper.dicTables, DBHelper.dicColsString, DBHelper.dicColsString2,
-                DBHelper.dicColsString3, DBHelper.dicCountQuery, DBHelper.dicSelectQuery, DBHelper.dicSelectQueryAll,
-                DBHelper.dicInsertQuery, DBHelper.dicUpdateQuery, DBHelper.dicDeleteQuery })
-                dic.Clear();
-            DBHelper.LoadSQLColumnsType(Provider, m_sFile, new string[] { "사업정보", "보고서정보", "이상정보" });
-            Constant.Provider = Provider;
-            Constant.DataSource = m_sFile;
-            OleGate.ResetInstance();
+            m_project.Open();
         }
 
         public void Dispose()
         {
-            OleGate.ResetInstance();
-            Constant.Provider = m_sOldProvider;
-            Constant.DataSource = m_sOldDataSource;
-            File.Delete(m_sFile);
+            m_project.Dispose();
         }
 
         [Fact]
@@ -74,8 +53,9 @@ namespace ElmeLix.Tests
         [Fact]
         public void RptNewRefusesAReportNumberOfAnyBusinessAndAddsANewOne()
         {
-            AddBizWithReport("B1", "R1");
-            AddBizWithReport("B2", null);
+            m_project.AddBiz("B1", "사업 B1", "서울시");
+            m_project.AddReport("B1", "R1", "합류", 50f, 42.5f);
+            m_project.AddBiz("B2", "사업 B2", "서울시");
             FrmWork work = new FrmWork(null) { FKCode = "B2", FKTitle = "B2" };
             work.Show();
             FrmRptNew frm = new FrmRptNew(work);
@@ -92,7 +72,7 @@ namespace ElmeLix.Tests
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
             // FrmWork.AddRpt put the row into B2's grid, whose autosave wrote it
-            Assert.Equal(1, OleGate.Instance(Provider, m_sFile).GetDataCount("보고서정보", "WHERE 사업코드='B2' AND 보고서번호='R2'"));
+            Assert.Equal(1, m_project.Gate.GetDataCount("보고서정보", "WHERE 사업코드='B2' AND 보고서번호='R2'"));
             frm.Dispose();
             work.Close();
         }
@@ -105,74 +85,17 @@ namespace ElmeLix.Tests
             {
                 answerer.OnForm = f =>
                 {
-                    if (!(f is FrmBizDetails)) return;
+                    if (!(f is FrmBizDetails)) return false;
                     Field<TextBox>(f, "txtPKColNameBiz").Text = "B9";
                     Field<TextBox>(f, "txt사업명").Text = "하수관로 정비";
                     Field<Button>(f, "btnOK").PerformClick();
+                    return true;
                 };
                 frm.Show();
                 frm.ShowFrmBizDetails(FormMode.Add);
             }
-            Assert.Equal(1, OleGate.Instance(Provider, m_sFile).GetDataCount("사업정보", "WHERE 사업코드='B9' AND 사업명='하수관로 정비'"));
+            Assert.Equal(1, m_project.Gate.GetDataCount("사업정보", "WHERE 사업코드='B9' AND 사업명='하수관로 정비'"));
             frm.Close();
-        }
-
-        // 사업 sBiz (and report sRpt) saved through OleGate as the grids do
-        private void AddBizWithReport(string sBiz, string sRpt)
-        {
-            OleGate gate = OleGate.Instance(Provider, m_sFile);
-            DataTable biz = gate.ExecuteQueryTable("사업정보", DBHelper.dicColsString["사업정보"], "", 0, "");
-            biz.Rows.Add(sBiz, "사업 " + sBiz, "서울시", new DateTime(2024, 3, 1), new DateTime(2024, 12, 31));
-            gate.SaveData("사업정보", DBHelper.dicColsString["사업정보"], "", biz);
-            if (sRpt == null) return;
-            string where = "WHERE 사업코드='" + sBiz + "'";
-            DataTable rpt = gate.ExecuteQueryTable("보고서정보", DBHelper.dicColsString["보고서정보"], where, 1, sBiz);
-            DataRow r = rpt.NewRow();
-            r["보고서번호"] = sRpt;
-            rpt.Rows.Add(r);
-            gate.SaveData("보고서정보", DBHelper.dicColsString["보고서정보"], where, rpt);
-        }
-
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        /// <summary>
-        /// Closes every message box (its text is recorded) and hands any other new dialog to OnForm.
-        /// </summary>
-        private class DialogAnswerer : IDisposable
-        {
-            public readonly List<string> Seen = new List<string>();
-            public Action<Form> OnForm;
-            private readonly Timer m_timer = new Timer();
-            private readonly HashSet<Form> m_handled = new HashSet<Form>();
-
-            public DialogAnswerer()
-            {
-                m_timer.Interval = 100;
-                m_timer.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    {
-                        if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            Seen.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                            f.Close();
-                        }
-                        else if (OnForm != null && f.Modal && m_handled.Add(f))
-                        {
-                            OnForm(f);
-                        }
-                    }
-                };
-                m_timer.Start();
-            }
-
-            public void Dispose()
-            {
-                m_timer.Dispose();
-            }
         }
     }
 }

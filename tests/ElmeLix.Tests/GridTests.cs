@@ -1,8 +1,6 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -12,6 +10,7 @@ using ElmeLix.Data;
 using ElmeLix.GUI;
 using fenriza.daolib.core;
 using Xunit;
+using static ElmeLix.Tests.TestSupport;
 
 namespace ElmeLix.Tests
 {
@@ -22,43 +21,23 @@ namespace ElmeLix.Tests
     [Collection("Project database")]
     public class GridTests : IDisposable
     {
-        private const string Provider = "Microsoft.ACE.OLEDB.12.0";
-        private readonly string m_sFile;
-        private readonly string m_sOldProvider = Constant.Provider;
-        private readonly string m_sOldDataSource = Constant.DataSource;
+        private const string Provider = ProjectFile.Provider;
+        private readonly ProjectFile m_project = new ProjectFile();
 
         public GridTests()
         {
-            m_sFile = Path.Combine(Path.GetTempPath(), "cyvibex_" + Guid.NewGuid().ToString("N") + ".mdb");
-            File.Copy(Path.Combine(Constant.DBFolder, "cyvibex.mdb.org"), m_sFile);
-
-            foreach (IDictionary dic in new IDictionary[] { DBHelper.dicTables, DBHelper.dicColsString, DBHelper.dicColsString2,
-                DBHelper.dicColsString3, DBHelper.dicCountQuery, DBHelper.dicSelectQuery, DBHelper.dicSelectQueryAll,
-                DBHelper.dicInsertQuery, DBHelper.dicUpdateQuery, DBHelper.dicDeleteQuery })
-                dic.Clear();
-            DBHelper.LoadSQLColumnsType(Provider, m_sFile, new string[] { "사업정보", "보고서정보", "이상정보" });
-            OleGate.ResetInstance();
-            Constant.Provider = Provider;
-            Constant.DataSource = m_sFile;
+            m_project.Open();
             XmlData.Instance.LoadXml();
         }
 
         public void Dispose()
         {
-            OleGate.ResetInstance();
-            Constant.Provider = m_sOldProvider;
-            Constant.DataSource = m_sOldDataSource;
-            File.Delete(m_sFile);
+            m_project.Dispose();
         }
 
-        private static OleGate Gate
+        private OleGate Gate
         {
-            get { return OleGate.Instance(Constant.Provider, Constant.DataSource); }
-        }
-
-        private static T Find<T>(Form form, string name) where T : System.Windows.Forms.Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
+            get { return m_project.Gate; }
         }
 
         /// <summary>
@@ -69,14 +48,8 @@ namespace ElmeLix.Tests
         [Fact]
         public void DefectGridSavesAnEditedRowAndListsCodesInItsCombos()
         {
-            DataTable biz = Gate.ExecuteQueryTable("사업정보", DBHelper.dicColsString["사업정보"], "", DBHelper.PKColPosBiz, "");
-            biz.Rows.Add("B1", "하수관거 정비", "서울시", new DateTime(2024, 3, 1), DBNull.Value);
-            Gate.SaveData("사업정보", DBHelper.dicColsString["사업정보"], "", biz);
-            DataTable rpt = Gate.ExecuteQueryTable("보고서정보", DBHelper.dicColsString["보고서정보"], "WHERE 사업코드='B1'", DBHelper.PKColPosRpt, "B1");
-            DataRow r = rpt.NewRow();
-            r["보고서번호"] = "R1";
-            rpt.Rows.Add(r);
-            Gate.SaveData("보고서정보", DBHelper.dicColsString["보고서정보"], "WHERE 사업코드='B1'", rpt);
+            m_project.AddBiz("B1", "하수관거 정비", "서울시");
+            m_project.AddReport("B1", "R1", "합류", 50f, 42.5f);
             DataTable defect = Gate.ExecuteQueryTable("이상정보", DBHelper.dicColsString["이상정보"], "WHERE 보고서번호='R1'", DBHelper.PKColPosDefect, "R1");
             foreach (object[] v in new object[][] { new object[] { "D1", 1.5, "A" }, new object[] { "D2", 7.0, "B" } })
             {
@@ -124,7 +97,7 @@ namespace ElmeLix.Tests
                 Assert.Equal(0, Gate.GetDataCount("이상정보", "WHERE 등급='C'"));     // not yet: the row is still being edited
                 grid.CurrentCell = grid["비고", 1];
 
-                string sSource = m_sFile.Replace('/', '\\');
+                string sSource = m_project.FileName.Replace('/', '\\');
                 Assert.Equal("이음부 누수", OleMgr.Instance.GetColumnValue(Provider, sSource, "이상정보", "비고", "이상번호='D1'"));
                 Assert.Equal("C", OleMgr.Instance.GetColumnValue(Provider, sSource, "이상정보", "등급", "이상번호='D1'"));
                 Assert.Equal("B", OleMgr.Instance.GetColumnValue(Provider, sSource, "이상정보", "등급", "이상번호='D2'"));
@@ -147,9 +120,9 @@ namespace ElmeLix.Tests
                 preview.Show();
                 Assert.False(preview.Modified);
 
-                Find<Button>(preview, "btnDrawRectangle").PerformClick();
-                Find<Button>(preview, "btnDrawLine").PerformClick();
-                PictureBox pbx = Find<PictureBox>(preview, "pbxImage");
+                Ctl<Button>(preview, "btnDrawRectangle").PerformClick();
+                Ctl<Button>(preview, "btnDrawLine").PerformClick();
+                PictureBox pbx = Ctl<PictureBox>(preview, "pbxImage");
                 foreach (object[] ev in new object[][] { new object[] { "OnMouseDown", 20, 20 }, new object[] { "OnMouseMove", 70, 70 },
                     new object[] { "OnMouseUp", 120, 120 } })
                 {
@@ -198,16 +171,16 @@ namespace ElmeLix.Tests
                         box.Close();
                     };
                     timer.Start();
-                    Find<Button>(frm, "btnOK").PerformClick();
+                    Ctl<Button>(frm, "btnOK").PerformClick();
                     timer.Dispose();
                     Assert.Equal("확인: 비어 있는 항목이 있습니다.", sMessage);
                     Assert.Equal(0, dt.Rows.Count);
                     Assert.False(frm.IsDisposed);
 
-                    Find<TextBox>(frm, "txtPKColNameBiz").Text = " B7 ";
-                    Find<TextBox>(frm, "txt사업명").Text = "우수관 조사";
-                    Find<DateTimePicker>(frm, "dtp사업시작일").Value = new DateTime(2024, 5, 2);
-                    Find<Button>(frm, "btnOK").PerformClick();
+                    Ctl<TextBox>(frm, "txtPKColNameBiz").Text = " B7 ";
+                    Ctl<TextBox>(frm, "txt사업명").Text = "우수관 조사";
+                    Ctl<DateTimePicker>(frm, "dtp사업시작일").Value = new DateTime(2024, 5, 2);
+                    Ctl<Button>(frm, "btnOK").PerformClick();
                     Assert.Equal(DialogResult.OK, frm.DialogResult);
                 }
 

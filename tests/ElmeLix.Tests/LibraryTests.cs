@@ -1,8 +1,5 @@
 using System;
-using System.Collections;
 using System.Data;
-using System.IO;
-using ElmeLix.Common;
 using fenriza.daolib.core;
 using Xunit;
 
@@ -15,52 +12,35 @@ namespace ElmeLix.Tests
     [Collection("Project database")]
     public class LibraryTests : IDisposable
     {
-        private const string Provider = "Microsoft.ACE.OLEDB.12.0";
-        private static readonly string[] Tables = new string[] { "사업정보", "보고서정보", "이상정보" };
-        private readonly string m_sFile;
+        private const string Provider = ProjectFile.Provider;
+        private readonly ProjectFile m_project = new ProjectFile();
 
         public LibraryTests()
         {
-            m_sFile = Path.Combine(Path.GetTempPath(), "cyvibex_" + Guid.NewGuid().ToString("N") + ".mdb");
-            File.Copy(Path.Combine(Constant.DBFolder, "cyvibex.mdb.org"), m_sFile);
-
-            foreach (IDictionary dic in new IDictionary[] { DBHelper.dicTables, DBHelper.dicColsString, DBHelper.dicColsString2,
-                DBHelper.dicColsString3, DBHelper.dicCountQuery, DBHelper.dicSelectQuery, DBHelper.dicSelectQueryAll,
-                DBHelper.dicInsertQuery, DBHelper.dicUpdateQuery, DBHelper.dicDeleteQuery })
-                dic.Clear();
-            DBHelper.LoadSQLColumnsType(Provider, m_sFile, Tables);
+            ProjectFile.LoadColumns(m_project.FileName);
             OleGate.ResetInstance();
         }
 
         public void Dispose()
         {
-            OleGate.ResetInstance();
-            File.Delete(m_sFile);
+            m_project.Dispose();
         }
 
         private OleGate Gate
         {
-            get { return OleGate.Instance(Provider, m_sFile); }
+            get { return m_project.Gate; }
         }
 
         private DataTable Read(string sTable, string sCondition, int nPKColumnPos, string FKCode)
         {
-            return Gate.ExecuteQueryTable(sTable, DBHelper.dicColsString[sTable], sCondition, nPKColumnPos, FKCode);
+            return m_project.Read(sTable, sCondition, nPKColumnPos, FKCode);
         }
 
         // 사업 B1 with report R1 and its defects D1, D2, saved through OleGate.SaveData as the grids do.
         private void AddBizReportDefects()
         {
-            DataTable biz = Read("사업정보", "", DBHelper.PKColPosBiz, "");
-            biz.Rows.Add("B1", "하수관거 정비", "서울시", new DateTime(2024, 3, 1), DBNull.Value);
-            Gate.SaveData("사업정보", DBHelper.dicColsString["사업정보"], "", biz);
-
-            DataTable rpt = Read("보고서정보", "WHERE 사업코드='B1'", DBHelper.PKColPosRpt, "B1");
-            DataRow r = rpt.NewRow();
-            r["보고서번호"] = "R1";
-            r["연장"] = 42.5;
-            rpt.Rows.Add(r);
-            Gate.SaveData("보고서정보", DBHelper.dicColsString["보고서정보"], "WHERE 사업코드='B1'", rpt);
+            m_project.AddBiz("B1", "하수관거 정비", "서울시");
+            m_project.AddReport("B1", "R1", "합류", 42.5f, 42.5f);
 
             DataTable defect = Read("이상정보", "WHERE 보고서번호='R1'", DBHelper.PKColPosDefect, "R1");
             foreach (object[] v in new object[][] { new object[] { "D1", 12.5, "A" }, new object[] { "D2", 3.25, "B" } })
@@ -173,7 +153,7 @@ namespace ElmeLix.Tests
         {
             AddBizReportDefects();
             // The program writes its paths with backslashes.
-            string sSource = m_sFile.Replace('/', '\\');
+            string sSource = m_project.FileName.Replace('/', '\\');
 
             OleMgr.Instance.UpdateRow(Provider, sSource, "보고서정보", "동영상파일='C:\\영상\\R1.avi'", "보고서번호='R1'");
             Assert.Equal("C:\\영상\\R1.avi", OleMgr.Instance.GetColumnValue(Provider, sSource, "보고서정보", "동영상파일", "보고서번호='R1'"));

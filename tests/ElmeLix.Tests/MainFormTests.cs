@@ -1,10 +1,8 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ElmeLix.Apps;
@@ -16,6 +14,7 @@ using ElmeLix.Net;
 using fenriza.daolib.core;
 using MySql.Data.MySqlClient;
 using Xunit;
+using static ElmeLix.Tests.TestSupport;
 
 namespace ElmeLix.Tests
 {
@@ -28,13 +27,12 @@ namespace ElmeLix.Tests
     [Collection("Project database")]
     public class MainFormTests : IDisposable
     {
-        private const string Provider = "Microsoft.ACE.OLEDB.12.0";
+        private const string Provider = ProjectFile.Provider;
+        private readonly ProjectFile m_project = new ProjectFile();
         private readonly string m_sXml = Path.Combine(Constant.AppPath, "ElmeLix.xml");
         private readonly string m_sVersion = Path.Combine(Constant.AppPath, "version.dat");
         private readonly string m_sFile;
         private readonly List<string> m_arTemp = new List<string>();
-        private readonly string m_sOldProvider = Constant.Provider;
-        private readonly string m_sOldDataSource = Constant.DataSource;
 
         public MainFormTests()
         {
@@ -45,11 +43,8 @@ namespace ElmeLix.Tests
             Constant.ShowBiz = true;
             MySqlAdmin.ResetInstance();
 
-            m_sFile = NewProjectCopy();
-            LoadColumns(m_sFile);
-            Constant.Provider = Provider;
-            Constant.DataSource = m_sFile;
-            OleGate.ResetInstance();
+            m_sFile = m_project.FileName;
+            m_project.Open();
         }
 
         public void Dispose()
@@ -62,9 +57,7 @@ namespace ElmeLix.Tests
             File.Copy(m_sVersion + ".test", m_sVersion, true);
             File.Delete(m_sVersion + ".test");
             XmlData.Instance.LoadXml();
-            OleGate.ResetInstance();
-            Constant.Provider = m_sOldProvider;
-            Constant.DataSource = m_sOldDataSource;
+            m_project.Dispose();
             foreach (string file in m_arTemp)
                 File.Delete(file);
         }
@@ -196,12 +189,13 @@ namespace ElmeLix.Tests
                 string[] arInput = null;
                 answerer.OnForm = f =>
                 {
-                    if (!(f is FrmXMLCodeDetails)) return;
+                    if (!(f is FrmXMLCodeDetails)) return false;
                     if (arInput[0] == null)
                         arInput[0] = f.Controls["txtContent0"].Text;    // Edit: the selected entry is shown
                     f.Controls["txtContent0"].Text = arInput[0];
                     f.Controls["txtContent1"].Text = arInput[1];
                     Field<Button>(f, "btnOK").PerformClick();
+                    return true;
                 };
 
                 arInput = new[] { "대전광역시", "하수관리과" };
@@ -240,6 +234,7 @@ namespace ElmeLix.Tests
                     bOKEnabled = Field<Button>(f, "btnOK").Enabled;
                     bFieldEnabled = f.Controls["txtContent0"].Enabled;
                     Field<Button>(f, "btnCancel").PerformClick();
+                    return true;
                 };
                 frm.Show();
                 Assert.False(Field<ToolStripButton>(frm, "tsbAdd").Enabled);
@@ -290,6 +285,7 @@ namespace ElmeLix.Tests
                     arShown = new[] { f.Text, Field<Label>(f, "lblProductName").Text, Field<Label>(f, "lblVersion").Text,
                         Field<Label>(f, "lblCompanyName").Text, Field<Label>(f, "lblCopyright").Text, Field<TextBox>(f, "txtDescription").Text };
                     Field<Button>(f, "btnOK").PerformClick();
+                    return true;
                 };
                 Click(frm, "tsmiHelpAbout");
                 Assert.Equal(new[] { "ElmeLix 정보", "ElmeLix", "버전 " + typeof(FrmMain).Assembly.GetName().Version, "ElmeLix",
@@ -364,27 +360,10 @@ namespace ElmeLix.Tests
             }
         }
 
-        /// <summary>
-        /// The program started on the project sDatabase (default: this test's copy) and logged in as
-        /// demo through the login prompt; the prompt and the connection are awaited, Seen is emptied.
-        /// </summary>
+        // The program started on the project sDatabase (default: this test's copy), logged in as demo.
         private FrmMain StartMain(DialogAnswerer answerer, string sDatabase = null)
         {
-            XmlData.Instance.SaveConfigString("Network", "Database", sDatabase ?? m_sFile);
-            XmlData.Instance.SaveConfigString("Network", "UserID", "demo");
-            XmlData.Instance.SaveConfigString("Network", "UserPwd", "demo1234");
-            ClearColumns();
-            FrmMain frm = new FrmMain();
-            answerer.OnForm = f =>
-            {
-                answerer.Seen.Add(f.Name);
-                Field<Button>(f, "btnOK").PerformClick();
-            };
-            frm.Show();
-            Pump(() => frm.tslblNetwork.Text == "온라인 상태");
-            Assert.Equal(new[] { "FrmLogin" }, answerer.Seen);
-            answerer.Seen.Clear();
-            return frm;
+            return TestSupport.StartMain(answerer, sDatabase ?? m_sFile);
         }
 
         private string TempName()
@@ -397,32 +376,15 @@ namespace ElmeLix.Tests
         private string NewProjectCopy()
         {
             string file = TempName();
-            File.Copy(Path.Combine(Constant.DBFolder, "cyvibex.mdb.org"), file);
+            File.Copy(ProjectFile.Template, file);
             return file;
-        }
-
-        private static void ClearColumns()
-        {
-            foreach (IDictionary dic in new IDictionary[] { DBHelper.dicTables, DBHelper.dicColsString, DBHelper.dicColsString2,
-                DBHelper.dicColsString3, DBHelper.dicCountQuery, DBHelper.dicSelectQuery, DBHelper.dicSelectQueryAll,
-                DBHelper.dicInsertQuery, DBHelper.dicUpdateQuery, DBHelper.dicDeleteQuery })
-                dic.Clear();
-        }
-
-        private static void LoadColumns(string file)
-        {
-            ClearColumns();
-            DBHelper.LoadSQLColumnsType(Provider, file, new string[] { "사업정보", "보고서정보", "이상정보" });
         }
 
         // a business saved into the project file as the business grid does
         private static void AddBiz(string file, string sBiz)
         {
             OleGate.ResetInstance();
-            OleGate gate = OleGate.Instance(Provider, file);
-            DataTable biz = gate.ExecuteQueryTable("사업정보", DBHelper.dicColsString["사업정보"], "", 0, "");
-            biz.Rows.Add(sBiz, "사업 " + sBiz, "서울시", new DateTime(2024, 3, 1), new DateTime(2024, 12, 31));
-            gate.SaveData("사업정보", DBHelper.dicColsString["사업정보"], "", biz);
+            ProjectFile.AddBiz(file, sBiz, "사업 " + sBiz, "서울시");
             OleGate.ResetInstance();
         }
 
@@ -442,88 +404,15 @@ namespace ElmeLix.Tests
             Field<ToolStripItem>(frm, item).PerformClick();
         }
 
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
-        private static void Pump(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
         private static void Sql(string query)
         {
-            using (MySqlConnection conn = new MySqlConnection("server=" + Constant.ServerIP + ";port=" + Constant.DBServerPort + ";user id=" + Constant.AdminID
-                + ";password=" + Constant.AdminPwd + ";database=" + Constant.AdminDB + ";charset=utf8"))
+            using (MySqlConnection conn = new MySqlConnection(ConnString(Constant.AdminDB)))
             {
                 conn.Open();
                 MySqlCommand cmd = new MySqlCommand(query, conn);
                 cmd.Parameters.AddWithValue("@lang", Constant.LocalLang);
                 cmd.Parameters.AddWithValue("@file", "MainFormTests.exe");
                 cmd.ExecuteNonQuery();
-            }
-        }
-
-        /// <summary>
-        /// Answers every message box (its text is recorded) with Answer, types FileName into a file
-        /// dialog and presses its OK button, and hands any other new modal form to OnForm.
-        /// </summary>
-        private class DialogAnswerer : IDisposable
-        {
-            public readonly List<string> Seen = new List<string>();
-            public Func<string, DialogResult> Answer = text => DialogResult.OK;
-            public Action<Form> OnForm;
-            public string FileName;
-            private readonly System.Windows.Forms.Timer m_timer = new System.Windows.Forms.Timer();
-            private readonly HashSet<Form> m_handled = new HashSet<Form>();
-
-            public DialogAnswerer()
-            {
-                m_timer.Interval = 100;
-                m_timer.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    {
-                        if (!f.Visible || !m_handled.Add(f))
-                            continue;
-                        if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            string text = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                            Seen.Add(text);
-                            f.DialogResult = Answer(text);
-                        }
-                        else if (f.GetType().Name == "DialogForm")
-                        {
-                            // Mono's file dialog is a form whose owner is the FileDialog
-                            object dialog = Field<object>(f, "owner");
-                            FieldInfo combo = typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance);
-                            FieldInfo button = typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance);
-                            ((ComboBox)combo.GetValue(dialog)).Text = FileName;
-                            ((Button)button.GetValue(dialog)).PerformClick();
-                        }
-                        else if (OnForm != null && f.Modal)
-                        {
-                            OnForm(f);
-                        }
-                        else
-                        {
-                            m_handled.Remove(f);
-                        }
-                    }
-                };
-                m_timer.Start();
-            }
-
-            public void Dispose()
-            {
-                m_timer.Dispose();
             }
         }
     }

@@ -2,10 +2,10 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using ElmeLix.Common;
 using ElmeLix.Control;
 using ElmeLix.GUI;
 using Xunit;
+using static ElmeLix.Tests.TestSupport;
 
 namespace ElmeLix.Tests
 {
@@ -20,42 +20,42 @@ namespace ElmeLix.Tests
         public void ExportsSelectedReportsSkipsExistingOnesAndMergesThemIntoAnotherProject()
         {
             string exchange = Path.Combine(Path.GetTempPath(), "exchange_" + Guid.NewGuid().ToString("N") + ".mdb");
-            using (TestProject current = new TestProject())
-            using (TestProject other = new TestProject())
+            using (ProjectFile current = new ProjectFile())
+            using (ProjectFile other = new ProjectFile())
             {
                 current.Open();
                 current.AddBiz("B1", "하수관거 정비", "서울시");
-                current.AddReport("B1", "R1", "CD-01", 30f, 25f);
-                current.AddReport("B1", "R2", "CD-02", 20f, 20f);
-                current.AddReport("B1", "R3", "CD-03", 12.5f, 10f);
+                current.AddReport("B1", "R1", "합류식", 30f, 25f, "CD-01");
+                current.AddReport("B1", "R2", "합류식", 20f, 20f, "CD-02");
+                current.AddReport("B1", "R3", "합류식", 12.5f, 10f, "CD-03");
                 current.AddDefects("R1", new[] { "이음부", "B" }, new[] { "침입수", "C" });
                 current.AddDefects("R2", new[] { "부식", "A" });
                 current.AddDefects("R3", new[] { "기타", "C" }, new[] { "관변형", "A" });
 
                 using (FrmManageRptPC frm = new FrmManageRptPC())
-                using (FormDialogs dialogs = new FormDialogs())
+                using (DialogAnswerer dialogs = new DialogAnswerer())
                 {
                     // 프로젝트파일 생성: the save dialog is given the new file's name.
                     dialogs.Setup = dlg => SetFileName(dlg, exchange);
                     frm.Show();
-                    TestProject.Click(frm, "btnCreateDBFile_Click");
-                    Assert.Equal(exchange, TestProject.Ctl<TextBox>(frm, "txtOutProj").Text);
+                    Invoke(frm, "btnCreateDBFile_Click");
+                    Assert.Equal(exchange, Ctl<TextBox>(frm, "txtOutProj").Text);
 
-                    XDataGrid grid = TestProject.Field<XDataGrid>(frm, "m_dgvCurRpt");
+                    XDataGrid grid = Field<XDataGrid>(frm, "m_dgvCurRpt");
                     grid.ClearSelection();
                     grid.Rows[0].Selected = true;
                     grid.Rows[1].Selected = true;
-                    TestProject.Click(frm, "btnExport_Click");
-                    Assert.Equal(new[] { "내보내기 작업 완료." }, dialogs.Messages);
+                    Invoke(frm, "btnExport_Click");
+                    Assert.Equal(new[] { "내보내기 작업 완료." }, dialogs.Seen);
                     Assert.Equal(2, current.Count(exchange, "보고서정보", "사업코드='B1'"));
                     Assert.Equal(3, current.Count(exchange, "이상정보", "보고서번호 IN ('R1','R2')"));
 
                     // All three again: R1 and R2 are there already and are skipped with a warning.
-                    dialogs.Messages.Clear();
-                    TestProject.Invoke(frm, "lnkSelAllCurRpt_LinkClicked", null);
-                    TestProject.Click(frm, "btnExport_Click");
+                    dialogs.Seen.Clear();
+                    Invoke(frm, "lnkSelAllCurRpt_LinkClicked");
+                    Invoke(frm, "btnExport_Click");
                     string exists = "같은 이름의 보고서가 존재합니다.\r\n기존 보고서를 삭제하셔야 합니다.";
-                    Assert.Equal(new[] { exists, exists, "내보내기 작업 완료." }, dialogs.Messages);
+                    Assert.Equal(new[] { exists, exists, "내보내기 작업 완료." }, dialogs.Seen);
                     Assert.Equal(3, current.Count(exchange, "보고서정보", ""));
                     Assert.Equal(5, current.Count(exchange, "이상정보", ""));
                     Assert.Equal(1, current.Count(exchange, "사업정보", "사업명='하수관거 정비' AND 발주처='서울시'"));
@@ -64,17 +64,17 @@ namespace ElmeLix.Tests
                 // 합치기 into another project, opened as the current one.
                 other.Open();
                 using (FrmManageRptPC frm = new FrmManageRptPC())
-                using (FormDialogs dialogs = new FormDialogs())
+                using (DialogAnswerer dialogs = new DialogAnswerer())
                 {
                     dialogs.Setup = dlg => SetFileName(dlg, exchange);
                     frm.Show();
-                    TestProject.Click(frm, "btnOpenDBFile_Click");
-                    Assert.Equal(3, TestProject.Field<XDataGrid>(frm, "m_dgvOutRpt").Rows.Count);
+                    Invoke(frm, "btnOpenDBFile_Click");
+                    Assert.Equal(3, Field<XDataGrid>(frm, "m_dgvOutRpt").Rows.Count);
 
-                    TestProject.Invoke(frm, "lnkSelAllOutRpt_LinkClicked", null);
-                    TestProject.Click(frm, "btnMerge_Click");
-                    Assert.Equal(new[] { "합치기 작업 완료." }, dialogs.Messages);
-                    Assert.Equal(3, TestProject.Field<XDataGrid>(frm, "m_dgvCurRpt").Rows.Count);
+                    Invoke(frm, "lnkSelAllOutRpt_LinkClicked");
+                    Invoke(frm, "btnMerge_Click");
+                    Assert.Equal(new[] { "합치기 작업 완료." }, dialogs.Seen);
+                    Assert.Equal(3, Field<XDataGrid>(frm, "m_dgvCurRpt").Rows.Count);
                 }
                 Assert.Equal(1, other.Count(other.FileName, "사업정보", "사업코드='B1' AND 사업명='하수관거 정비'"));
                 Assert.Equal(3, other.Count(other.FileName, "보고서정보", "사업코드='B1'"));

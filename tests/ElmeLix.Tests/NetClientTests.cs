@@ -1,14 +1,11 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using ElmeLix.Common;
 using ElmeLix.GUI;
 using ElmeLix.Net;
-using MySql.Data.MySqlClient;
 using Xunit;
+using static ElmeLix.Tests.TestSupport;
 
 namespace ElmeLix.Tests
 {
@@ -32,26 +29,22 @@ namespace ElmeLix.Tests
         {
             Constant.ServerIP = "127.0.0.1";
             Constant.ShowBiz = false;
-            Sql("DELETE FROM Users WHERE UserID = @id", "INSERT INTO Users (UserName, UserID, UserPwd, Company, Coin) VALUES ('망조사', @id, @pwd, '시험조사', 12345)");
+            Sql(Constant.AdminDB, ID, Pwd, "DELETE FROM Users WHERE UserID = @id", "INSERT INTO Users (UserName, UserID, UserPwd, Company, Coin) VALUES ('망조사', @id, @pwd, '시험조사', 12345)");
         }
 
         public void Dispose()
         {
             NetClient.Instance.Dispose();
-            Sql("DELETE FROM Users WHERE UserID = @id", "DROP DATABASE IF EXISTS `nettest`", "DROP USER IF EXISTS 'nettest'@'%'");
+            Sql(Constant.AdminDB, ID, Pwd, "DELETE FROM Users WHERE UserID = @id", "DROP DATABASE IF EXISTS `nettest`", "DROP USER IF EXISTS 'nettest'@'%'");
         }
 
         [Fact]
         public void AcceptedLoginReachesUpdateConnected()
         {
             using (FrmMain frm = new FrmMain())
-            using (DialogAnswerer dialogs = new DialogAnswerer())
+            using (DialogAnswerer dialogs = LoginAnswerer())
             {
-                // A handle lets NetClient's reader thread Invoke onto this thread.
-                IntPtr handle = frm.Handle;
-
-                NetClient.Instance.Connect(Constant.ServerIP, Constant.ServerPort, ID, Pwd);
-                Pump(() => frm.tslblNetwork.Text == "온라인 상태");
+                SignIn(frm, ID, Pwd);
 
                 Assert.True(NetClient.Instance.IsConnected);
                 Assert.Equal("망조사", NetClient.Instance.UserName);
@@ -65,7 +58,7 @@ namespace ElmeLix.Tests
         public void WrongPasswordIsRefusedThenLoginIsAskedAgain()
         {
             using (FrmMain frm = new FrmMain())
-            using (DialogAnswerer dialogs = new DialogAnswerer())
+            using (DialogAnswerer dialogs = LoginAnswerer())
             {
                 // A handle lets NetClient's reader thread Invoke onto this thread.
                 IntPtr handle = frm.Handle;
@@ -83,65 +76,18 @@ namespace ElmeLix.Tests
         /// Closes every message box (its text is recorded) and answers the login form with the
         /// right password (recorded as "FrmLogin").
         /// </summary>
-        private class DialogAnswerer : IDisposable
+        private static DialogAnswerer LoginAnswerer()
         {
-            public readonly List<string> Seen = new List<string>();
-            private readonly System.Windows.Forms.Timer m_timer = new System.Windows.Forms.Timer();
-
-            public DialogAnswerer()
+            DialogAnswerer dialogs = new DialogAnswerer();
+            dialogs.OnForm = f =>
             {
-                m_timer.Interval = 100;
-                m_timer.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    {
-                        if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            Seen.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                            f.Close();
-                        }
-                        else if (f is FrmLogin)
-                        {
-                            Seen.Add("FrmLogin");
-                            NetClient.Instance.UserPwd = Pwd;
-                            f.DialogResult = DialogResult.OK;
-                        }
-                    }
-                };
-                m_timer.Start();
-            }
-
-            public void Dispose()
-            {
-                m_timer.Dispose();
-            }
-        }
-
-        private static void Pump(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        private static void Sql(params string[] queries)
-        {
-            using (MySqlConnection conn = new MySqlConnection("server=" + Constant.ServerIP + ";port=" + Constant.DBServerPort + ";user id=" + Constant.AdminID
-                + ";password=" + Constant.AdminPwd + ";database=" + Constant.AdminDB + ";charset=utf8"))
-            {
-                conn.Open();
-                foreach (string query in queries)
-                {
-                    MySqlCommand cmd = new MySqlCommand(query, conn);
-                    cmd.Parameters.AddWithValue("@id", ID);
-                    cmd.Parameters.AddWithValue("@pwd", Pwd);
-                    cmd.ExecuteNonQuery();
-                }
-            }
+                if (!(f is FrmLogin)) return false;
+                dialogs.Seen.Add("FrmLogin");
+                NetClient.Instance.UserPwd = Pwd;
+                f.DialogResult = DialogResult.OK;
+                return true;
+            };
+            return dialogs;
         }
     }
 }

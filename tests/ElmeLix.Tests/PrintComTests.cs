@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
@@ -7,14 +6,12 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using ElmeLix.Common;
 using ElmeLix.GUI;
 using ElmeLix.Net;
-using fenriza.daolib.core;
 using Xunit;
+using static ElmeLix.Tests.TestSupport;
 
 namespace ElmeLix.Tests
 {
@@ -29,10 +26,11 @@ namespace ElmeLix.Tests
     public class PrintComTests : IDisposable
     {
         private readonly ProjectFile m_project = new ProjectFile();
-        private readonly string m_sOutput = Path.Combine(Constant.OutputFolder, "B1");
+        private readonly string m_sOutput;
 
         public PrintComTests()
         {
+            m_project.Open();
             Constant.ServerIP = "127.0.0.1";
             Constant.ShowBiz = false;
             m_project.AddBiz("B1", "하수관로 정밀조사");
@@ -47,14 +45,14 @@ namespace ElmeLix.Tests
             m_project.AddReport("B1", "R2", "오수", 30f, 30f);
             m_project.AddDefect("R2", "순주행(시작->끝)", 2f, "E", "이음부 손상", "4시");
             m_project.AddDefect("R2", "순주행(시작->끝)", 30f, "D", "침입수", "8시");
-            if (Directory.Exists(m_sOutput)) Directory.Delete(m_sOutput, true);
+            m_sOutput = CleanOutput("B1");
         }
 
         public void Dispose()
         {
             NetClient.Instance.Dispose();
             m_project.Dispose();
-            if (Directory.Exists(m_sOutput)) Directory.Delete(m_sOutput, true);
+            CleanOutput("B1");
         }
 
         [Fact]
@@ -72,9 +70,7 @@ namespace ElmeLix.Tests
             using (FrmMain main = new FrmMain())
             using (DialogAnswerer dialogs = new DialogAnswerer())
             {
-                IntPtr handle = main.Handle;
-                NetClient.Instance.Connect(Constant.ServerIP, Constant.ServerPort, "demo", "demo1234");
-                Pump(() => NetClient.Instance.IsConnected, 20);
+                SignIn(main, "demo", "demo1234");
 
                 FrmPrintCom frm = new FrmPrintCom();
                 frm.Show();
@@ -103,13 +99,7 @@ namespace ElmeLix.Tests
                 string sPdfDir = PdfFolder();
                 HashSet<string> oldPdfs = new HashSet<string>(Directory.GetFiles(sPdfDir, "*.pdf"));
                 bool bPrintDialog = false;
-                dialogs.OnForm = f =>
-                {
-                    if (f.Text != "Print" || f.AcceptButton == null) return false;
-                    bPrintDialog = true;
-                    ((Button)f.AcceptButton).PerformClick();
-                    return true;
-                };
+                dialogs.Setup = dlg => bPrintDialog = dlg is PrintDialog;
                 Invoke(frm, "btnPrintPage_Click");
                 Assert.True(bPrintDialog);
                 // The PDF of this job is the new one whose pages show the pipe's total length. Mono's printer
@@ -140,50 +130,6 @@ namespace ElmeLix.Tests
             }
         }
 
-        // cups-pdf reads its output folder (Out) from its configuration for every job; scripts/services.sh
-        // start_cups sets it to ELMELIX_PDF_DIR.
-        private static string PdfFolder()
-        {
-            foreach (string line in File.ReadAllLines("/etc/cups/cups-pdf.conf"))
-            {
-                if (line.StartsWith("Out "))
-                    return line.Substring(4).Trim();
-            }
-            return Environment.GetEnvironmentVariable("ELMELIX_PDF_DIR");
-        }
-
-        // Mono's PrintPreviewControl keeps the pages it has drawn in a private PreviewPageInfo[] field.
-        internal static Array PreviewPages(PrintPreviewControl ppc)
-        {
-            foreach (FieldInfo fi in typeof(PrintPreviewControl).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
-            {
-                if (fi.FieldType.IsArray && fi.FieldType.GetElementType().Name == "PreviewPageInfo")
-                    return (Array)fi.GetValue(ppc);
-            }
-            return null;
-        }
-
-        internal static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        internal static void Invoke(object o, string name)
-        {
-            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
-        }
-
-        internal static void Pump(Func<bool> done, int seconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
         private static int Count(string s, string part)
         {
             return (s.Length - s.Replace(part, "").Length) / part.Length;
@@ -198,167 +144,6 @@ namespace ElmeLix.Tests
                 p.WaitForExit();
                 return s;
             }
-        }
-    }
-
-    /// <summary>
-    /// A copy of the project template as Constant.DataSource, filled through OleGate as the grids save.
-    /// </summary>
-    internal class ProjectFile : IDisposable
-    {
-        private const string Provider = "Microsoft.ACE.OLEDB.12.0";
-        private readonly string m_sFile;
-        private readonly string m_sOldProvider = Constant.Provider;
-        private readonly string m_sOldDataSource = Constant.DataSource;
-        private readonly Dictionary<string, int> m_dicDefectCnt = new Dictionary<string, int>();
-
-        public ProjectFile()
-        {
-            m_sFile = Path.Combine(Path.GetTempPath(), "cyvibex_" + Guid.NewGuid().ToString("N") + ".mdb");
-            File.Copy(Path.Combine(Constant.DBFolder, "cyvibex.mdb.org"), m_sFile);
-            foreach (IDictionary dic in new IDictionary[] { DBHelper.dicTables, DBHelper.dicColsString, DBHelper.dicColsString2,
-                DBHelper.dicColsString3, DBHelper.dicCountQuery, DBHelper.dicSelectQuery, DBHelper.dicSelectQueryAll,
-                DBHelper.dicInsertQuery, DBHelper.dicUpdateQuery, DBHelper.dicDeleteQuery })
-                dic.Clear();
-            DBHelper.LoadSQLColumnsType(Provider, m_sFile, new string[] { "사업정보", "보고서정보", "이상정보" });
-            Constant.Provider = Provider;
-            Constant.DataSource = m_sFile;
-            OleGate.ResetInstance();
-        }
-
-        public void Dispose()
-        {
-            OleGate.ResetInstance();
-            Constant.Provider = m_sOldProvider;
-            Constant.DataSource = m_sOldDataSource;
-            File.Delete(m_sFile);
-        }
-
-        private OleGate Gate
-        {
-            get { return OleGate.Instance(Provider, m_sFile); }
-        }
-
-        public DataTable Read(string sTable, string sCondition)
-        {
-            return Gate.ExecuteQueryTable(sTable, DBHelper.dicColsString[sTable], sCondition, 1, "");
-        }
-
-        public void AddBiz(string sBiz, string sName)
-        {
-            DataTable biz = Gate.ExecuteQueryTable("사업정보", DBHelper.dicColsString["사업정보"], "", 0, "");
-            biz.Rows.Add(sBiz, sName, "서울특별시", new DateTime(2024, 3, 1), new DateTime(2024, 12, 31));
-            Gate.SaveData("사업정보", DBHelper.dicColsString["사업정보"], "", biz);
-        }
-
-        public void AddReport(string sBiz, string sRpt, string sDrainType, float nLen, float nRunLen)
-        {
-            string where = "WHERE 사업코드='" + sBiz + "'";
-            DataTable rpt = Gate.ExecuteQueryTable("보고서정보", DBHelper.dicColsString["보고서정보"], where, 1, sBiz);
-            DataRow r = rpt.NewRow();
-            r["사업코드"] = sBiz;
-            r["보고서번호"] = sRpt;
-            r["관로번호"] = "P-" + sRpt;
-            r["조사목적"] = "정밀조사";
-            r["조사일자"] = new DateTime(2024, 5, 20);
-            r["시공자"] = "대한건설";
-            r["처리구역"] = "중랑";
-            r["배수구역"] = "성북";
-            r["배수분구"] = "성북1";
-            r["배수방식"] = sDrainType;
-            r["시군구"] = "성북구";
-            r["읍면동리"] = "정릉동";
-            r["관종"] = "흄관";
-            r["규격"] = "D450";
-            r["맨홀번호"] = "MH-" + sRpt + "-1";
-            r["맨홀번호2"] = "MH-" + sRpt + "-2";
-            r["맨홀EL"] = 35.2f;
-            r["맨홀EL2"] = 34.1f;
-            r["연장"] = nLen;
-            r["총주행거리"] = nRunLen;
-            r["미주행사유"] = "없음";
-            rpt.Rows.Add(r);
-            Gate.SaveData("보고서정보", DBHelper.dicColsString["보고서정보"], where, rpt);
-        }
-
-        /// <summary>
-        /// One defect with a 352×240 JPEG photo that shows its report, item and distance.
-        /// </summary>
-        public void AddDefect(string sRpt, string sDir, float nDist, string sGrade, string sItem, string sQuad)
-        {
-            int n;
-            m_dicDefectCnt.TryGetValue(sRpt, out n);
-            m_dicDefectCnt[sRpt] = ++n;
-
-            string where = "WHERE 보고서번호='" + sRpt + "'";
-            DataTable defect = Gate.ExecuteQueryTable("이상정보", DBHelper.dicColsString["이상정보"], where, 1, sRpt);
-            DataRow d = defect.NewRow();
-            d["보고서번호"] = sRpt;
-            d["이상번호"] = Guid.NewGuid().ToString();
-            d["주행방향"] = sDir;
-            d["거리"] = nDist;
-            d["등급"] = sGrade;
-            d["이상항목"] = sItem;
-            d["사분면"] = sQuad;
-            d["이상그림위치"] = n.ToString("00");
-            d["이상그림"] = Photo(sRpt + " " + sItem + " " + nDist + "m", n);
-            defect.Rows.Add(d);
-            Gate.SaveData("이상정보", DBHelper.dicColsString["이상정보"], where, defect);
-        }
-
-        private static byte[] Photo(string sText, int n)
-        {
-            using (Bitmap bmp = new Bitmap(352, 240))
-            using (Graphics g = Graphics.FromImage(bmp))
-            using (Font ft = new Font("NanumGothic", 20f))
-            using (MemoryStream ms = new MemoryStream())
-            {
-                Color[] colors = { Color.SteelBlue, Color.SeaGreen, Color.Sienna, Color.SlateGray };
-                g.Clear(colors[n % colors.Length]);
-                g.FillEllipse(Brushes.DimGray, 96, 40, 160, 160);
-                g.FillEllipse(Brushes.Black, 126, 70, 100, 100);
-                g.DrawString(sText, ft, Brushes.White, 10, 8);
-                bmp.Save(ms, ImageFormat.Jpeg);
-                return ms.ToArray();
-            }
-        }
-    }
-
-    /// <summary>
-    /// Closes every message box (its text is recorded) and offers any other modal form to OnForm until
-    /// OnForm answers true for it.
-    /// </summary>
-    internal class DialogAnswerer : IDisposable
-    {
-        public readonly List<string> Seen = new List<string>();
-        public Func<Form, bool> OnForm;
-        private readonly System.Windows.Forms.Timer m_timer = new System.Windows.Forms.Timer();
-        private readonly HashSet<Form> m_handled = new HashSet<Form>();
-
-        public DialogAnswerer()
-        {
-            m_timer.Interval = 200;
-            m_timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        Seen.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                        f.Close();
-                    }
-                    else if (OnForm != null && f.Modal && !m_handled.Contains(f) && OnForm(f))
-                    {
-                        m_handled.Add(f);
-                    }
-                }
-            };
-            m_timer.Start();
-        }
-
-        public void Dispose()
-        {
-            m_timer.Dispose();
         }
     }
 }

@@ -1,13 +1,9 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using ElmeLix.Common;
 using ElmeLix.Control;
@@ -16,6 +12,7 @@ using ElmeLix.GUI;
 using ElmeLix.Net;
 using fenriza.daolib.core;
 using Xunit;
+using static ElmeLix.Tests.TestSupport;
 
 namespace ElmeLix.Tests
 {
@@ -30,44 +27,33 @@ namespace ElmeLix.Tests
     /// </summary>
     public abstract class BizRptJobBase : IDisposable
     {
-        protected const string Provider = "Microsoft.ACE.OLEDB.12.0";
-        protected readonly string m_sFile;
+        protected readonly ProjectFile m_project = new ProjectFile();
         protected readonly FrmMain m_main;
         protected readonly DialogAnswerer m_dialogs = new DialogAnswerer();
         private readonly string m_sXml = Path.Combine(Constant.AppPath, "ElmeLix.xml");
-        private readonly string m_sOldProvider = Constant.Provider;
-        private readonly string m_sOldDataSource = Constant.DataSource;
 
         protected BizRptJobBase()
         {
-            m_sFile = Path.Combine(Path.GetTempPath(), "cyvibex_" + Guid.NewGuid().ToString("N") + ".mdb");
-            File.Copy(Path.Combine(Constant.DBFolder, "cyvibex.mdb.org"), m_sFile);
             OleGate.ResetInstance();
-            ClearColumns();
-            DBHelper.LoadSQLColumnsType(Provider, m_sFile, new string[] { "사업정보", "보고서정보", "이상정보" });
-            AddBiz("B1", "하수관로 정비");
-            AddReport("B1", "R1", "합류", 50f, 42.5f);
+            ProjectFile.LoadColumns(m_project.FileName);
+            m_project.AddBiz("B1", "하수관로 정비");
+            m_project.AddReport("B1", "R1", "합류", 50f, 42.5f);
             AddDefect("R1", 1.5f);
             AddDefect("R1", 7f);
-            AddReport("B1", "R2", "오수", 30f, 30f);
+            m_project.AddReport("B1", "R2", "오수", 30f, 30f);
             AddDefect("R2", 3f);
-            AddBiz("B2", "우수관로 조사");
-            AddReport("B2", "R9", "우수", 20f, 20f);
+            m_project.AddBiz("B2", "우수관로 조사");
+            m_project.AddReport("B2", "R9", "우수", 20f, 20f);
             AddDefect("R9", 2f);
-            // FrmMain_Load reads the columns again.
-            ClearColumns();
 
             File.Copy(m_sXml, m_sXml + ".rpttest", true);
             XmlData.Instance.LoadXml();
-            XmlData.Instance.SaveConfigString("Network", "Database", m_sFile);
-            XmlData.Instance.SaveConfigString("Network", "UserID", "demo");
-            XmlData.Instance.SaveConfigString("Network", "UserPwd", "demo1234");
             XmlData.Instance.SaveConfigString("Network", "ServerIP", "127.0.0.1");
 
-            m_main = new FrmMain();
-            m_main.Show();
+            // FrmMain_Load reads the columns again (StartMain empties them first).
+            m_main = StartMain(m_dialogs, m_project.FileName);
             Pump(() => NetClient.Instance.IsConnected && m_main.MdiChildren.Any(f => f is FrmBiz));
-            Assert.Equal(m_sFile, Constant.DataSource);
+            Assert.Equal(m_project.FileName, Constant.DataSource);
         }
 
         public void Dispose()
@@ -78,18 +64,7 @@ namespace ElmeLix.Tests
             File.Copy(m_sXml + ".rpttest", m_sXml, true);
             File.Delete(m_sXml + ".rpttest");
             XmlData.Instance.LoadXml();
-            OleGate.ResetInstance();
-            Constant.Provider = m_sOldProvider;
-            Constant.DataSource = m_sOldDataSource;
-            File.Delete(m_sFile);
-        }
-
-        private static void ClearColumns()
-        {
-            foreach (IDictionary dic in new IDictionary[] { DBHelper.dicTables, DBHelper.dicColsString, DBHelper.dicColsString2,
-                DBHelper.dicColsString3, DBHelper.dicCountQuery, DBHelper.dicSelectQuery, DBHelper.dicSelectQueryAll,
-                DBHelper.dicInsertQuery, DBHelper.dicUpdateQuery, DBHelper.dicDeleteQuery })
-                dic.Clear();
+            m_project.Dispose();
         }
 
         /// <summary>
@@ -120,88 +95,18 @@ namespace ElmeLix.Tests
 
         protected int Count(string sTable, string sWhere)
         {
-            return OleGate.Instance(Provider, m_sFile).GetDataCount(sTable, sWhere);
+            return m_project.Gate.GetDataCount(sTable, sWhere);
         }
 
         protected DataRow ReadRpt(string sRpt)
         {
-            return OleGate.Instance(Provider, m_sFile).ExecuteQueryTable("보고서정보", DBHelper.dicColsString["보고서정보"], "WHERE 보고서번호='" + sRpt + "'", 1, "").Rows[0];
+            return m_project.Read("보고서정보", "WHERE 보고서번호='" + sRpt + "'").Rows[0];
         }
 
-        private void AddBiz(string sBiz, string sName)
-        {
-            OleGate gate = OleGate.Instance(Provider, m_sFile);
-            DataTable biz = gate.ExecuteQueryTable("사업정보", DBHelper.dicColsString["사업정보"], "", 0, "");
-            biz.Rows.Add(sBiz, sName, "서울특별시", new DateTime(2024, 3, 1), new DateTime(2024, 12, 31));
-            gate.SaveData("사업정보", DBHelper.dicColsString["사업정보"], "", biz);
-        }
-
-        private void AddReport(string sBiz, string sRpt, string sDrainType, float nLen, float nRunLen)
-        {
-            OleGate gate = OleGate.Instance(Provider, m_sFile);
-            string where = "WHERE 사업코드='" + sBiz + "'";
-            DataTable rpt = gate.ExecuteQueryTable("보고서정보", DBHelper.dicColsString["보고서정보"], where, 1, sBiz);
-            DataRow r = rpt.NewRow();
-            r["사업코드"] = sBiz;
-            r["보고서번호"] = sRpt;
-            r["관로번호"] = "P-" + sRpt;
-            r["조사목적"] = sRpt == "R2" ? "유지관리" : "정밀조사";
-            r["조사일자"] = new DateTime(2024, 5, 20);
-            r["조사자"] = "김조사";
-            r["시공자"] = "대한건설";
-            r["배수방식"] = sDrainType;
-            r["시군구"] = "서울특별시";
-            r["읍면동리"] = "강남구";
-            r["비고"] = "역삼동";
-            r["관종"] = "흄관";
-            r["연장"] = nLen;
-            r["총주행거리"] = nRunLen;
-            rpt.Rows.Add(r);
-            gate.SaveData("보고서정보", DBHelper.dicColsString["보고서정보"], where, rpt);
-        }
-
+        // A defect row carries its photo; a row without one cannot be painted by Mono's image cell.
         private void AddDefect(string sRpt, float nDist)
         {
-            OleGate gate = OleGate.Instance(Provider, m_sFile);
-            string where = "WHERE 보고서번호='" + sRpt + "'";
-            DataTable defect = gate.ExecuteQueryTable("이상정보", DBHelper.dicColsString["이상정보"], where, 1, sRpt);
-            DataRow d = defect.NewRow();
-            d["보고서번호"] = sRpt;
-            d["이상번호"] = Guid.NewGuid().ToString();
-            d["주행방향"] = "순주행(시작->끝)";
-            d["거리"] = nDist;
-            d["등급"] = "B";
-            d["이상항목"] = "균열";
-            d["사분면"] = "3시";
-            // A defect row carries its photo; a row without one cannot be painted by Mono's image cell.
-            d["이상그림"] = Photo();
-            defect.Rows.Add(d);
-            gate.SaveData("이상정보", DBHelper.dicColsString["이상정보"], where, defect);
-        }
-
-        private static byte[] Photo()
-        {
-            using (Bitmap bmp = new Bitmap(352, 240))
-            using (MemoryStream ms = new MemoryStream())
-            {
-                using (Graphics g = Graphics.FromImage(bmp))
-                    g.Clear(Color.SteelBlue);
-                bmp.Save(ms, ImageFormat.Jpeg);
-                return ms.ToArray();
-            }
-        }
-
-        protected static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        /// <summary>
-        /// Runs a private event handler (a button, menu item or toolbar click).
-        /// </summary>
-        protected static void Invoke(object o, string name)
-        {
-            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
+            m_project.AddDefect(sRpt, "순주행(시작->끝)", nDist, "B", "균열", "3시");
         }
 
         /// <summary>
@@ -211,61 +116,6 @@ namespace ElmeLix.Tests
         protected static void ClickLater(Form f, string button)
         {
             f.BeginInvoke((Action)(() => Field<Button>(f, button).PerformClick()));
-        }
-
-        protected static void Pump(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        /// <summary>
-        /// Answers every message box with Answer (its text is recorded) and hands any other new
-        /// modal form to OnForm once.
-        /// </summary>
-        protected class DialogAnswerer : IDisposable
-        {
-            public readonly List<string> Seen = new List<string>();
-            public DialogResult Answer = DialogResult.OK;
-            public Action<Form> OnForm;
-            private readonly System.Windows.Forms.Timer m_timer = new System.Windows.Forms.Timer();
-            private readonly HashSet<Form> m_handled = new HashSet<Form>();
-
-            public DialogAnswerer()
-            {
-                m_timer.Interval = 100;
-                m_timer.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    {
-                        if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            if (!m_handled.Add(f)) continue;
-                            Seen.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                            f.DialogResult = Answer;
-                        }
-                        else if (f is FrmLogin && m_handled.Add(f))
-                        {
-                            ClickLater(f, "btnOK");
-                        }
-                        else if (OnForm != null && f.Modal && m_handled.Add(f))
-                        {
-                            OnForm(f);
-                        }
-                    }
-                };
-                m_timer.Start();
-            }
-
-            public void Dispose()
-            {
-                m_timer.Dispose();
-            }
         }
     }
 
@@ -343,6 +193,9 @@ namespace ElmeLix.Tests
                     details.Add(Field<MultiComboBox>(f, "cboPKColNameRpt").Text);
                     ClickLater(f, "btnAdd");
                 }
+                else
+                    return false;
+                return true;
             };
             Invoke(work, "tsbAdd_Click");
 
@@ -383,9 +236,9 @@ namespace ElmeLix.Tests
                         ((FrmRptDetails)frmDetails).txt관로번호.Text = "P-R1b";
                         Field<Button>(frmDetails, "btnSave").PerformClick();
                     }));
-                    return;
+                    return true;
                 }
-                if (!(f is FrmRptDetails)) return;
+                if (!(f is FrmRptDetails)) return false;
                 frmDetails = f;
                 Assert.Equal(XmlData.Instance.DicData["조사목적"].Rows.Count, Field<ComboBox>(f, "cbo조사목적").Items.Count);
                 Assert.Equal("정밀조사", Field<ComboBox>(f, "cbo조사목적").Text);
@@ -404,6 +257,7 @@ namespace ElmeLix.Tests
                 Assert.Equal(new[] { "완주", "0" }, new[] { Field<TextBox>(f, "txt_runthewhole").Text, Field<System.Windows.Forms.Control>(f, "txt_lessrundistance").Text });
                 Field<TextBox>(f, "txt미주행비고").Text = "it's ok";
                 ClickLater(f, "btnViewSample");
+                return true;
             };
             Invoke(work, "miUpdate_Click");
 
@@ -452,10 +306,10 @@ namespace ElmeLix.Tests
 
             // The Delete key under Mono removes the selected rows without raising UserDeletingRow, so the
             // grid's DeleteWarning is never asked; .NET raises it first, as done here.
-            m_dialogs.Answer = DialogResult.No;
+            m_dialogs.Answer = text => DialogResult.No;
             Assert.False(PressDelete(grid));
             Assert.Equal(2, grid.Rows.Count);
-            m_dialogs.Answer = DialogResult.Yes;
+            m_dialogs.Answer = text => DialogResult.Yes;
             Assert.True(PressDelete(grid));
 
             Assert.Equal(2, m_dialogs.Seen.Count);
@@ -520,6 +374,9 @@ namespace ElmeLix.Tests
                         ClickLater(dgv, "btnClose");
                     }));
                 }
+                else
+                    return false;
+                return true;
             };
             Invoke(work, "tsbPrint_Click");
 
@@ -569,17 +426,6 @@ namespace ElmeLix.Tests
             }
             typeof(DataGridView).GetMethod("ProcessDeleteKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { Keys.Delete });
             return true;
-        }
-
-        // Mono's PrintPreviewControl keeps the pages it has drawn in a private PreviewPageInfo[] field.
-        private static Array PreviewPages(PrintPreviewControl ppc)
-        {
-            foreach (FieldInfo fi in typeof(PrintPreviewControl).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
-            {
-                if (fi.FieldType.IsArray && fi.FieldType.GetElementType().Name == "PreviewPageInfo")
-                    return (Array)fi.GetValue(ppc);
-            }
-            return null;
         }
     }
 }
