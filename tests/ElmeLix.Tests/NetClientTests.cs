@@ -73,8 +73,8 @@ namespace ElmeLix.Tests
         }
 
         /// <summary>
-        /// Closes every message box (its text is recorded) and answers the login form with the
-        /// right password (recorded as "FrmLogin").
+        /// Answers every message box (its text is recorded) and the login form, with the right
+        /// password (recorded as "FrmLogin").
         /// </summary>
         private static DialogAnswerer LoginAnswerer()
         {
