@@ -1,0 +1,265 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ElmeLix.Common;
+using ElmeLix.Control;
+using ElmeLix.Data;
+using ElmeLix.GUI;
+using ElmeLix.Net;
+using fenriza.daolib.core;
+using Xunit;
+
+namespace ElmeLix.Tests
+{
+    /// <summary>
+    /// The defect jobs as a user runs them from the main window: a copy of the project template holds business
+    /// B1 with report R1; FrmWork (an MDI child of FrmMain, as FrmBiz opens it) shows R1's defects, and the capture
+    /// window, the preview and the file dialogs are answered from a timer. The capture buttons need a session, so
+    /// the tests that press them log in through the stand-in server.
+    /// </summary>
+    [Collection("Project database")]
+    public class DefectJobTests : IDisposable
+    {
+        private readonly DefectProject m_project = new DefectProject();
+
+        public void Dispose()
+        {
+            m_project.Dispose();
+        }
+
+        /// <summary>
+        /// J34, J39, J45: 이상정보캡쳐 on FrmWork opens FrmDefect for the selected report; 이미지 캡쳐 takes two image
+        /// files from the file dialog and adds one defect each (352×240 JPEG, time 00:00:00, the defaults), which
+        /// FrmWork's grid writes into the project file; the dialog's folder is kept as Document/ImgPath; 저장하기
+        /// then saves the grid again without doubling the rows.
+        /// </summary>
+        [Fact]
+        public void CaptureWindowAddsDefectsFromImageFiles()
+        {
+            string a = m_project.Image("a.jpg", 640, 480), b = m_project.Image("b.bmp", 320, 200);
+            using (FrmMain main = m_project.LoggedInMain())
+            using (DialogAnswerer dialogs = new DialogAnswerer())
+            {
+                FrmWork work = m_project.OpenWork(main);
+                dialogs.OnForm = f =>
+                {
+                    if (f is FrmDefect)
+                    {
+                        Assert.Equal("R1", Find<ToolStripTextBox>(f, "txtCategory1").Text);
+                        Find<Button>(f, "btnImgCapture").PerformClick();
+                        Find<ToolStripButton>(f, "tsbSave").PerformClick();
+                        Find<Button>(f, "btnExit").PerformClick();
+                    }
+                    else
+                        DialogAnswerer.AnswerFileDialog(f, "\"" + a + "\" \"" + b + "\"");
+                };
+                Find<ToolStripButton>(work, "tsbUpdate2").PerformClick();
+                Assert.Empty(dialogs.Seen);
+                work.Close();
+            }
+
+            DataTable rows = m_project.Defects("R1");
+            Assert.Equal(2, rows.Rows.Count);
+            foreach (DataRow r in rows.Rows)
+            {
+                Assert.Equal(new object[] { "R1", "순주행(시작->끝)", "B", "기타", "없음", "00:00:00" },
+                    new object[] { r["보고서번호"], r["주행방향"], r["등급"], r["이상항목"], r["사분면"], r["이상그림위치"] });
+                using (Image img = Image.FromStream(new MemoryStream((byte[])r["이상그림"])))
+                {
+                    Assert.Equal(ImageFormat.Jpeg, img.RawFormat);
+                    Assert.Equal(new Size(352, 240), img.Size);
+                }
+            }
+            Assert.Equal(m_project.ImgDir, XmlData.Instance.GetConfigString("Document", "ImgPath"));
+        }
+
+        private static T Find<T>(System.Windows.Forms.Control parent, string name) where T : class
+        {
+            object o = parent.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(parent);
+            return (T)o;
+        }
+    }
+
+    /// <summary>
+    /// A copy of the project template as Constant.DataSource with business B1 and report R1, a folder of capture
+    /// images, and the Document settings restored afterwards.
+    /// </summary>
+    internal sealed class DefectProject : IDisposable
+    {
+        public const string Provider = "Microsoft.ACE.OLEDB.12.0";
+        public readonly string File;
+        public readonly string ImgDir;
+        private readonly string m_sOldProvider = Constant.Provider;
+        private readonly string m_sOldDataSource = Constant.DataSource;
+        private readonly string m_sOldImgPath, m_sOldAviPath;
+
+        public DefectProject()
+        {
+            File = Path.Combine(Path.GetTempPath(), "cyvibex_" + Guid.NewGuid().ToString("N") + ".mdb");
+            System.IO.File.Copy(Path.Combine(Constant.DBFolder, "cyvibex.mdb.org"), File);
+            ImgDir = Path.Combine(Path.GetTempPath(), "elmelix_cap_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(ImgDir);
+            foreach (IDictionary dic in new IDictionary[] { DBHelper.dicTables, DBHelper.dicColsString, DBHelper.dicColsString2,
+                DBHelper.dicColsString3, DBHelper.dicCountQuery, DBHelper.dicSelectQuery, DBHelper.dicSelectQueryAll,
+                DBHelper.dicInsertQuery, DBHelper.dicUpdateQuery, DBHelper.dicDeleteQuery })
+                dic.Clear();
+            DBHelper.LoadSQLColumnsType(Provider, File, new string[] { "사업정보", "보고서정보", "이상정보" });
+            OleGate.ResetInstance();
+            Constant.Provider = Provider;
+            Constant.DataSource = File;
+            XmlData.Instance.LoadXml();
+            m_sOldImgPath = XmlData.Instance.GetConfigString("Document", "ImgPath");
+            m_sOldAviPath = XmlData.Instance.GetConfigString("Document", "AVIPath");
+
+            DataTable biz = Gate.ExecuteQueryTable("사업정보", DBHelper.dicColsString["사업정보"], "", DBHelper.PKColPosBiz, "");
+            biz.Rows.Add("B1", "하수관거 정비", "서울시", new DateTime(2024, 3, 1), DBNull.Value);
+            Gate.SaveData("사업정보", DBHelper.dicColsString["사업정보"], "", biz);
+            DataTable rpt = Gate.ExecuteQueryTable("보고서정보", DBHelper.dicColsString["보고서정보"], "WHERE 사업코드='B1'", DBHelper.PKColPosRpt, "B1");
+            DataRow r = rpt.NewRow();
+            r["보고서번호"] = "R1";
+            rpt.Rows.Add(r);
+            Gate.SaveData("보고서정보", DBHelper.dicColsString["보고서정보"], "WHERE 사업코드='B1'", rpt);
+        }
+
+        public void Dispose()
+        {
+            if (NetClient.Instance.IsConnected) NetClient.Instance.Dispose();
+            XmlData.Instance.SaveConfigString("Document", "ImgPath", m_sOldImgPath);
+            XmlData.Instance.SaveConfigString("Document", "AVIPath", m_sOldAviPath);
+            OleGate.ResetInstance();
+            Constant.Provider = m_sOldProvider;
+            Constant.DataSource = m_sOldDataSource;
+            System.IO.File.Delete(File);
+            Directory.Delete(ImgDir, true);
+        }
+
+        public static OleGate Gate
+        {
+            get { return OleGate.Instance(Constant.Provider, Constant.DataSource); }
+        }
+
+        public DataTable Defects(string sRpt)
+        {
+            OleGate.ResetInstance();
+            return Gate.ExecuteQueryTable("이상정보", DBHelper.dicColsString["이상정보"], "WHERE 보고서번호='" + sRpt + "' ORDER BY [이상그림위치]", DBHelper.PKColPosDefect, sRpt);
+        }
+
+        /// <summary>An image file of the given size in ImgDir (format from the extension).</summary>
+        public string Image(string sName, int w, int h)
+        {
+            string path = Path.Combine(ImgDir, sName);
+            using (Bitmap bmp = new Bitmap(w, h))
+            {
+                using (Graphics g = Graphics.FromImage(bmp)) g.Clear(Color.SteelBlue);
+                bmp.Save(path, sName.EndsWith(".bmp") ? ImageFormat.Bmp : ImageFormat.Jpeg);
+            }
+            return path;
+        }
+
+        /// <summary>
+        /// The main window with a session of the demo member. Its Load (which reads the project file setting and
+        /// asks for the login) is left out: the project is this copy and the session is made here.
+        /// </summary>
+        public FrmMain LoggedInMain()
+        {
+            Constant.ServerIP = "127.0.0.1";
+            Constant.ShowBiz = false;
+            FrmMain main = new FrmMain();
+            main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "FrmMain_Load");
+            main.Show();
+            NetClient.Instance.Connect(Constant.ServerIP, Constant.ServerPort, "demo", "demo1234");
+            Pump(() => NetClient.Instance.IsConnected);
+            return main;
+        }
+
+        /// <summary>FrmWork on B1 as FrmBiz opens it; R1 is selected, so its defects are bound.</summary>
+        public FrmWork OpenWork(FrmMain main)
+        {
+            FrmWork work = new FrmWork(main);
+            work.FKCode = "B1";
+            work.FKTitle = "B1";
+            work.MdiParent = main;
+            work.Show();
+            return work;
+        }
+
+        public static void Pump(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!done())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Closes every message box (its text is recorded) and hands each other new modal form once to OnForm.
+    /// </summary>
+    internal sealed class DialogAnswerer : IDisposable
+    {
+        public readonly List<string> Seen = new List<string>();
+        public Action<Form> OnForm;
+        private readonly System.Windows.Forms.Timer m_timer = new System.Windows.Forms.Timer();
+        private readonly HashSet<Form> m_handled = new HashSet<Form>();
+
+        public DialogAnswerer()
+        {
+            m_timer.Interval = 100;
+            m_timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        Seen.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                        f.Close();
+                    }
+                    else if (OnForm != null && f.Modal && f.Visible && m_handled.Add(f))
+                    {
+                        // posted, so that a dialog the answer opens is answered by the next tick
+                        Form form = f;
+                        f.BeginInvoke(new MethodInvoker(delegate { OnForm(form); }));
+                    }
+                }
+            };
+            m_timer.Start();
+        }
+
+        /// <summary>
+        /// Mono's file dialog (a DialogForm of an OpenFileDialog or SaveFileDialog): types sFileName into its
+        /// name box and presses 열기/저장. Several files are typed as "a" "b".
+        /// </summary>
+        public static void AnswerFileDialog(Form f, string sFileName)
+        {
+            FileDialog dialog = (FileDialog)Field(f, "owner");
+            ((ComboBox)Field(dialog, "fileNameComboBox")).Text = sFileName;
+            ((Button)Field(dialog, "openSaveButton")).PerformClick();
+        }
+
+        private static object Field(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (fi != null) return fi.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        public void Dispose()
+        {
+            m_timer.Dispose();
+        }
+    }
+}
