@@ -62,7 +62,7 @@ namespace ElmeLix.Tests
                         DialogAnswerer.AnswerFileDialog(f, "\"" + a + "\" \"" + b + "\"");
                 };
                 Find<ToolStripButton>(work, "tsbUpdate2").PerformClick();
-                Assert.Empty(dialogs.Seen);
+                Assert.True(dialogs.Seen.Count == 0, string.Join("\n", dialogs.Seen));
                 work.Close();
             }
 
@@ -79,6 +79,183 @@ namespace ElmeLix.Tests
                 }
             }
             Assert.Equal(m_project.ImgDir, XmlData.Instance.GetConfigString("Document", "ImgPath"));
+        }
+
+        /// <summary>
+        /// J40: capture files dropped from the file manager (DataFormats.FileDrop) onto the defect grid of FrmWork,
+        /// of FrmRptDetails (보고서조회및수정) and of FrmDefect become defects; the time comes from a capture file name
+        /// (video_HHMMSS) or is 00:00:00; a file that is no BMP/JPG/GIF is passed over.
+        /// </summary>
+        [Fact]
+        public void DefectGridsTakeDroppedCaptureFiles()
+        {
+            string cap = m_project.Image("관로1_010203.jpg", 352, 240), capBmp = m_project.Image("관로1_000010.bmp", 352, 240);
+            string gif = m_project.Image("맨홀.gif", 100, 80), txt = Path.Combine(m_project.ImgDir, "memo.txt");
+            File.WriteAllText(txt, "memo");
+            using (FrmMain main = m_project.LoggedInMain())
+            using (DialogAnswerer dialogs = new DialogAnswerer())
+            {
+                FrmWork work = m_project.OpenWork(main);
+                Assert.Equal(DragDropEffects.Move, Drop(Find<XDataGrid>(work, "m_dgvDefect"), cap, txt));
+
+                dialogs.OnForm = f =>
+                {
+                    Drop(Find<XDataGrid>(f, "m_dgvDefect"), f is FrmDefect ? gif : capBmp);
+                    if (f is FrmDefect) Find<Button>(f, "btnExit").PerformClick(); else f.Close();
+                };
+                Find<ToolStripButton>(work, "tsbUpdate2").PerformClick();    // FrmDefect
+                Find<ToolStripButton>(work, "tsbUpdate").PerformClick();     // FrmRptDetails
+                Assert.True(dialogs.Seen.Count == 0, string.Join("\n", dialogs.Seen));
+                work.Close();
+            }
+            Assert.Equal(new[] { "00:00:00", "00:00:10", "01:02:03" }, m_project.Defects("R1").Rows.Cast<DataRow>().Select(r => (string)r["이상그림위치"]));
+        }
+
+        /// <summary>
+        /// J43: in each defect grid, 역주행 makes 거리 negative and 순주행 positive; 이상항목 and 등급 set 비고 from the
+        /// 구조적내부결함 or 운영적내부결함 table (empty when neither has the pair). FrmWork's grid writes the edit into the
+        /// file; FrmDefect gives its next capture the direction last chosen.
+        /// </summary>
+        [Fact]
+        public void DefectEditsSetDistanceSignAndRemark()
+        {
+            m_project.Image("관로1_000005.jpg", 352, 240);
+            using (FrmMain main = m_project.LoggedInMain())
+            using (DialogAnswerer dialogs = new DialogAnswerer())
+            {
+                FrmWork work = m_project.OpenWork(main);
+                XDataGrid grid = Find<XDataGrid>(work, "m_dgvDefect");
+                Drop(grid, Path.Combine(m_project.ImgDir, "관로1_000005.jpg"));
+                Edit(grid, "거리", 3.5f, "주행방향", "역주행(끝->시작)", "이상항목", "균열", "등급", "B");
+                Assert.Equal(-3.5f, grid.Rows[0].Cells["거리"].Value);
+                Assert.Equal("구조적내부결함(등급점수:20)", grid.Rows[0].Cells["비고"].Value);
+
+                dialogs.OnForm = f =>
+                {
+                    XDataGrid g = Find<XDataGrid>(f, "m_dgvDefect");
+                    if (f is FrmDefect)
+                    {
+                        Edit(g, "이상항목", "토사퇴적", "등급", "C", "주행방향", "순주행(시작->끝)");
+                        Assert.Equal(3.5f, g.Rows[0].Cells["거리"].Value);
+                        Assert.Equal("운영적내부결함(등급점수:3)", g.Rows[0].Cells["비고"].Value);
+                        Edit(g, "주행방향", "역주행(끝->시작)");
+                        Drop(g, m_project.Image("관로1_000009.jpg", 352, 240));
+                        Assert.Equal("역주행(끝->시작)", g.Rows[1].Cells["주행방향"].Value);
+                        g.CurrentCell = g.Rows[1].Cells["거리"];       // the user goes to the new row, saves and ends
+                        Find<ToolStripButton>(f, "tsbSave").PerformClick();
+                        Find<Button>(f, "btnExit").PerformClick();
+                    }
+                    else
+                    {
+                        Edit(g, "이상항목", "기타");
+                        Assert.Equal("", g.Rows[0].Cells["비고"].Value);
+                        Edit(g, "이상항목", "파손", "거리", 7f);
+                        Assert.Equal(-7f, g.Rows[0].Cells["거리"].Value);
+                        Assert.Equal("구조적내부결함(등급점수:15)", g.Rows[0].Cells["비고"].Value);   // 파손, 등급 C from FrmDefect
+                        g.CurrentCell = g.Rows[1].Cells["거리"];
+                        f.Close();
+                    }
+                };
+                Find<ToolStripButton>(work, "tsbUpdate2").PerformClick();
+                Find<ToolStripButton>(work, "tsbUpdate").PerformClick();
+                Assert.True(dialogs.Seen.Count == 0, string.Join("\n", dialogs.Seen));
+                work.Close();
+            }
+            DataRow saved = m_project.Defects("R1").Rows[0];
+            Assert.Equal(new object[] { -7f, "역주행(끝->시작)", "C", "파손", "구조적내부결함(등급점수:15)" },
+                new object[] { saved["거리"], saved["주행방향"], saved["등급"], saved["이상항목"], saved["비고"] });
+        }
+
+        /// <summary>
+        /// J44: the Delete key on FrmWork's defect grid deletes the selected defect, and autosave deletes it from the
+        /// file. (삭제 on the toolbar and the context menu sends the same key through Win32.SendMessage, which Mono
+        /// does not deliver.)
+        /// </summary>
+        [Fact]
+        public void DeleteKeyDeletesADefect()
+        {
+            string cap = m_project.Image("관로1_000005.jpg", 352, 240), cap2 = m_project.Image("관로1_000006.jpg", 352, 240);
+            using (FrmMain main = m_project.LoggedInMain())
+            using (DialogAnswerer dialogs = new DialogAnswerer())
+            {
+                FrmWork work = m_project.OpenWork(main);
+                XDataGrid grid = Find<XDataGrid>(work, "m_dgvDefect");
+                Drop(grid, cap, cap2);
+                grid.CurrentCell = grid.Rows[0].Cells["거리"];
+                grid.Rows[0].Selected = true;
+                typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new KeyEventArgs(Keys.Delete) });
+                Assert.True(dialogs.Seen.Count == 0, string.Join("\n", dialogs.Seen));
+                work.Close();
+            }
+            Assert.Equal(new[] { "00:00:06" }, m_project.Defects("R1").Rows.Cast<DataRow>().Select(r => (string)r["이상그림위치"]));
+        }
+
+        /// <summary>
+        /// J48, J49: a click on a defect's 이상그림 in FrmWork's grid opens FrmPreview; a line drawn on it, 따로 저장
+        /// writes the picture as a JPEG file, and OK puts it back into the defect, which autosave writes into the file.
+        /// </summary>
+        [Fact]
+        public void DefectImageIsDrawnOnSavedAsJpegAndWrittenBack()
+        {
+            string cap = m_project.Image("관로1_000005.jpg", 352, 240), jpg = Path.Combine(m_project.ImgDir, "out.jpg");
+            using (FrmMain main = m_project.LoggedInMain())
+            using (DialogAnswerer dialogs = new DialogAnswerer())
+            {
+                FrmWork work = m_project.OpenWork(main);
+                XDataGrid grid = Find<XDataGrid>(work, "m_dgvDefect");
+                Drop(grid, cap);
+                dialogs.OnForm = f =>
+                {
+                    if (f is FrmPreview)
+                    {
+                        Find<Button>(f, "btnDrawLine").PerformClick();
+                        PictureBox pbx = Find<PictureBox>(f, "pbxImage");
+                        foreach (string ev in new[] { "OnMouseDown", "OnMouseUp" })
+                            typeof(System.Windows.Forms.Control).GetMethod(ev, BindingFlags.NonPublic | BindingFlags.Instance)
+                                .Invoke(pbx, new object[] { new MouseEventArgs(MouseButtons.Left, 1, ev == "OnMouseDown" ? 10 : 300, 100, 0) });
+                        Find<Button>(f, "btnSave").PerformClick();
+                        Find<Button>(f, "btnOK").PerformClick();
+                    }
+                    else
+                        DialogAnswerer.AnswerFileDialog(f, jpg);
+                };
+                int col = grid.Columns["이상그림"].Index;
+                Rectangle cell = grid.GetCellDisplayRectangle(col, 0, false);
+                typeof(DataGridView).GetMethod("OnCellMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid,
+                    new object[] { new DataGridViewCellMouseEventArgs(col, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0)) });
+                Assert.True(dialogs.Seen.Count == 0, string.Join("\n", dialogs.Seen));
+                work.Close();
+            }
+            using (Bitmap saved = (Bitmap)Image.FromStream(new MemoryStream(File.ReadAllBytes(jpg))))
+            {
+                Assert.Equal(ImageFormat.Jpeg, saved.RawFormat);
+                Assert.True(saved.GetPixel(150, 100).G > 220);      // the line (Aqua) across the steel-blue picture
+            }
+            byte[] bytes = (byte[])m_project.Defects("R1").Rows[0]["이상그림"];
+            using (Bitmap back = (Bitmap)Image.FromStream(new MemoryStream(bytes)))
+            {
+                Assert.Equal(ImageFormat.Bmp, back.RawFormat);
+                Assert.Equal(Color.Aqua.ToArgb(), back.GetPixel(150, 100).ToArgb());
+            }
+        }
+
+        /// <summary>The drop of files on a grid as the file manager makes it; returns the effect DragEnter chose.</summary>
+        internal static DragDropEffects Drop(DataGridView grid, params string[] files)
+        {
+            DataObject data = new DataObject(DataFormats.FileDrop, files);
+            DragEventArgs e = new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.None);
+            foreach (string ev in new[] { "OnDragEnter", "OnDragDrop" })
+                typeof(System.Windows.Forms.Control).GetMethod(ev, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { e });
+            return e.Effect;
+        }
+
+        // sets cells of the last row as the user does (each raises CellValueChanged)
+        private static void Edit(DataGridView grid, params object[] colValues)
+        {
+            DataGridViewRow row = grid.Rows[0];
+            for (int i = 0; i < colValues.Length; i += 2)
+                row.Cells[(string)colValues[i]].Value = colValues[i + 1];
         }
 
         private static T Find<T>(System.Windows.Forms.Control parent, string name) where T : class
@@ -120,11 +297,12 @@ namespace ElmeLix.Tests
             m_sOldAviPath = XmlData.Instance.GetConfigString("Document", "AVIPath");
 
             DataTable biz = Gate.ExecuteQueryTable("사업정보", DBHelper.dicColsString["사업정보"], "", DBHelper.PKColPosBiz, "");
-            biz.Rows.Add("B1", "하수관거 정비", "서울시", new DateTime(2024, 3, 1), DBNull.Value);
+            biz.Rows.Add("B1", "하수관거 정비", "서울시", new DateTime(2024, 3, 1), new DateTime(2024, 12, 31));
             Gate.SaveData("사업정보", DBHelper.dicColsString["사업정보"], "", biz);
             DataTable rpt = Gate.ExecuteQueryTable("보고서정보", DBHelper.dicColsString["보고서정보"], "WHERE 사업코드='B1'", DBHelper.PKColPosRpt, "B1");
             DataRow r = rpt.NewRow();
             r["보고서번호"] = "R1";
+            r["조사일자"] = new DateTime(2024, 3, 5);
             rpt.Rows.Add(r);
             Gate.SaveData("보고서정보", DBHelper.dicColsString["보고서정보"], "WHERE 사업코드='B1'", rpt);
         }
@@ -204,7 +382,8 @@ namespace ElmeLix.Tests
     }
 
     /// <summary>
-    /// Closes every message box (its text is recorded) and hands each other new modal form once to OnForm.
+    /// Closes every message box (its text is recorded) and hands each other new modal form once to OnForm (a failure
+    /// there is recorded too, and the form closed).
     /// </summary>
     internal sealed class DialogAnswerer : IDisposable
     {
@@ -229,7 +408,11 @@ namespace ElmeLix.Tests
                     {
                         // posted, so that a dialog the answer opens is answered by the next tick
                         Form form = f;
-                        f.BeginInvoke(new MethodInvoker(delegate { OnForm(form); }));
+                        f.BeginInvoke(new MethodInvoker(delegate
+                        {
+                            try { OnForm(form); }
+                            catch (Exception ex) { Seen.Add(form.GetType().Name + ": " + ex); form.Close(); }
+                        }));
                     }
                 }
             };

@@ -1300,7 +1300,7 @@ namespace ElmeLix.GUI
 				// negative, so a sign that disagrees with the direction is flipped. The direction
 				// is then remembered and used for the next new record.
 				if ((m_dgvDefect.Rows[nRow].Cells["주행방향"].Value.ToString() == "순주행(시작->끝)" && Convert.ToSingle(m_dgvDefect.Rows[nRow].Cells["거리"].Value) < 0) || (
-					m_dgvDefect.Rows[nRow].Cells["주행방향"].Value.ToString() == "역주행(끝->시작)" && Convert.ToSingle(m_dgvDefect.Rows[nRow].Cells["거리"].Value) >= 0))
+					m_dgvDefect.Rows[nRow].Cells["주행방향"].Value.ToString() == "역주행(끝->시작)" && Convert.ToSingle(m_dgvDefect.Rows[nRow].Cells["거리"].Value) > 0))
 				{
 					m_dgvDefect.Rows[nRow].Cells["거리"].Value = -Convert.ToSingle(m_dgvDefect.Rows[nRow].Cells["거리"].Value);
 				}

@@ -347,7 +347,7 @@ namespace ElmeLix.GUI
                         this.txt관로번호.Text = rows[0]["관로번호"].ToString();
                         this.txt도엽번호.Text = rows[0]["도엽번호"].ToString();
                         this.cbo조사목적.Text = rows[0]["조사목적"].ToString();
-                        dtp조사일자.Text = rows[0]["조사일자"].ToString();
+                        dtp조사일자.Text = rows[0]["조사일자"] is DateTime ? ((DateTime)rows[0]["조사일자"]).ToShortDateString() : rows[0]["조사일자"].ToString();
                         // The surveyor box always shows the current client's surveyor name, not
                         // the value stored in the row.
                         this.txt조사자.Text = NetClient.Instance.GetSurveryorName();
@@ -946,7 +946,7 @@ namespace ElmeLix.GUI
             if (m_dgvDefect.Columns[nCol].Name == "주행방향" || m_dgvDefect.Columns[nCol].Name == "거리")
             {
                 if ((m_dgvDefect.Rows[nRow].Cells["주행방향"].Value.ToString() == "순주행(시작->끝)" && Convert.ToSingle(m_dgvDefect.Rows[nRow].Cells["거리"].Value) < 0)
-                   || (m_dgvDefect.Rows[nRow].Cells["주행방향"].Value.ToString() == "역주행(끝->시작)" && Convert.ToSingle(m_dgvDefect.Rows[nRow].Cells["거리"].Value) >= 0))
+                   || (m_dgvDefect.Rows[nRow].Cells["주행방향"].Value.ToString() == "역주행(끝->시작)" && Convert.ToSingle(m_dgvDefect.Rows[nRow].Cells["거리"].Value) > 0))
                 {
                     m_dgvDefect.Rows[nRow].Cells["거리"].Value = -Convert.ToSingle(m_dgvDefect.Rows[nRow].Cells["거리"].Value);//거리부호바꿨으니
                 }

@@ -505,7 +505,7 @@ namespace ElmeLix.GUI
         {
             if ((this.m_dgvDefect.Columns[nCol].Name == "주행방향") || (this.m_dgvDefect.Columns[nCol].Name == "거리"))
             {
-                if (((this.m_dgvDefect.Rows[nRow].Cells["주행방향"].Value.ToString() == "순주행(시작->끝)") && (Convert.ToSingle(this.m_dgvDefect.Rows[nRow].Cells["거리"].Value) < 0f)) || ((this.m_dgvDefect.Rows[nRow].Cells["주행방향"].Value.ToString() == "역주행(끝->시작)") && (Convert.ToSingle(this.m_dgvDefect.Rows[nRow].Cells["거리"].Value) >= 0f)))
+                if (((this.m_dgvDefect.Rows[nRow].Cells["주행방향"].Value.ToString() == "순주행(시작->끝)") && (Convert.ToSingle(this.m_dgvDefect.Rows[nRow].Cells["거리"].Value) < 0f)) || ((this.m_dgvDefect.Rows[nRow].Cells["주행방향"].Value.ToString() == "역주행(끝->시작)") && (Convert.ToSingle(this.m_dgvDefect.Rows[nRow].Cells["거리"].Value) > 0f)))
                 {
                     this.m_dgvDefect.Rows[nRow].Cells["거리"].Value = -Convert.ToSingle(this.m_dgvDefect.Rows[nRow].Cells["거리"].Value);
                 }
