@@ -153,9 +153,9 @@ namespace ElmeLix.GUI
                 imglstTree.Images.Add(sysimg.GetIcon(sDrive, true, false));             //Tv_Image에서 드라이브 Image추출 및 이미지리스트 추가
                 // Node text is the first two characters, e.g. "D:\" becomes "D:". FullPath
                 // therefore lacks the trailing separator, and callers append "\\".
-                nIndex = this.tvFolder.Nodes.Add(new TreeNode(sDrive.Substring(0, 2), imglstTree.Images.Count - 1, imglstTree.Images.Count - 1));
+                nIndex = this.tvFolder.Nodes.Add(new TreeNode(sDrive.TrimEnd('\\', '/'), imglstTree.Images.Count - 1, imglstTree.Images.Count - 1));
 
-                if (HasSubFoder(sDrive.Substring(0, 2)) == true)                        //하위폴더를 하나라도 가지고 있으면
+                if (HasSubFoder(sDrive.TrimEnd('\\', '/')) == true)                        //하위폴더를 하나라도 가지고 있으면
                 {
                     // The "XXX" placeholder only makes the '+' appear. tvFolder_AfterExpand
                     // replaces it with the real subfolders.
@@ -164,7 +164,9 @@ namespace ElmeLix.GUI
             }
 
             //기본드라이버 이미지선택 및 '+' 하위만 생성
-            System.IO.DirectoryInfo directInfo = new System.IO.DirectoryInfo("C:\\");
+            // Off Windows there is no C:; the root "/" (node text "") takes its place.
+            string sSysDrive = (Path.DirectorySeparatorChar == '\\') ? "C:\\" : "/";
+            System.IO.DirectoryInfo directInfo = new System.IO.DirectoryInfo(sSysDrive);
             // A pair of icons is added per C:\ subfolder (third argument false, then true).
             // SetTVSubFolder uses only the last two images. If C:\ has no subfolders, those last
             // two are drive icons.
@@ -179,7 +181,7 @@ namespace ElmeLix.GUI
             {
                 // Selecting C: raises AfterSelect, which loads the files. Expand raises
                 // AfterExpand, which fills the subfolders.
-                if (this.tvFolder.Nodes[i].Text == "C:")
+                if (this.tvFolder.Nodes[i].Text == sSysDrive.TrimEnd('\\', '/'))
                 {
                     this.tvFolder.SelectedNode = this.tvFolder.Nodes[i];
                     this.tvFolder.SelectedNode.Expand();
@@ -332,7 +334,7 @@ namespace ElmeLix.GUI
                 w = h * ((float)img.Width / (float)img.Height);
 
                 this.m_grp.DrawImage(img, new RectangleF((100.0f - w) / 2.0f, 0, w, h));
-                this.imglstLarge.Images.Add(bm);
+                this.imglstLarge.Images.Add((Image)bm.Clone());
                 this.imglstSmall.Images.Add(sysimg.GetIcon(fileInfo.FullName, true, false));
                 // Each file adds exactly one image to each image list and one item to lstFile. All
                 // three are cleared together in SetTVFile, so this index is both the image index

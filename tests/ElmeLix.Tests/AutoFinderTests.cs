@@ -1,0 +1,79 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ElmeLix.Control;
+using ElmeLix.Core;
+using ElmeLix.GUI;
+using Xunit;
+
+namespace ElmeLix.Tests
+{
+    /// <summary>
+    /// AutoFinder (오토파인더) as the main window opens it, browsing a folder of capture images and videos and
+    /// handling the capture files. Its video half (DShow24) needs DirectShow, which Mono lacks: nothing here opens a
+    /// video.
+    /// </summary>
+    [Collection("Project database")]
+    public class AutoFinderTests : IDisposable
+    {
+        private readonly DefectProject m_project = new DefectProject();
+
+        public void Dispose()
+        {
+            m_project.Dispose();
+        }
+
+        /// <summary>
+        /// J51: AutoFinder opens on the file system root (the drive tree's stand-in for C: off Windows); the user
+        /// opens the folders down to the capture folder and selects it: the capture images (JPG, BMP, GIF) appear
+        /// as thumbnails in name order, the videos in the video list, and the folder becomes DShow24's SavePath.
+        /// </summary>
+        [Fact]
+        public void BrowsesAFolderOfCapturesAndVideos()
+        {
+            m_project.Image("관로1_000012.jpg", 352, 240);
+            m_project.Image("관로1_000003.bmp", 352, 240);
+            m_project.Image("관로2_000001.gif", 352, 240);
+            File.WriteAllText(Path.Combine(m_project.ImgDir, "관로1.avi"), "");
+            File.WriteAllText(Path.Combine(m_project.ImgDir, "memo.txt"), "");
+            using (FrmMain main = m_project.LoggedInMain())
+            {
+                FrmAutoFinder finder = OpenAt(main, m_project.ImgDir);
+                ListView lst = Field<ListView>(finder, "lstFile");
+                Assert.Equal(new[] { "관로1_000003.bmp", "관로1_000012.jpg", "관로2_000001.gif" }, lst.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal(new[] { Path.Combine(m_project.ImgDir, "관로1.avi") }, Field<ListBox>(finder, "lbxAvi").Items.Cast<string>());
+                Assert.Equal(new Size(100, 68), lst.LargeImageList.Images[2].Size);    // the thumbnail the list paints
+                Assert.Equal(m_project.ImgDir, Path.GetFullPath(Field<DShow24>(finder, "m_DShow24").SavePath));
+                finder.Close();
+            }
+        }
+
+        /// <summary>Opens AutoFinder from the main window and clicks through the folder tree down to sFolder.</summary>
+        internal static FrmAutoFinder OpenAt(FrmMain main, string sFolder)
+        {
+            main.ShowAutoFinder();
+            FrmAutoFinder finder = main.MdiChildren.OfType<FrmAutoFinder>().Last();
+            TreeView tv = Field<TreeView>(finder, "tvFolder");
+            TreeNode node = tv.Nodes.Cast<TreeNode>().Single(n => n.Text == "");
+            Assert.Same(node, tv.SelectedNode);
+            foreach (string part in sFolder.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                node.Expand();
+                node = node.Nodes.Cast<TreeNode>().Single(n => n.Text == part);
+            }
+            tv.SelectedNode = node;
+            // the thumbnail loader ends by aborting itself (so m_bRun stays set): wait for the thread to end
+            DefectProject.Pump(() => Field<System.Threading.Thread>(finder, "m_thLoadThumb") == null || !Field<System.Threading.Thread>(finder, "m_thLoadThumb").IsAlive);
+            return finder;
+        }
+
+        internal static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+    }
+}
