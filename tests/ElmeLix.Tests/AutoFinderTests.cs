@@ -52,6 +52,66 @@ namespace ElmeLix.Tests
             }
         }
 
+        /// <summary>
+        /// J55, J56, J57: 캡쳐복사 copies the selected capture files into the folder chosen in the folder dialog,
+        /// 캡쳐이동 moves them there (they leave the list), and the Delete key deletes the selected file.
+        /// </summary>
+        [Fact]
+        public void CopiesMovesAndDeletesCaptureFiles()
+        {
+            string target = Path.Combine(m_project.ImgDir, "보관");
+            Directory.CreateDirectory(target);
+            foreach (string name in new[] { "a_000001.jpg", "b_000002.jpg", "c_000003.jpg" })
+                m_project.Image(name, 352, 240);
+            using (FrmMain main = m_project.LoggedInMain())
+            using (DialogAnswerer dialogs = new DialogAnswerer())
+            {
+                dialogs.OnForm = f => DialogAnswerer.AnswerFolderDialog(f, target);
+                FrmAutoFinder finder = OpenAt(main, m_project.ImgDir);
+                ListView lst = Field<ListView>(finder, "lstFile");
+
+                lst.Items[0].Selected = lst.Items[1].Selected = true;
+                Field<Button>(finder, "btnCopyFile").PerformClick();
+                lst.SelectedItems.Clear();
+                lst.Items[2].Selected = true;
+                Field<Button>(finder, "btnMoveFile").PerformClick();
+                Assert.Equal(new[] { "a_000001.jpg", "b_000002.jpg" }, lst.Items.Cast<ListViewItem>().Select(i => i.Text));
+                lst.Items[0].Selected = true;
+                typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(lst, new object[] { new KeyEventArgs(Keys.Delete) });
+
+                Assert.True(dialogs.Seen.Count == 0, string.Join("\n", dialogs.Seen));
+                finder.Close();
+            }
+            Assert.Equal(new[] { "b_000002.jpg" }, Directory.GetFiles(m_project.ImgDir).Select(Path.GetFileName));
+            Assert.Equal(new[] { "a_000001.jpg", "b_000002.jpg", "c_000003.jpg" }, Directory.GetFiles(target).Select(Path.GetFileName).OrderBy(n => n));
+        }
+
+        /// <summary>
+        /// J40 from AutoFinder: capture files selected in AutoFinder's list and dragged onto FrmWork's defect grid
+        /// (lstFile_ItemDrag drags the list's selection; the grid finds the folder in the open AutoFinder) become
+        /// defects of the selected report, with the time from each file name.
+        /// </summary>
+        [Fact]
+        public void CapturesDraggedFromTheListBecomeDefects()
+        {
+            m_project.Image("관로1_000102.jpg", 352, 240);
+            m_project.Image("관로1_001500.jpg", 352, 240);
+            using (FrmMain main = m_project.LoggedInMain())
+            using (DialogAnswerer dialogs = new DialogAnswerer())
+            {
+                FrmWork work = m_project.OpenWork(main);
+                FrmAutoFinder finder = OpenAt(main, m_project.ImgDir);
+                ListView lst = Field<ListView>(finder, "lstFile");
+                lst.Items[0].Selected = lst.Items[1].Selected = true;
+                Assert.Equal(DragDropEffects.Move, DefectJobTests.Drop(Field<XDataGrid>(work, "m_dgvDefect"), new DataObject(lst.SelectedItems)));
+                Assert.True(dialogs.Seen.Count == 0, string.Join("\n", dialogs.Seen));
+                finder.Close();
+                work.Close();
+            }
+            Assert.Equal(new[] { "00:01:02", "00:15:00" }, m_project.Defects("R1").Rows.Cast<DataRow>().Select(r => (string)r["이상그림위치"]));
+        }
+
         /// <summary>Opens AutoFinder from the main window and clicks through the folder tree down to sFolder.</summary>
         internal static FrmAutoFinder OpenAt(FrmMain main, string sFolder)
         {

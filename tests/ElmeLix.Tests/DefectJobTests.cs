@@ -243,7 +243,12 @@ namespace ElmeLix.Tests
         /// <summary>The drop of files on a grid as the file manager makes it; returns the effect DragEnter chose.</summary>
         internal static DragDropEffects Drop(DataGridView grid, params string[] files)
         {
-            DataObject data = new DataObject(DataFormats.FileDrop, files);
+            return Drop(grid, new DataObject(DataFormats.FileDrop, files));
+        }
+
+        /// <summary>A drop of data on a grid (DragEnter, then DragDrop); returns the effect DragEnter chose.</summary>
+        internal static DragDropEffects Drop(DataGridView grid, IDataObject data)
+        {
             DragEventArgs e = new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.None);
             foreach (string ev in new[] { "OnDragEnter", "OnDragDrop" })
                 typeof(System.Windows.Forms.Control).GetMethod(ev, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { e });
@@ -428,6 +433,14 @@ namespace ElmeLix.Tests
             FileDialog dialog = (FileDialog)Field(f, "owner");
             ((ComboBox)Field(dialog, "fileNameComboBox")).Text = sFileName;
             ((Button)Field(dialog, "openSaveButton")).PerformClick();
+        }
+
+        /// <summary>Mono's folder dialog: picks sFolder and presses OK.</summary>
+        public static void AnswerFolderDialog(Form f, string sFolder)
+        {
+            FolderBrowserDialog dialog = (FolderBrowserDialog)Field(f, "owner");
+            dialog.SelectedPath = sFolder;
+            ((Button)Field(dialog, "okButton")).PerformClick();
         }
 
         private static object Field(object o, string name)

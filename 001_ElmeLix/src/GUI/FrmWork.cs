@@ -100,7 +100,7 @@ namespace ElmeLix.GUI
                 MemoryStream stream = null;
                 try
                 {
-                    Bitmap image = new Bitmap(sFilePath);
+                    Bitmap image = new Bitmap(sFilePath.Replace('\\', Path.DirectorySeparatorChar));
                     Bitmap bitmap2 = new Bitmap(image, 0x160, 240);
                     stream = new MemoryStream();
                     bitmap2.Save(stream, ImageFormat.Jpeg);
