@@ -240,6 +240,91 @@ namespace ElmeLix.Tests
             }
         }
 
+        /// <summary>
+        /// J37, J38 without a video (DirectShow cannot open one here): 영상 캡쳐 needs a session; with one, Space
+        /// (the capture key) adds a defect with a blank 352×240 frame at the player position 00:00:00, and 재캡쳐
+        /// replaces the picture and time of the selected defect.
+        /// </summary>
+        [Fact]
+        public void VideoCaptureWithoutAVideoTakesABlankFrame()
+        {
+            string cap = m_project.Image("관로1_000005.jpg", 352, 240);
+            using (FrmMain main = m_project.LoggedInMain())
+            using (DialogAnswerer dialogs = new DialogAnswerer())
+            {
+                FrmWork work = m_project.OpenWork(main);
+                dialogs.OnForm = f =>
+                {
+                    XDataGrid g = Find<XDataGrid>(f, "m_dgvDefect");
+                    NetClient.Instance.Dispose();
+                    Find<Button>(f, "btnCapture").PerformClick();
+                    Assert.Equal(new[] { "서버와의 연결이 끊겼습니다." }, dialogs.Seen);
+                    Assert.Equal(0, g.Rows.Count);
+                    dialogs.Seen.Clear();
+
+                    m_project.Login();
+                    typeof(Form).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new KeyEventArgs(Keys.Space) });
+                    Drop(g, cap);
+                    g.ClearSelection();
+                    g.Rows[1].Selected = true;
+                    Find<Button>(f, "btnRecapture").PerformClick();
+                    Find<Button>(f, "btnExit").PerformClick();
+                };
+                Find<ToolStripButton>(work, "tsbUpdate2").PerformClick();
+                Assert.True(dialogs.Seen.Count == 0, string.Join("\n", dialogs.Seen));
+                work.Close();
+            }
+            DataTable rows = m_project.Defects("R1");
+            Assert.Equal(new[] { "00:00:00", "00:00:00" }, rows.Rows.Cast<DataRow>().Select(r => (string)r["이상그림위치"]));
+            foreach (DataRow r in rows.Rows)
+                using (Bitmap img = (Bitmap)Image.FromStream(new MemoryStream((byte[])r["이상그림"])))
+                {
+                    Assert.Equal(new Size(352, 240), img.Size);
+                    Assert.True(img.GetPixel(176, 120).B < 60);     // no longer the steel-blue capture
+                }
+        }
+
+        /// <summary>
+        /// J42 up to the video: the link (이상그림위치) of a defect whose report has no video file, in FrmWork's,
+        /// FrmRptDetails' and FrmDefect's grid, says the file is missing and offers to pick another; declined,
+        /// nothing opens.
+        /// </summary>
+        [Fact]
+        public void DefectLinkWithoutTheVideoOffersAnotherFile()
+        {
+            string cap = m_project.Image("관로1_000005.jpg", 352, 240);
+            string[] expected = { "파일이 존재하지 않습니다.", "폴더위치를 변경하시겠습니까?" };
+            using (FrmMain main = m_project.LoggedInMain())
+            using (DialogAnswerer dialogs = new DialogAnswerer())
+            {
+                FrmWork work = m_project.OpenWork(main);
+                XDataGrid grid = Find<XDataGrid>(work, "m_dgvDefect");
+                Drop(grid, cap);
+                ClickLink(grid);
+                Assert.Equal(expected, dialogs.Seen);
+                dialogs.OnForm = f =>
+                {
+                    dialogs.Seen.Clear();
+                    ClickLink(Find<XDataGrid>(f, "m_dgvDefect"));
+                    Assert.Equal(expected, dialogs.Seen);
+                    dialogs.Seen.Clear();
+                    if (f is FrmDefect) Find<Button>(f, "btnExit").PerformClick(); else f.Close();
+                };
+                Find<ToolStripButton>(work, "tsbUpdate2").PerformClick();
+                Find<ToolStripButton>(work, "tsbUpdate").PerformClick();
+                Assert.True(dialogs.Seen.Count == 0, string.Join("\n", dialogs.Seen));
+                Assert.Equal(new[] { "FrmMain", "FrmWork" }, Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name).Where(n => n.StartsWith("Frm")).Except(new[] { "FrmNotice" }));
+                work.Close();
+            }
+        }
+
+        private static void ClickLink(XDataGrid grid)
+        {
+            grid.Rows[0].Selected = true;
+            typeof(DataGridView).GetMethod("OnCellMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid,
+                new object[] { new DataGridViewCellMouseEventArgs(9, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+        }
+
         /// <summary>The drop of files on a grid as the file manager makes it; returns the effect DragEnter chose.</summary>
         internal static DragDropEffects Drop(DataGridView grid, params string[] files)
         {
@@ -358,9 +443,15 @@ namespace ElmeLix.Tests
             FrmMain main = new FrmMain();
             main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "FrmMain_Load");
             main.Show();
+            Login();
+            return main;
+        }
+
+        /// <summary>A session of the demo member through the stand-in server.</summary>
+        public void Login()
+        {
             NetClient.Instance.Connect(Constant.ServerIP, Constant.ServerPort, "demo", "demo1234");
             Pump(() => NetClient.Instance.IsConnected);
-            return main;
         }
 
         /// <summary>FrmWork on B1 as FrmBiz opens it; R1 is selected, so its defects are bound.</summary>
