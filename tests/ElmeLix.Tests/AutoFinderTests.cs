@@ -64,9 +64,9 @@ namespace ElmeLix.Tests
             foreach (string name in new[] { "a_000001.jpg", "b_000002.jpg", "c_000003.jpg" })
                 m_project.Image(name, 352, 240);
             using (FrmMain main = m_project.LoggedInMain())
-            using (DialogAnswerer dialogs = new DialogAnswerer())
+            using (DefectDialogs dialogs = new DefectDialogs())
             {
-                dialogs.OnForm = f => DialogAnswerer.AnswerFolderDialog(f, target);
+                dialogs.OnForm = f => DefectDialogs.AnswerFolderDialog(f, target);
                 FrmAutoFinder finder = OpenAt(main, m_project.ImgDir);
                 ListView lst = Field<ListView>(finder, "lstFile");
 
@@ -98,7 +98,7 @@ namespace ElmeLix.Tests
             m_project.Image("관로1_000102.jpg", 352, 240);
             m_project.Image("관로1_001500.jpg", 352, 240);
             using (FrmMain main = m_project.LoggedInMain())
-            using (DialogAnswerer dialogs = new DialogAnswerer())
+            using (DefectDialogs dialogs = new DefectDialogs())
             {
                 FrmWork work = m_project.OpenWork(main);
                 FrmAutoFinder finder = OpenAt(main, m_project.ImgDir);

@@ -46,7 +46,7 @@ namespace ElmeLix.Tests
         {
             string a = m_project.Image("a.jpg", 640, 480), b = m_project.Image("b.bmp", 320, 200);
             using (FrmMain main = m_project.LoggedInMain())
-            using (DialogAnswerer dialogs = new DialogAnswerer())
+            using (DefectDialogs dialogs = new DefectDialogs())
             {
                 FrmWork work = m_project.OpenWork(main);
                 dialogs.OnForm = f =>
@@ -59,7 +59,7 @@ namespace ElmeLix.Tests
                         Find<Button>(f, "btnExit").PerformClick();
                     }
                     else
-                        DialogAnswerer.AnswerFileDialog(f, "\"" + a + "\" \"" + b + "\"");
+                        DefectDialogs.AnswerFileDialog(f, "\"" + a + "\" \"" + b + "\"");
                 };
                 Find<ToolStripButton>(work, "tsbUpdate2").PerformClick();
                 Assert.True(dialogs.Seen.Count == 0, string.Join("\n", dialogs.Seen));
@@ -93,7 +93,7 @@ namespace ElmeLix.Tests
             string gif = m_project.Image("맨홀.gif", 100, 80), txt = Path.Combine(m_project.ImgDir, "memo.txt");
             File.WriteAllText(txt, "memo");
             using (FrmMain main = m_project.LoggedInMain())
-            using (DialogAnswerer dialogs = new DialogAnswerer())
+            using (DefectDialogs dialogs = new DefectDialogs())
             {
                 FrmWork work = m_project.OpenWork(main);
                 Assert.Equal(DragDropEffects.Move, Drop(Find<XDataGrid>(work, "m_dgvDefect"), cap, txt));
@@ -121,7 +121,7 @@ namespace ElmeLix.Tests
         {
             m_project.Image("관로1_000005.jpg", 352, 240);
             using (FrmMain main = m_project.LoggedInMain())
-            using (DialogAnswerer dialogs = new DialogAnswerer())
+            using (DefectDialogs dialogs = new DefectDialogs())
             {
                 FrmWork work = m_project.OpenWork(main);
                 XDataGrid grid = Find<XDataGrid>(work, "m_dgvDefect");
@@ -176,7 +176,7 @@ namespace ElmeLix.Tests
         {
             string cap = m_project.Image("관로1_000005.jpg", 352, 240), cap2 = m_project.Image("관로1_000006.jpg", 352, 240);
             using (FrmMain main = m_project.LoggedInMain())
-            using (DialogAnswerer dialogs = new DialogAnswerer())
+            using (DefectDialogs dialogs = new DefectDialogs())
             {
                 FrmWork work = m_project.OpenWork(main);
                 XDataGrid grid = Find<XDataGrid>(work, "m_dgvDefect");
@@ -200,7 +200,7 @@ namespace ElmeLix.Tests
         {
             string cap = m_project.Image("관로1_000005.jpg", 352, 240), jpg = Path.Combine(m_project.ImgDir, "out.jpg");
             using (FrmMain main = m_project.LoggedInMain())
-            using (DialogAnswerer dialogs = new DialogAnswerer())
+            using (DefectDialogs dialogs = new DefectDialogs())
             {
                 FrmWork work = m_project.OpenWork(main);
                 XDataGrid grid = Find<XDataGrid>(work, "m_dgvDefect");
@@ -218,7 +218,7 @@ namespace ElmeLix.Tests
                         Find<Button>(f, "btnOK").PerformClick();
                     }
                     else
-                        DialogAnswerer.AnswerFileDialog(f, jpg);
+                        DefectDialogs.AnswerFileDialog(f, jpg);
                 };
                 int col = grid.Columns["이상그림"].Index;
                 Rectangle cell = grid.GetCellDisplayRectangle(col, 0, false);
@@ -250,7 +250,7 @@ namespace ElmeLix.Tests
         {
             string cap = m_project.Image("관로1_000005.jpg", 352, 240);
             using (FrmMain main = m_project.LoggedInMain())
-            using (DialogAnswerer dialogs = new DialogAnswerer())
+            using (DefectDialogs dialogs = new DefectDialogs())
             {
                 FrmWork work = m_project.OpenWork(main);
                 dialogs.OnForm = f =>
@@ -295,7 +295,7 @@ namespace ElmeLix.Tests
             string cap = m_project.Image("관로1_000005.jpg", 352, 240);
             string[] expected = { "파일이 존재하지 않습니다.", "폴더위치를 변경하시겠습니까?" };
             using (FrmMain main = m_project.LoggedInMain())
-            using (DialogAnswerer dialogs = new DialogAnswerer())
+            using (DefectDialogs dialogs = new DefectDialogs())
             {
                 FrmWork work = m_project.OpenWork(main);
                 XDataGrid grid = Find<XDataGrid>(work, "m_dgvDefect");
@@ -481,14 +481,14 @@ namespace ElmeLix.Tests
     /// Closes every message box (its text is recorded) and hands each other new modal form once to OnForm (a failure
     /// there is recorded too, and the form closed).
     /// </summary>
-    internal sealed class DialogAnswerer : IDisposable
+    internal sealed class DefectDialogs : IDisposable
     {
         public readonly List<string> Seen = new List<string>();
         public Action<Form> OnForm;
         private readonly System.Windows.Forms.Timer m_timer = new System.Windows.Forms.Timer();
         private readonly HashSet<Form> m_handled = new HashSet<Form>();
 
-        public DialogAnswerer()
+        public DefectDialogs()
         {
             m_timer.Interval = 100;
             m_timer.Tick += delegate
