@@ -9,6 +9,7 @@ using ElmeLix.Control;
 using ElmeLix.Core;
 using ElmeLix.GUI;
 using Xunit;
+using static ElmeLix.Tests.TestSupport;
 
 namespace ElmeLix.Tests
 {
@@ -18,15 +19,8 @@ namespace ElmeLix.Tests
     /// video.
     /// </summary>
     [Collection("Project database")]
-    public class AutoFinderTests : IDisposable
+    public class AutoFinderTests : DefectJobBase
     {
-        private readonly DefectProject m_project = new DefectProject();
-
-        public void Dispose()
-        {
-            m_project.Dispose();
-        }
-
         /// <summary>
         /// J51: AutoFinder opens on the file system root (the drive tree's stand-in for C: off Windows); the user
         /// opens the folders down to the capture folder and selects it: the capture images (JPG, BMP, GIF) appear
@@ -40,7 +34,7 @@ namespace ElmeLix.Tests
             m_project.Image("관로2_000001.gif", 352, 240);
             File.WriteAllText(Path.Combine(m_project.ImgDir, "관로1.avi"), "");
             File.WriteAllText(Path.Combine(m_project.ImgDir, "memo.txt"), "");
-            using (FrmMain main = m_project.LoggedInMain())
+            using (FrmMain main = SignedInMain())
             {
                 FrmAutoFinder finder = OpenAt(main, m_project.ImgDir);
                 ListView lst = Field<ListView>(finder, "lstFile");
@@ -63,10 +57,10 @@ namespace ElmeLix.Tests
             Directory.CreateDirectory(target);
             foreach (string name in new[] { "a_000001.jpg", "b_000002.jpg", "c_000003.jpg" })
                 m_project.Image(name, 352, 240);
-            using (FrmMain main = m_project.LoggedInMain())
-            using (DefectDialogs dialogs = new DefectDialogs())
+            using (FrmMain main = SignedInMain())
+            using (DialogAnswerer dialogs = new DialogAnswerer())
             {
-                dialogs.OnForm = f => DefectDialogs.AnswerFolderDialog(f, target);
+                dialogs.Setup = dlg => ((FolderBrowserDialog)dlg).SelectedPath = target;
                 FrmAutoFinder finder = OpenAt(main, m_project.ImgDir);
                 ListView lst = Field<ListView>(finder, "lstFile");
 
@@ -97,14 +91,14 @@ namespace ElmeLix.Tests
         {
             m_project.Image("관로1_000102.jpg", 352, 240);
             m_project.Image("관로1_001500.jpg", 352, 240);
-            using (FrmMain main = m_project.LoggedInMain())
-            using (DefectDialogs dialogs = new DefectDialogs())
+            using (FrmMain main = SignedInMain())
+            using (DialogAnswerer dialogs = new DialogAnswerer())
             {
-                FrmWork work = m_project.OpenWork(main);
+                FrmWork work = OpenWork(main);
                 FrmAutoFinder finder = OpenAt(main, m_project.ImgDir);
                 ListView lst = Field<ListView>(finder, "lstFile");
                 lst.Items[0].Selected = lst.Items[1].Selected = true;
-                Assert.Equal(DragDropEffects.Move, DefectJobTests.Drop(Field<XDataGrid>(work, "m_dgvDefect"), new DataObject(lst.SelectedItems)));
+                Assert.Equal(DragDropEffects.Move, Drop(Field<XDataGrid>(work, "m_dgvDefect"), new DataObject(lst.SelectedItems)));
                 Assert.True(dialogs.Seen.Count == 0, string.Join("\n", dialogs.Seen));
                 finder.Close();
                 work.Close();
@@ -127,13 +121,8 @@ namespace ElmeLix.Tests
             }
             tv.SelectedNode = node;
             // the thumbnail loader ends by aborting itself (so m_bRun stays set): wait for the thread to end
-            DefectProject.Pump(() => Field<System.Threading.Thread>(finder, "m_thLoadThumb") == null || !Field<System.Threading.Thread>(finder, "m_thLoadThumb").IsAlive);
+            Pump(() => Field<System.Threading.Thread>(finder, "m_thLoadThumb") == null || !Field<System.Threading.Thread>(finder, "m_thLoadThumb").IsAlive);
             return finder;
-        }
-
-        internal static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         }
     }
 }

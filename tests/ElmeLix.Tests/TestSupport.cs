@@ -83,15 +83,31 @@ namespace ElmeLix.Tests
         }
 
         /// <summary>
+        /// The main window shown without its Load (which opens the project of the settings and asks for the
+        /// login): the project stays the one the test opened, and demo is signed in here.
+        /// </summary>
+        public static FrmMain SignedInMain()
+        {
+            Constant.ServerIP = "127.0.0.1";
+            Constant.ShowBiz = false;
+            FrmMain main = new FrmMain();
+            main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "FrmMain_Load");
+            main.Show();
+            SignIn(main, "demo", "demo1234");
+            return main;
+        }
+
+        /// <summary>
         /// Signs sID in through the stand-in server with main as NetClient's parent, as FrmMain does, and
-        /// waits until main shows the connection.
+        /// waits until the session is accepted and main shows the connection (a session closed by
+        /// NetClient.Dispose leaves the label as it was).
         /// </summary>
         public static void SignIn(FrmMain main, string sID, string sPwd)
         {
             // A handle lets NetClient's reader thread Invoke onto this thread.
             IntPtr handle = main.Handle;
             NetClient.Instance.Connect(Constant.ServerIP, Constant.ServerPort, sID, sPwd);
-            Pump(() => main.tslblNetwork.Text == "온라인 상태");
+            Pump(() => NetClient.Instance.IsConnected && main.tslblNetwork.Text == "온라인 상태");
         }
 
         public static string ConnString(string sDB)
@@ -177,7 +193,7 @@ namespace ElmeLix.Tests
     /// <summary>
     /// A copy of the project template (DB/cyvibex.mdb.org) in the temp folder, filled through OleGate as the
     /// grids save. Open makes it the program's project, as FrmMain does; Dispose puts Constant.Provider and
-    /// Constant.DataSource back and deletes the copy.
+    /// Constant.DataSource back and deletes the copy (and ImgDir, once used).
     /// </summary>
     public sealed class ProjectFile : IDisposable
     {
@@ -188,6 +204,7 @@ namespace ElmeLix.Tests
         private readonly string m_sOldDataSource = Constant.DataSource;
         private readonly Dictionary<string, int> m_dicDefectCnt = new Dictionary<string, int>();
         private int m_nDefect = 0;
+        private string m_sImgDir, m_sOldImgPath, m_sOldAviPath;
 
         public ProjectFile()
         {
@@ -217,6 +234,42 @@ namespace ElmeLix.Tests
             Constant.Provider = m_sOldProvider;
             Constant.DataSource = m_sOldDataSource;
             File.Delete(FileName);
+            if (m_sImgDir == null) return;
+            XmlData.Instance.SaveConfigString("Document", "ImgPath", m_sOldImgPath);
+            XmlData.Instance.SaveConfigString("Document", "AVIPath", m_sOldAviPath);
+            Directory.Delete(m_sImgDir, true);
+        }
+
+        /// <summary>
+        /// A folder for capture images and videos, made on first use. The capture forms keep the folder they
+        /// are given as Document/ImgPath and AVIPath: these settings, read afresh here, are put back on Dispose.
+        /// </summary>
+        public string ImgDir
+        {
+            get
+            {
+                if (m_sImgDir == null)
+                {
+                    XmlData.Instance.LoadXml();
+                    m_sOldImgPath = XmlData.Instance.GetConfigString("Document", "ImgPath");
+                    m_sOldAviPath = XmlData.Instance.GetConfigString("Document", "AVIPath");
+                    m_sImgDir = Path.Combine(Path.GetTempPath(), "elmelix_cap_" + Guid.NewGuid().ToString("N"));
+                    Directory.CreateDirectory(m_sImgDir);
+                }
+                return m_sImgDir;
+            }
+        }
+
+        /// <summary>An image file of the given size in ImgDir (format from the extension).</summary>
+        public string Image(string sName, int w, int h)
+        {
+            string path = Path.Combine(ImgDir, sName);
+            using (Bitmap bmp = new Bitmap(w, h))
+            {
+                using (Graphics g = Graphics.FromImage(bmp)) g.Clear(Color.SteelBlue);
+                bmp.Save(path, sName.EndsWith(".bmp") ? ImageFormat.Bmp : ImageFormat.Jpeg);
+            }
+            return path;
         }
 
         /// <summary>
@@ -244,6 +297,13 @@ namespace ElmeLix.Tests
         public DataTable Read(string sTable, string sCondition, int nPKColumnPos = 1, string FKCode = "")
         {
             return Gate.ExecuteQueryTable(sTable, DBHelper.dicColsString[sTable], sCondition, nPKColumnPos, FKCode);
+        }
+
+        /// <summary>The report's defects as the file holds them now (a new connection), by 이상그림위치.</summary>
+        public DataTable Defects(string sRpt)
+        {
+            OleGate.ResetInstance();
+            return Read("이상정보", "WHERE 보고서번호='" + sRpt + "' ORDER BY [이상그림위치]", DBHelper.PKColPosDefect, sRpt);
         }
 
         public int Count(string sFile, string sTable, string sCondition)
@@ -358,7 +418,7 @@ namespace ElmeLix.Tests
     /// Answers, from a timer, what the program opens while a test drives it: every message box with Answer
     /// (its text is recorded in Seen); a common dialog (Mono's DialogForm: file, print) is given to Setup,
     /// gets FileName typed in when one is set, and is accepted; any other new modal form is offered to
-    /// OnForm until OnForm answers true for it.
+    /// OnForm until OnForm answers true for it, or is handed once to OnFormLater.
     /// </summary>
     public sealed class DialogAnswerer : IDisposable
     {
@@ -372,6 +432,12 @@ namespace ElmeLix.Tests
         public readonly List<string> Seen = new List<string>();
         public Func<string, DialogResult> Answer = text => DialogResult.OK;
         public Func<Form, bool> OnForm;
+
+        /// <summary>
+        /// Run once the tick has returned, so that a dialog it opens is answered by the next tick; a failure in
+        /// it is recorded in Seen and the form closed.
+        /// </summary>
+        public Action<Form> OnFormLater;
         public Action<CommonDialog> Setup;
         public string FileName;
         private readonly System.Windows.Forms.Timer m_timer = new System.Windows.Forms.Timer();
@@ -409,6 +475,15 @@ namespace ElmeLix.Tests
                 else if (OnForm != null && f.Modal && OnForm(f))
                 {
                     m_handled.Add(f);
+                }
+                else if (OnFormLater != null && f.Modal)
+                {
+                    m_handled.Add(f);
+                    f.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        try { OnFormLater(f); }
+                        catch (Exception ex) { Seen.Add(f.GetType().Name + ": " + ex); f.Close(); }
+                    }));
                 }
             }
         }
