@@ -159,7 +159,7 @@ namespace ElmeLix.Tests
                 FrmWork work = OpenWork(main);
                 XDataGrid grid = Field<XDataGrid>(work, "m_dgvDefect");
                 Drop(grid, Path.Combine(m_project.ImgDir, "관로1_000005.jpg"));
-                Edit(grid, "거리", 3.5f, "주행방향", "역주행(끝->시작)", "이상항목", "균열", "등급", "B");
+                Edit(grid, "거리", 3.5f, "주행방향", "역주행(끝->시작)", "이상항목", "관변형", "등급", "B");
                 Assert.Equal(-3.5f, grid.Rows[0].Cells["거리"].Value);
                 Assert.Equal("구조적내부결함(등급점수:20)", grid.Rows[0].Cells["비고"].Value);
 
@@ -182,9 +182,9 @@ namespace ElmeLix.Tests
                     {
                         Edit(g, "이상항목", "기타");
                         Assert.Equal("", g.Rows[0].Cells["비고"].Value);
-                        Edit(g, "이상항목", "파손", "거리", 7f);
+                        Edit(g, "이상항목", "관파손및크랙", "거리", 7f);
                         Assert.Equal(-7f, g.Rows[0].Cells["거리"].Value);
-                        Assert.Equal("구조적내부결함(등급점수:15)", g.Rows[0].Cells["비고"].Value);   // 파손, 등급 C from FrmDefect
+                        Assert.Equal("구조적내부결함(등급점수:15)", g.Rows[0].Cells["비고"].Value);   // 관파손및크랙, 등급 C from FrmDefect
                         g.CurrentCell = g.Rows[1].Cells["거리"];
                         f.Close();
                     }
@@ -195,7 +195,7 @@ namespace ElmeLix.Tests
                 work.Close();
             }
             DataRow saved = m_project.Defects("R1").Rows[0];
-            Assert.Equal(new object[] { -7f, "역주행(끝->시작)", "C", "파손", "구조적내부결함(등급점수:15)" },
+            Assert.Equal(new object[] { -7f, "역주행(끝->시작)", "C", "관파손및크랙", "구조적내부결함(등급점수:15)" },
                 new object[] { saved["거리"], saved["주행방향"], saved["등급"], saved["이상항목"], saved["비고"] });
         }
 

@@ -25,20 +25,20 @@ namespace ElmeLix.Tests
             m_project.Open();
             m_project.AddBiz("B1", "하수관로 정밀조사");
             m_project.AddReport("B1", "R1", "합류", 60f, 55f);
-            m_project.AddDefect("R1", "순주행(시작->끝)", 1f, "A", "파손", "12시");
-            m_project.AddDefect("R1", "순주행(시작->끝)", 2f, "A", "파손", "3시");
-            m_project.AddDefect("R1", "순주행(시작->끝)", 3f, "B", "균열", "3시");
+            m_project.AddDefect("R1", "순주행(시작->끝)", 1f, "A", "관파손및크랙", "12시");
+            m_project.AddDefect("R1", "순주행(시작->끝)", 2f, "A", "관파손및크랙", "3시");
+            m_project.AddDefect("R1", "순주행(시작->끝)", 3f, "B", "관변형", "3시");
             m_project.AddDefect("R1", "순주행(시작->끝)", 4f, "C", "토사퇴적", "6시");
-            m_project.AddDefect("R1", "역주행(끝->시작)", 5f, "A", "역경사", "전체");
+            m_project.AddDefect("R1", "역주행(끝->시작)", 5f, "A", "관구배", "전체");
             m_project.AddReport("B1", "R2", "합류", 30f, 20f);
-            m_project.AddDefect("R2", "순주행(시작->끝)", 1f, "C", "파손", "9시");
+            m_project.AddDefect("R2", "순주행(시작->끝)", 1f, "C", "관파손및크랙", "9시");
             m_project.AddDefect("R2", "순주행(시작->끝)", 2f, "B", "침입수", "1시");
-            m_project.AddDefect("R2", "순주행(시작->끝)", 3f, "A", "균열", "1시");
+            m_project.AddDefect("R2", "순주행(시작->끝)", 3f, "A", "관변형", "1시");
             m_project.AddReport("B1", "R3", "오수", 40f, 40f);
-            m_project.AddDefect("R3", "순주행(시작->끝)", 1f, "A", "파손", "12시");
+            m_project.AddDefect("R3", "순주행(시작->끝)", 1f, "A", "관파손및크랙", "12시");
             m_project.AddBiz("B2", "다른 사업");
             m_project.AddReport("B2", "R9", "합류", 10f, 10f);
-            m_project.AddDefect("R9", "순주행(시작->끝)", 1f, "A", "파손", "12시");
+            m_project.AddDefect("R9", "순주행(시작->끝)", 1f, "A", "관파손및크랙", "12시");
         }
 
         public void Dispose()
@@ -51,14 +51,14 @@ namespace ElmeLix.Tests
         {
             FrmExcelSum frm = new FrmExcelSum();
             frm.Show();
-            // B1, 합류 only: R1 and R2; 균열 left out of the items.
+            // B1, 합류 only: R1 and R2; 관변형 left out of the items.
             Field<ComboBox>(frm, "cboBiz").SelectedIndex = 0;
             Invoke(frm, "cboBiz_SelectionChangeCommitted");
             Field<ComboBox>(frm, "cboDrainType").SelectedItem = "합류";
             Invoke(frm, "cboDrainType_SelectionChangeCommitted");
             Assert.Equal(new object[] { "R1", "R2" }, Field<ComboBox>(frm, "cboEnd").Items.Cast<object>());
             CheckedListBox lbx = Field<CheckedListBox>(frm, "chkLbxDefect");
-            lbx.SetItemChecked(lbx.Items.IndexOf("균열"), false);
+            lbx.SetItemChecked(lbx.Items.IndexOf("관변형"), false);
 
             List<string[]> rows = Csv(ClickAndReadWorkbook(frm, new List<string>()));
             frm.Close();
@@ -70,14 +70,14 @@ namespace ElmeLix.Tests
             Assert.Equal(new[] { "2", "P-R2" }, rows[12].Take(2));
             Assert.Equal(new[] { "소   계", "합   계" }, new[] { rows[13][0], rows[14][0] });
             Assert.Equal(15, rows.Count);
-            Assert.DoesNotContain("균열", rows[9]);
+            Assert.DoesNotContain("관변형", rows[9]);
 
             // A, B, C of each report, then 소계, then the 합계 row (one number per item)
             Assert.Equal(new[] { "3", "", "1", "", "1", "1", "3", "1", "2", "6" }, Block(rows, "합계"));
-            Assert.Equal(new[] { "2", "", "", "", "", "1", "2", "", "1", "3" }, Block(rows, "파손"));
+            Assert.Equal(new[] { "2", "", "", "", "", "1", "2", "", "1", "3" }, Block(rows, "관파손및크랙"));
             Assert.Equal(new[] { "", "", "1", "", "", "", "", "", "1", "1" }, Block(rows, "토사퇴적"));
             Assert.Equal(new[] { "", "", "", "", "1", "", "", "1", "", "1" }, Block(rows, "침입수"));
-            Assert.Equal(new[] { "1", "", "", "", "", "", "1", "", "", "1" }, Block(rows, "역경사"));
+            Assert.Equal(new[] { "1", "", "", "", "", "", "1", "", "", "1" }, Block(rows, "관구배"));
         }
 
         [Fact]

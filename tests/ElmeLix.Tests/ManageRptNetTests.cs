@@ -60,7 +60,7 @@ namespace ElmeLix.Tests
             DataRow defect = defects.NewRow();
             defect["이상번호"] = "D1";
             defect["거리"] = 3.5f;
-            defect["이상항목"] = "파손";
+            defect["이상항목"] = "관파손및크랙";
             defect["이상그림"] = Picture;
             defects.Rows.Add(defect);
             gate.SaveData("이상정보", DBHelper.dicColsString["이상정보"], "WHERE 보고서번호='R1'", defects);
@@ -80,7 +80,7 @@ namespace ElmeLix.Tests
                 Assert.Equal(new[] { "내보내기 작업 완료." }, answerer.Take());
                 Assert.Equal("하수관로 조사", Scalar("SELECT 사업명 FROM 사업정보 WHERE 사업코드='B1'"));
                 Assert.Equal(12.5f, Scalar("SELECT 연장 FROM 보고서정보 WHERE 보고서번호='R1' AND 사업코드='B1'"));
-                Assert.Equal(Picture, Scalar("SELECT 이상그림 FROM 이상정보 WHERE 이상번호='D1' AND 보고서번호='R1' AND 이상항목='파손'"));
+                Assert.Equal(Picture, Scalar("SELECT 이상그림 FROM 이상정보 WHERE 이상번호='D1' AND 보고서번호='R1' AND 이상항목='관파손및크랙'"));
                 Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM 보고서정보 WHERE 보고서번호='R2'"));
                 // The remote side shows B1 and its report.
                 Assert.Equal("B1", Field<MultiComboBox>(frm, "cboOutBiz").SelectedValue);

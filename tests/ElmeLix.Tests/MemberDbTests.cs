@@ -33,7 +33,7 @@ namespace ElmeLix.Tests
             db.InsertRow(Name + ".보고서정보", "사업코드,보고서번호,관로번호,조사일자,조사자,맨홀EL,맨홀관저고,맨홀깊이,맨홀EL2,맨홀관저고2,맨홀깊이2,연장,총주행거리,미주행발생지점,미주행발생지점2",
                 "'TB0001','1002','P-002','2015-04-12','홍길동',10,8.75,1.25,9.5,8,1.5,30,30,0,0");
             db.InsertRow(Name + ".이상정보", "보고서번호,이상번호,주행방향,거리,등급,이상항목,사분면,비고,이상그림위치",
-                "'1001','D0001','정방향',3.5,'A','파손','1','','상'");
+                "'1001','D0001','정방향',3.5,'A','관파손및크랙','1','','상'");
         }
 
         public void Dispose()
@@ -253,7 +253,7 @@ namespace ElmeLix.Tests
 
                 var defect = fenriza.daolib.projecta.DefectMgr.GetItem(Db, Constant.AdminID, Constant.AdminPwd, "이상번호='D0001'");
                 Assert.Equal(3.5f, defect.거리);
-                Assert.Equal("파손", defect.이상항목);
+                Assert.Equal("관파손및크랙", defect.이상항목);
 
                 Assert.Null(fenriza.daolib.projecta.ProjectMgr.GetItem(Db, Constant.AdminID, Constant.AdminPwd, "사업코드='없음'"));
             }
@@ -294,11 +294,11 @@ namespace ElmeLix.Tests
                 OleMgr.Instance.InsertRow(provider, file, "사업정보", "사업코드,사업명,발주처,사업시작일,사업완료일", "'TO0001','파일 사업','구청','2015-07-01','2015-08-01'");
                 OleMgr.Instance.InsertRow(provider, file, "보고서정보", "사업코드,보고서번호,관로번호,조사일자,맨홀EL,맨홀관저고,맨홀깊이,맨홀EL2,맨홀관저고2,맨홀깊이2,연장,총주행거리,미주행발생지점,미주행발생지점2",
                     "'TO0001','TO-1','P-101','2015-07-02',1,2,3,4,5,6,20.5,20.5,0,0");
-                OleMgr.Instance.InsertRow(provider, file, "이상정보", "보고서번호,이상번호,주행방향,거리,등급,이상항목", "'TO-1','TO-D1','역방향',2.5,'B','균열'");
+                OleMgr.Instance.InsertRow(provider, file, "이상정보", "보고서번호,이상번호,주행방향,거리,등급,이상항목", "'TO-1','TO-D1','역방향',2.5,'B','관변형'");
 
                 Assert.Equal("파일 사업", fenriza.daolib.projecta.ProjectMgr.OleGetItem(provider, file, "사업정보", "*", "사업코드='TO0001'").사업명);
                 Assert.Equal(20.5f, fenriza.daolib.projecta.ReportMgr.OleGetItem(provider, file, "보고서정보", "*", "").연장);
-                Assert.Equal("균열", fenriza.daolib.projecta.DefectMgr.OleGetItem(provider, file, "이상정보", "*", "이상번호='TO-D1'").이상항목);
+                Assert.Equal("관변형", fenriza.daolib.projecta.DefectMgr.OleGetItem(provider, file, "이상정보", "*", "이상번호='TO-D1'").이상항목);
 
                 // J16: a report read from the project file is inserted into the member database.
                 DBHelper.LoadMySQLColumnsType(Constant.ServerIP, Constant.DBServerPort, Db, Constant.AdminID, Constant.AdminPwd,

@@ -35,15 +35,15 @@ namespace ElmeLix.Tests
             Constant.ShowBiz = false;
             m_project.AddBiz("B1", "하수관로 정밀조사");
             m_project.AddReport("B1", "R1", "합류", 60f, 55f);
-            m_project.AddDefect("R1", "순주행(시작->끝)", 0f, "C", "파손", "12시");
-            m_project.AddDefect("R1", "순주행(시작->끝)", 4.2f, "A", "균열", "3시");
-            m_project.AddDefect("R1", "순주행(시작->끝)", 4.7f, "B", "파손", "6시");
+            m_project.AddDefect("R1", "순주행(시작->끝)", 0f, "C", "관파손및크랙", "12시");
+            m_project.AddDefect("R1", "순주행(시작->끝)", 4.2f, "A", "관변형", "3시");
+            m_project.AddDefect("R1", "순주행(시작->끝)", 4.7f, "B", "관파손및크랙", "6시");
             m_project.AddDefect("R1", "순주행(시작->끝)", 12f, "", "이상없음", "없음");
             m_project.AddDefect("R1", "순주행(시작->끝)", 20.5f, "A", "토사퇴적", "전체");
-            m_project.AddDefect("R1", "역주행(끝->시작)", 3f, "B", "연결관 돌출", "9시");
-            m_project.AddDefect("R1", "역주행(끝->시작)", 8f, "A", "뿌리침입", "1시");
+            m_project.AddDefect("R1", "역주행(끝->시작)", 3f, "B", "연결관돌출", "9시");
+            m_project.AddDefect("R1", "역주행(끝->시작)", 8f, "A", "타관통과", "1시");
             m_project.AddReport("B1", "R2", "오수", 30f, 30f);
-            m_project.AddDefect("R2", "순주행(시작->끝)", 2f, "E", "이음부 손상", "4시");
+            m_project.AddDefect("R2", "순주행(시작->끝)", 2f, "E", "이음부", "4시");
             m_project.AddDefect("R2", "순주행(시작->끝)", 30f, "D", "침입수", "8시");
             m_sOutput = CleanOutput("B1");
         }
@@ -58,8 +58,8 @@ namespace ElmeLix.Tests
         [Fact]
         public void PreviewsPrintsToPdfAndExportsPageImagesOfTwoReports()
         {
-            // R1: 파손 C(15) at 0m, 균열 A(40) + 파손 B(30) within metre 4 → structural max 70 (불량), average
-            // 85/55 = 1.55 (양호); 토사퇴적 A(10), 연결관 돌출 B(6), 뿌리침입 A(8) → operational max 10 (양호),
+            // R1: 관파손및크랙 C(15) at 0m, 관변형 A(40) + 관파손및크랙 B(30) within metre 4 → structural max 70 (불량), average
+            // 85/55 = 1.55 (양호); 토사퇴적 A(10), 연결관돌출 B(6), 타관통과 A(8) → operational max 10 (양호),
             // average 24/55 = 0.44 (매우좋음). The page header shows them.
             DataTable dtRpt = m_project.Read("보고서정보", "WHERE 보고서번호='R1'");
             DataTable dtDefect = m_project.Read("이상정보", "WHERE 보고서번호='R1' ORDER BY [주행방향] ASC, [거리] ASC, [이상그림위치] ASC");

@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using ElmeLix.Data;
 using ElmeLix.GUI;
 using Xunit;
 using static ElmeLix.Tests.TestSupport;
@@ -76,6 +80,35 @@ namespace ElmeLix.Tests
             using (FileStream fs = File.OpenRead(Path.Combine(imgDir, "document_001.jpg")))
             using (System.Drawing.Image img = System.Drawing.Image.FromStream(fs))
                 Assert.True(img.Width > img.Height, "landscape page");
+        }
+
+        /// <summary>
+        /// Every 이상항목 a user can pick (the code table) is one of the 집계표's columns; an item of
+        /// 구조적내부결함 and one of 운영적내부결함 are counted in their columns under their grades.
+        /// </summary>
+        [Fact]
+        public void PrintSumCountsEveryItemOfTheCodeTables()
+        {
+            string sStruct = (string)XmlData.Instance.ExecuteQueryTable("구조적내부결함").Rows[0]["이상항목"];
+            string sOper = (string)XmlData.Instance.ExecuteQueryTable("운영적내부결함").Rows[0]["이상항목"];
+            string[] arItems = XmlData.Instance.ExecuteQueryTable("이상항목").Rows.Cast<DataRow>().Select(r => (string)r["이상항목"]).ToArray();
+            m_proj.AddDefects("R3", arItems.Select(s => new[] { s, "C" }).ToArray());
+            m_proj.AddDefects("R3", new[] { sStruct, "A" }, new[] { sOper, "B" });
+
+            using (FrmPrintSum frm = new FrmPrintSum())
+            {
+                frm.Show();
+                foreach (string sInit in new[] { "InitPrintGVals", "InitPrintVals" })   // what a print does first
+                    typeof(FrmPrintSum).GetMethod(sInit, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null);
+                List<string> names = Field<List<string>>(frm, "m_arDefectName");
+                int[,,] byRpt = Field<int[,,]>(frm, "m_arSumOfRptLevel");
+
+                Assert.All(arItems, s => Assert.Equal(1, byRpt[2, names.IndexOf(s), 2]));
+                Assert.Equal(1, byRpt[2, names.IndexOf(sStruct), 0]);
+                Assert.Equal(1, byRpt[2, names.IndexOf(sOper), 1]);
+                int[,] byRptLevel = Field<int[,]>(frm, "m_arSumOfRptLevel2");
+                Assert.Equal(arItems.Length + 3, byRptLevel[2, 0] + byRptLevel[2, 1] + byRptLevel[2, 2]);   // and R3's 관변형 A
+            }
         }
 
         /// <summary>

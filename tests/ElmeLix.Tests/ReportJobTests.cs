@@ -106,7 +106,7 @@ namespace ElmeLix.Tests
         // A defect row carries its photo; a row without one cannot be painted by Mono's image cell.
         private void AddDefect(string sRpt, float nDist)
         {
-            m_project.AddDefect(sRpt, "순주행(시작->끝)", nDist, "B", "균열", "3시");
+            m_project.AddDefect(sRpt, "순주행(시작->끝)", nDist, "B", "관변형", "3시");
         }
 
         /// <summary>

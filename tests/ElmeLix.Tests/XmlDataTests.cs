@@ -26,7 +26,7 @@ namespace ElmeLix.Tests
             Assert.NotEmpty(xml.DicData["ZIPGUGUN"].Select("SIDO='서울특별시'", "GUGUN ASC"));
 
             // the 등급점수 lookup behind 비고 and the grade summaries
-            DataRow[] rows = xml.ExecuteQueryTable("구조적내부결함").Select("이상항목='파손' AND 등급='A'");
+            DataRow[] rows = xml.ExecuteQueryTable("구조적내부결함").Select("이상항목='관파손및크랙' AND 등급='A'");
             Assert.True(System.Convert.ToDouble(rows[0]["등급점수"]) > 0);
 
             // XDataGrid column kinds
