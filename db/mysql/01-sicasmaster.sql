@@ -69,7 +69,7 @@ CREATE TABLE IF NOT EXISTS updatefile (
   PRIMARY KEY (UID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- The member to try the program with: demo / demo1234 (member database `demo`).
+-- The member to try the program with: demo / demo1234 (member database `userid1`, made at sign-in).
 INSERT IGNORE INTO Users (UID, UserName, UserID, UserPwd, UserLevel, Company, Department, EMail, Mobile, Phone,
   Zipcode, Addr, Addr2, Job, Homepage, Position, Coin, Visit, RegDate)
 VALUES (1, '홍길동', 'demo', 'demo1234', 1, '한국관로조사', '조사팀', 'demo@example.com', '010-0000-0000', '02-000-0000',

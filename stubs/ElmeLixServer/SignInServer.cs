@@ -1,10 +1,11 @@
 // Stand-in for the company's sign-in server (the server NetClient connects to on
 // Constant.ServerIP:2010). It answers the login NetClient sends by checking the user ID and
-// password against Sicasmaster.Users, creates the member database (named after the user ID) with
-// FrmManageRptNet.GetCreateDBQuery when it is missing, and replies with the member's name, coin
-// count, member database and surveyor name (Users.Company); a wrong password is refused. While a
-// member stays signed in it sends the coin count again whenever Users.Coin changes (checked every
-// --refresh seconds). The work-group messages of FrmGroup get no answer.
+// password against Sicasmaster.Users, creates the member database ("userid" + Users.UID, as the
+// library's projectb managers search them) with FrmManageRptNet.GetCreateDBQuery when it is
+// missing, and replies with the member's name, coin count, member database and surveyor name
+// (Users.Company); a wrong password is refused. While a member stays signed in it sends the coin
+// count again whenever Users.Coin changes (checked every --refresh seconds). The work-group
+// messages of FrmGroup get no answer.
 //
 //   mono ElmeLixServer.exe [--bind 127.0.0.1] [--port 2010] [--db-host 127.0.0.1] [--refresh 60]
 using System;
@@ -102,13 +103,13 @@ namespace ElmeLixServer
         /// </summary>
         private static Timer Login(NetworkStream stream, string sUserID, string sUserPwd)
         {
-            string sDBUserID = null, sUserName = null, sPwd = null, sCompany = null;
+            string sDBUserID = null, sUserName = null, sPwd = null, sCompany = null, sUserDB = null;
             int nCoin = 0;
 
             using (MySqlConnection conn = new MySqlConnection(m_sConnString))
             {
                 conn.Open();
-                MySqlCommand cmd = new MySqlCommand("SELECT UserID, UserName, UserPwd, Coin, Company FROM Users WHERE UserID = @UserID", conn);
+                MySqlCommand cmd = new MySqlCommand("SELECT UserID, UserName, UserPwd, Coin, Company, UID FROM Users WHERE UserID = @UserID", conn);
                 cmd.Parameters.AddWithValue("@UserID", sUserID);
                 using (MySqlDataReader reader = cmd.ExecuteReader())
                 {
@@ -119,6 +120,7 @@ namespace ElmeLixServer
                         sPwd = reader.GetString(2);
                         nCoin = reader.GetInt32(3);
                         sCompany = reader.IsDBNull(4) ? "" : reader.GetString(4);
+                        sUserDB = "userid" + reader.GetInt32(5);
                     }
                 }
             }
@@ -131,11 +133,11 @@ namespace ElmeLixServer
                 return null;
             }
 
-            CreateMemberDB(sDBUserID, sPwd);
+            CreateMemberDB(sUserDB, sDBUserID, sPwd);
 
             Console.WriteLine("login {0}: accepted", sDBUserID);
             Send(stream, ((int)Header.SERVER_LOGIN_OK).ToString() + Constant.Delimiter + sUserName + Constant.Delimiter
-                + nCoin + Constant.Delimiter + sDBUserID + Constant.Delimiter + sCompany + Constant.Delimiter);
+                + nCoin + Constant.Delimiter + sUserDB + Constant.Delimiter + sCompany + Constant.Delimiter);
 
             int nLastCoin = nCoin;
             return new Timer(delegate(object state)
@@ -168,23 +170,23 @@ namespace ElmeLixServer
         }
 
         /// <summary>
-        /// The member database is named after the user ID; it is made with the program's own
-        /// script when it does not exist yet.
+        /// The member database ("userid" + UID) is made with the program's own script when it
+        /// does not exist yet.
         /// </summary>
-        private static void CreateMemberDB(string sUserID, string sUserPwd)
+        private static void CreateMemberDB(string sUserDB, string sUserID, string sUserPwd)
         {
             using (MySqlConnection conn = new MySqlConnection(m_sConnString))
             {
                 conn.Open();
                 MySqlCommand cmd = new MySqlCommand("SELECT COUNT(*) FROM information_schema.SCHEMATA WHERE SCHEMA_NAME = @DBName", conn);
-                cmd.Parameters.AddWithValue("@DBName", sUserID);
+                cmd.Parameters.AddWithValue("@DBName", sUserDB);
                 if (Convert.ToInt32(cmd.ExecuteScalar()) > 0)
                     return;
 
-                string sQuery = ElmeLix.GUI.FrmManageRptNet.GetCreateDBQuery(sUserID, sUserID, sUserPwd);
+                string sQuery = ElmeLix.GUI.FrmManageRptNet.GetCreateDBQuery(sUserDB, sUserID, sUserPwd);
 
                 new MySqlCommand(sQuery, conn).ExecuteNonQuery();
-                Console.WriteLine("created database {0}", sUserID);
+                Console.WriteLine("created database {0}", sUserDB);
             }
         }
 

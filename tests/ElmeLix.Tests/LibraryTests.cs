@@ -149,6 +149,15 @@ namespace ElmeLix.Tests
         }
 
         [Fact]
+        public void GateSumsAColumn()
+        {
+            AddBizReportDefects();
+            m_project.AddReport("B1", "R2", "합류", 17.25f, 17.25f);
+
+            Assert.Equal(59.75f, Gate.GetSumData("보고서정보", "연장", "WHERE 사업코드='B1'"));
+        }
+
+        [Fact]
         public void OleMgrReadsAndUpdatesAColumnAndReadsADataSet()
         {
             AddBizReportDefects();

@@ -15,7 +15,7 @@ namespace ElmeLix.Tests
 {
     /// <summary>
     /// FrmManageRptNet (프로젝트 내보내기/합치기 (인터넷)) against the member database of a test member
-    /// signed in through the stand-in server, which made that database (named after the user ID).
+    /// signed in through the stand-in server, which made that database ("userid" + Users.UID).
     /// The form is shown, its combos and grid rows are set as a user would, its handlers are called
     /// and its message boxes answered from a timer. The project is a copy of the template.
     /// </summary>
@@ -24,6 +24,7 @@ namespace ElmeLix.Tests
     {
         private const string ID = "rptnettest";
         private const string Pwd = "rpt1234";
+        private const string Db = "userid9002";     // the member's UID is 9002
         private const string Provider = ProjectFile.Provider;
         private static readonly byte[] Picture = { 0x42, 0x4D, 0, 1, 2, 3 };
         private readonly ProjectFile m_project = new ProjectFile();
@@ -34,8 +35,8 @@ namespace ElmeLix.Tests
         {
             Constant.ServerIP = "127.0.0.1";
             Constant.ShowBiz = false;
-            Sql(Constant.AdminDB, ID, Pwd, "DELETE FROM Users WHERE UserID = @id", "DROP DATABASE IF EXISTS `rptnettest`", "DROP USER IF EXISTS 'rptnettest'@'%'",
-                "INSERT INTO Users (UserName, UserID, UserPwd, Company, Coin) VALUES ('내보내기', @id, @pwd, '시험조사', 100)");
+            Sql(Constant.AdminDB, ID, Pwd, "DELETE FROM Users WHERE UserID = @id", "DROP DATABASE IF EXISTS `userid9002`", "DROP USER IF EXISTS 'rptnettest'@'%'",
+                "INSERT INTO Users (UID, UserName, UserID, UserPwd, Company, Coin) VALUES (9002, '내보내기', @id, @pwd, '시험조사', 100)");
             m_project.Open();
         }
 
@@ -45,7 +46,7 @@ namespace ElmeLix.Tests
             NetClient.Instance.Dispose();
             if (m_merged != null) m_merged.Dispose();
             m_project.Dispose();
-            Sql(Constant.AdminDB, ID, Pwd, "DELETE FROM Users WHERE UserID = @id", "DROP DATABASE IF EXISTS `rptnettest`", "DROP USER IF EXISTS 'rptnettest'@'%'");
+            Sql(Constant.AdminDB, ID, Pwd, "DELETE FROM Users WHERE UserID = @id", "DROP DATABASE IF EXISTS `userid9002`", "DROP USER IF EXISTS 'rptnettest'@'%'");
         }
 
         [Fact]
@@ -54,7 +55,7 @@ namespace ElmeLix.Tests
             OleGate gate = OleGate.Instance(Provider, Constant.DataSource);
             gate.ExecuteNonQuery("INSERT INTO 사업정보 (사업코드,사업명,발주처,사업시작일) VALUES ('B1','하수관로 조사','서울시','2024-03-01')");
             gate.ExecuteNonQuery("INSERT INTO 사업정보 (사업코드,사업명) VALUES ('B2','다른 사업')");
-            gate.ExecuteNonQuery("INSERT INTO 보고서정보 (사업코드,보고서번호,관로번호,연장) VALUES ('B1','R1','P-1',12.5)");
+            m_project.AddReport("B1", "R1", "합류", 12.5f, 12.5f);
             gate.ExecuteNonQuery("INSERT INTO 보고서정보 (사업코드,보고서번호,관로번호) VALUES ('B1','R2','P-2')");
             DataTable defects = gate.ExecuteQueryTable("이상정보", DBHelper.dicColsString["이상정보"], "WHERE 보고서번호='R1'", DBHelper.PKColPosDefect, "R1");
             DataRow defect = defects.NewRow();
@@ -70,7 +71,7 @@ namespace ElmeLix.Tests
             {
                 FrmManageRptNet frm = new FrmManageRptNet();
                 frm.Show();
-                Assert.Equal(ID, Field<TextBox>(frm, "txtDBName").Text);
+                Assert.Equal(Db, Field<TextBox>(frm, "txtDBName").Text);
                 Invoke(frm, "btnConnect_Click");
                 Assert.Equal(new[] { "접속 되었습니다." }, answerer.Take());
 
@@ -93,6 +94,12 @@ namespace ElmeLix.Tests
                 Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM 보고서정보"));
                 Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM 이상정보"));
                 frm.Close();
+
+                // The library's projectb managers find them among the members' databases.
+                fenriza.daolib.projectb.ReportMgr.g_listUserDB.Clear();
+                fenriza.daolib.projectb.ReportMgr.GetUserIDList();
+                Assert.Equal("P-R1", fenriza.daolib.projectb.ReportMgr.GetItem("B1", "R1").관로번호);
+                Assert.Equal("관파손및크랙", fenriza.daolib.projectb.DefectMgr.GetItem("R1", "D1").이상항목);
 
                 // J17: another, empty project is opened and R1 is merged into it from the server.
                 m_merged = new ProjectFile();
@@ -123,7 +130,7 @@ namespace ElmeLix.Tests
         public void DeletesSelectedReportsThenTheBusinessWithTheRestOnTheServer()
         {
             SignIn();
-            Sql(ID, ID, Pwd, "INSERT INTO 사업정보 (사업코드) VALUES ('B1')", "INSERT INTO 보고서정보 (사업코드,보고서번호) VALUES ('B1','R1'),('B1','R2'),('B1','R3')",
+            Sql(Db, ID, Pwd, "INSERT INTO 사업정보 (사업코드) VALUES ('B1')", "INSERT INTO 보고서정보 (사업코드,보고서번호) VALUES ('B1','R1'),('B1','R2'),('B1','R3')",
                 "INSERT INTO 이상정보 (보고서번호,이상번호,거리) VALUES ('R1','D1',1),('R3','D3',2)");
 
             using (DialogAnswerer answerer = new DialogAnswerer())
@@ -159,7 +166,7 @@ namespace ElmeLix.Tests
             m_main = new FrmMain();
             using (new DialogAnswerer())
                 TestSupport.SignIn(m_main, ID, Pwd);
-            Assert.Equal(ID, NetClient.Instance.UserDB);
+            Assert.Equal(Db, NetClient.Instance.UserDB);
         }
 
         // Picks the business in the combo, then exactly the given reports in the grid.
@@ -176,7 +183,7 @@ namespace ElmeLix.Tests
 
         private static object Scalar(string query)
         {
-            using (MySqlConnection conn = new MySqlConnection(ConnString(ID)))
+            using (MySqlConnection conn = new MySqlConnection(ConnString(Db)))
             {
                 conn.Open();
                 return new MySqlCommand(query, conn).ExecuteScalar();

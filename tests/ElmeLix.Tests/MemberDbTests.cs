@@ -173,6 +173,15 @@ namespace ElmeLix.Tests
         }
 
         [Fact]
+        public void GateIsMadeAgainAfterAReset()
+        {
+            MySqlGate.ResetInstance();
+            MySqlGate.Instance.Open(Constant.ServerIP, Constant.DBServerPort, Db, Constant.AdminID, Constant.AdminPwd);
+
+            Assert.Equal(2, MySqlGate.Instance.GetDataCount(DBHelper.TableRpt, "WHERE 사업코드='TB0001'"));
+        }
+
+        [Fact]
         public void MySqlColumnsGiveQueriesAndTypedParameters()
         {
             var saved = SaveDBHelper();

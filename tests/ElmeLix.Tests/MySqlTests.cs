@@ -133,6 +133,27 @@ namespace ElmeLix.Tests
         }
 
         [Fact]
+        public void AdminRunsCommandsWithParameters()
+        {
+            MySqlAdmin db = MySqlAdmin.Instance;
+            try
+            {
+                MySqlCommand insert = new MySqlCommand("INSERT INTO Zipcode (zipcode,sido,gugun,dong) VALUES (@zipcode,'제주','제주시',@dong)");
+                insert.Parameters.AddWithValue("@zipcode", "999-902");
+                insert.Parameters.AddWithValue("@dong", "명령동");
+                db.ExecuteSQL(insert);
+
+                MySqlCommand select = new MySqlCommand("SELECT dong FROM Zipcode WHERE zipcode=@zipcode");
+                select.Parameters.AddWithValue("@zipcode", "999-902");
+                Assert.Equal("명령동", db.ExecuteScalar(select));
+            }
+            finally
+            {
+                db.DeleteRow("Zipcode", "zipcode='999-902'");
+            }
+        }
+
+        [Fact]
         public void WrongPasswordOrMissingDatabaseGivesTheDriverException()
         {
             MySqlUser.ResetInstance();

@@ -29,13 +29,13 @@ namespace ElmeLix.Tests
         {
             Constant.ServerIP = "127.0.0.1";
             Constant.ShowBiz = false;
-            Sql(Constant.AdminDB, ID, Pwd, "DELETE FROM Users WHERE UserID = @id", "INSERT INTO Users (UserName, UserID, UserPwd, Company, Coin) VALUES ('망조사', @id, @pwd, '시험조사', 12345)");
+            Sql(Constant.AdminDB, ID, Pwd, "DELETE FROM Users WHERE UserID = @id", "INSERT INTO Users (UID, UserName, UserID, UserPwd, Company, Coin) VALUES (9001, '망조사', @id, @pwd, '시험조사', 12345)");
         }
 
         public void Dispose()
         {
             NetClient.Instance.Dispose();
-            Sql(Constant.AdminDB, ID, Pwd, "DELETE FROM Users WHERE UserID = @id", "DROP DATABASE IF EXISTS `nettest`", "DROP USER IF EXISTS 'nettest'@'%'");
+            Sql(Constant.AdminDB, ID, Pwd, "DELETE FROM Users WHERE UserID = @id", "DROP DATABASE IF EXISTS `userid9001`", "DROP USER IF EXISTS 'nettest'@'%'");
         }
 
         [Fact]
@@ -49,7 +49,7 @@ namespace ElmeLix.Tests
                 Assert.True(NetClient.Instance.IsConnected);
                 Assert.Equal("망조사", NetClient.Instance.UserName);
                 Assert.Equal(12345, NetClient.Instance.UserCoin);
-                Assert.Equal(ID, NetClient.Instance.UserDB);
+                Assert.Equal("userid9001", NetClient.Instance.UserDB);   // "userid" + UID
                 Assert.Equal("시험조사", NetClient.Instance.GetSurveryorName());
             }
         }

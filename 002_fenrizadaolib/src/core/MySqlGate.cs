@@ -12,7 +12,14 @@ namespace fenriza.daolib.core
         private static MySqlGate m_instance = new MySqlGate();
         public static MySqlGate Instance
         {
-            get { return m_instance; }
+            get
+            {
+                if (m_instance == null)
+                {
+                    m_instance = new MySqlGate();
+                }
+                return m_instance;
+            }
         }
 
         public static void ResetInstance()

@@ -327,7 +327,7 @@ namespace fenriza.daolib.core
 				m_cmd.CommandType = CommandType.Text;
 				m_cmd.CommandText = "SELECT SUM("+sColumn+") FROM " + sTable+ " " +sCondition;
 				m_dbconn.Open();
-				return (float)m_cmd.ExecuteScalar();
+				return (float)Convert.ToDouble(m_cmd.ExecuteScalar());
 			}
 			catch(System.Exception e)
 			{

@@ -639,6 +639,7 @@ namespace fenriza.daolib.core
 			try
 			{
 				dbconn = new MySqlConnection(sConn);
+				cmd.Connection = dbconn;
 				dbconn.Open();
 				cmd.ExecuteNonQuery();
 			}
@@ -726,6 +727,7 @@ namespace fenriza.daolib.core
 			try
 			{
 				dbconn = new MySqlConnection(sConn);
+				cmd.Connection = dbconn;
 				dbconn.Open();
 				return cmd.ExecuteScalar();
 			}
