@@ -25,6 +25,7 @@ namespace ElmeLix.Tests
             XDataGrid grid = Field<XDataGrid>(biz, "m_dgvBiz");
             Assert.Equal(new[] { "B1", "B2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
 
+            grid.CurrentCell = grid.Rows[1].Cells["사업명"];     // B2's name clicked: its editor opens
             SelectRow(grid, 0, "B2");
             m_dialogs.OnForm = f =>
             {
@@ -36,6 +37,7 @@ namespace ElmeLix.Tests
                 return true;
             };
             Invoke(biz, "tsbUpdate_Click");
+            grid.CurrentCell = grid.Rows[0].Cells["사업명"];     // then B1
 
             Assert.Equal(1, Count("사업정보", "WHERE 사업코드='B3' AND 사업명='우수관로 정밀조사'"));
             Assert.Equal(0, Count("사업정보", "WHERE 사업코드='B2'"));
@@ -52,6 +54,7 @@ namespace ElmeLix.Tests
         {
             FrmBiz biz = OpenBizList();
             XDataGrid grid = Field<XDataGrid>(biz, "m_dgvBiz");
+            grid.CurrentCell = grid.Rows[0].Cells["사업명"];     // B1's name clicked: its editor opens
             SelectRow(grid, 0, "B1");
             m_dialogs.Answer = text => DialogResult.No;
             Invoke(biz, "tsbDelete_Click");
@@ -59,8 +62,10 @@ namespace ElmeLix.Tests
 
             m_dialogs.Answer = text => DialogResult.Yes;
             Invoke(biz, "tsbDelete_Click");
+            grid.CurrentCell = grid.Rows[0].Cells["사업코드"];    // then B2
 
             Assert.Equal(2, m_dialogs.Seen.Count);
+            Assert.Equal(1, Count("사업정보", "WHERE 사업코드='B2' AND 사업명='우수관로 조사'"));
             Assert.Equal(new[] { "B2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
             Assert.Equal(0, Count("사업정보", "WHERE 사업코드='B1'"));
             Assert.Equal(0, Count("보고서정보", "WHERE 사업코드='B1'"));

@@ -190,6 +190,7 @@ namespace ElmeLix.Tests
                     }
                 };
                 Field<ToolStripButton>(work, "tsbUpdate2").PerformClick();
+                grid.CurrentCell = grid.Rows[0].Cells["비고"];     // clicked: its editor opens
                 Field<ToolStripButton>(work, "tsbUpdate").PerformClick();
                 Assert.True(dialogs.Seen.Count == 0, string.Join("\n", dialogs.Seen));
                 work.Close();

@@ -187,11 +187,11 @@ namespace ElmeLix.Tests
                 Form frm = Utility.FindMdiChild(main, "FrmXMLCode");
                 XDataGrid dgv = Field<XDataGrid>(frm, "m_dgvCode");
                 string[] arInput = null;
+                string sShown = null;
                 answerer.OnForm = f =>
                 {
                     if (!(f is FrmXMLCodeDetails)) return false;
-                    if (arInput[0] == null)
-                        arInput[0] = f.Controls["txtContent0"].Text;    // Edit: the selected entry is shown
+                    sShown = f.Controls["txtContent0"].Text;
                     f.Controls["txtContent0"].Text = arInput[0];
                     f.Controls["txtContent1"].Text = arInput[1];
                     Field<Button>(f, "btnOK").PerformClick();
@@ -206,8 +206,9 @@ namespace ElmeLix.Tests
                 Click(frm, "tsbInsert");
 
                 Select(dgv, "수원시");
-                arInput = new[] { null, "상하수도사업소" };
+                arInput = new[] { "수원특례시", "상하수도사업소" };
                 Click(frm, "tsbUpdate");
+                Assert.Equal("수원시", sShown);     // Edit shows the selected entry
 
                 Select(dgv, "한국환경공단");
                 answerer.Answer = text => text == ResStrMsg.DeleteOK ? DialogResult.Yes : DialogResult.OK;
@@ -217,7 +218,7 @@ namespace ElmeLix.Tests
 
             XmlData.Instance.LoadXml();
             DataTable dt = XmlData.Instance.ExecuteQueryTable("발주처");
-            Assert.Equal(new[] { "서울특별시", "인천광역시", "부산광역시", "수원시", "대전광역시" }, dt.Rows.Cast<DataRow>().Select(r => (string)r["발주처"]));
+            Assert.Equal(new[] { "서울특별시", "인천광역시", "부산광역시", "수원특례시", "대전광역시" }, dt.Rows.Cast<DataRow>().Select(r => (string)r["발주처"]));
             Assert.Equal("상하수도사업소", dt.Rows[3]["담당부서"]);
             Assert.Equal("물관리과", dt.Rows[1]["담당부서"]);
         }
@@ -395,8 +396,10 @@ namespace ElmeLix.Tests
 
         private static void Select(XDataGrid dgv, string sKey)
         {
+            DataGridViewRow row = dgv.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == sKey);
+            dgv.CurrentCell = row.Cells[0];    // clicked: the cell's editor opens (EditOnEnter)
             dgv.ClearSelection();
-            dgv.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == sKey).Selected = true;
+            row.Selected = true;
         }
 
         private static void Click(Form frm, string item)

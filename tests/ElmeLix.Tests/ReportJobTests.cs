@@ -145,6 +145,7 @@ namespace ElmeLix.Tests
 
             ToolStripComboBox fields = Field<ToolStripComboBox>(work, "tscbFields");
             ToolStripTextBox keyword = Field<ToolStripTextBox>(work, "tstxtKeyword");
+            rpt.CurrentCell = rpt.Rows[1].Cells["보고서번호"];     // R2 clicked: its editor opens (EditOnEnter)
             fields.Text = "관로번호";
             keyword.Text = "R1";
             Invoke(work, "tsbSearch_Click");
@@ -154,7 +155,9 @@ namespace ElmeLix.Tests
             Invoke(work, "tsbSearch_Click");
             Assert.Equal(new[] { "R2" }, rpt.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["보고서번호"].Value.ToString()));
             Invoke(work, "tsbSearchTotal_Click");
-            Assert.Equal(2, rpt.Rows.Count);
+            Assert.Equal(new[] { "R1", "R2" }, rpt.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["보고서번호"].Value.ToString()));
+            Assert.Empty(m_dialogs.Seen);
+            Assert.Equal(new object[] { "P-R1", "P-R2" }, new[] { ReadRpt("R1")["관로번호"], ReadRpt("R2")["관로번호"] });
         }
 
         /// <summary>
@@ -219,6 +222,7 @@ namespace ElmeLix.Tests
         public void DetailsShowCodesCascadeTheAddressAndSaveToTheProjectFile()
         {
             FrmWork work = OpenWork("B1");
+            work.DgvRpt.CurrentCell = work.DgvRpt.Rows[0].Cells["관로번호"];    // R1's pipe number clicked: its editor opens
             SelectRow(work.DgvRpt, 1, "R1");
             List<string> seen = new List<string>();
             Form frmDetails = null;
@@ -260,6 +264,7 @@ namespace ElmeLix.Tests
                 return true;
             };
             Invoke(work, "miUpdate_Click");
+            work.DgvRpt.CurrentCell = work.DgvRpt.Rows[1].Cells["관로번호"];    // then R2
 
             Assert.Equal(new[] { "sample", "open" }, seen);
             Assert.Equal(new[] { "비어 있는 항목이 있습니다." }, m_dialogs.Seen);

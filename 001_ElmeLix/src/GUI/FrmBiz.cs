@@ -74,6 +74,9 @@ namespace ElmeLix.GUI
         /// </summary>
         public void ShowFrmBizDetails(FormMode formMode)
         {
+            // The grid's open cell edit is ended first, so its old value is not written back
+            // over the row FrmBizDetails changes.
+            m_dgvBiz.EndEdit();
             DataTable dtBiz = ((DataView)m_dgvBiz.DataSource).Table;
             string sBizCode = null;
 
@@ -131,6 +134,9 @@ namespace ElmeLix.GUI
             {
                 arDel.Add((DataRowView)row.DataBoundItem);
             }
+            // No current cell while the rows go: Mono's grid would open its editor on a deleted row
+            // and write that row's empty value into the row that takes its place.
+            m_dgvBiz.CurrentCell = null;
             foreach (DataRowView drv in arDel)
             {
                 drv.Delete();

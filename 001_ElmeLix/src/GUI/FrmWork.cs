@@ -587,9 +587,13 @@ namespace ElmeLix.GUI
         /// <summary>
         /// After FrmRptNew returns OK, details open for the first selected row. This relies on the
         /// new report being selected, as AddRpt does; with no selection, SelectedRows[0] throws.
+        /// The grids' open cell edits are ended first, so their old values are not written back
+        /// over the report and defects the details change.
         /// </summary>
         public void ShowFrmRptDetails(FormMode formMode)
         {
+            this.m_dgvRpt.EndEdit();
+            this.m_dgvDefect.EndEdit();
             if (formMode == FormMode.Add)
             {
                 FrmRptNew new2 = new FrmRptNew(this);
@@ -766,10 +770,12 @@ namespace ElmeLix.GUI
         /// <summary>
         /// An empty keyword clears the filter. String columns match by substring with LIKE. For
         /// other columns the keyword is inserted unquoted, so it must be a literal of the column's
-        /// type, or setting RowFilter throws.
+        /// type, or setting RowFilter throws. The open cell edit is ended first, so its value is
+        /// not written into the row that takes its place.
         /// </summary>
         private void tsbSearch_Click(object sender, EventArgs e)
         {
+            this.m_dgvRpt.EndEdit();
             string columnName = this.tscbFields.Text.Trim();
             string str2 = this.tstxtKeyword.Text.Trim();
             if (str2.Length != 0)
@@ -791,6 +797,7 @@ namespace ElmeLix.GUI
 
         private void tsbSearchTotal_Click(object sender, EventArgs e)
         {
+            this.m_dgvRpt.EndEdit();
             ((DataView) this.m_dgvRpt.DataSource).RowFilter = string.Empty;
         }
 

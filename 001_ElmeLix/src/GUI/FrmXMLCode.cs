@@ -77,10 +77,12 @@ namespace ElmeLix.GUI
         /// <summary>
         /// FrmXMLCodeDetails changes the code table itself: Add appends a row, Insert puts one
         /// before the selected row, Edit changes the row whose first column is the selected
-        /// one's.
+        /// one's. The grid's open cell edit is ended first, so its old value is not written into
+        /// the rows as they change.
         /// </summary>
         private void ShowFrmXMLCodeDetails(FormMode formMode)
         {
+            m_dgvCode.EndEdit();
             DataTable dtCode = ((DataView)m_dgvCode.DataSource).Table;
             FrmXMLCodeDetails frm = new FrmXMLCodeDetails(dtCode);
             frm.formMode = formMode;
@@ -119,6 +121,9 @@ namespace ElmeLix.GUI
             {
                 arDel.Add((DataRowView)row.DataBoundItem);
             }
+            // No current cell while the rows go: Mono's grid would open its editor on a deleted row
+            // and write that row's empty value into the row that takes its place.
+            m_dgvCode.CurrentCell = null;
             foreach (DataRowView drv in arDel)
             {
                 drv.Delete();
