@@ -5,7 +5,8 @@ set -eu
 cd "$(dirname "$0")/.."
 source scripts/services.sh
 install_packages
-dotnet build ElmeLix.csproj -nologo -v q
+# The program and, beside it, the updater stand-in AutoUpdate.exe.
+dotnet build stubs/AutoUpdate/AutoUpdate.csproj -nologo -v q
 trap stop_services EXIT
 start_services
 export MONO_IOMAP=all

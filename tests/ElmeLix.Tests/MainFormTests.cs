@@ -143,7 +143,7 @@ namespace ElmeLix.Tests
                 Sql("INSERT INTO updatefile (lang, regdate, filename) VALUES (@lang, 20990101, @file)");
                 try
                 {
-                    // No: AutoUpdate.exe is not started (it is absent here: starting it would show an error)
+                    // No: AutoUpdate.exe is not started and the program goes on
                     answerer.Answer = text => DialogResult.No;
                     Click(frm, "tsmiHelpUpdate");
                 }

@@ -132,7 +132,7 @@ namespace ElmeLix.GUI
                     {
                         // The updater gets server IP, current version and language in that order,
                         // joined with '#'. The program exits right after starting it.
-                        Process.Start(new ProcessStartInfo(Constant.AppPath + "\\AutoUpdate.exe") { Arguments = Constant.ServerIP + "#" + version + "#" + Constant.LocalLang });
+                        Process.Start(new ProcessStartInfo(Constant.AppPath + "/AutoUpdate.exe") { Arguments = Constant.ServerIP + "#" + version + "#" + Constant.LocalLang });
                         Application.Exit();
                     }
                 }
