@@ -138,6 +138,8 @@ namespace ElmeLix.Tests
                 FrmManageRptNet frm = new FrmManageRptNet();
                 frm.Show();
                 Invoke(frm, "btnConnect_Click");
+                foreach (LinkLabel link in frm.Controls.OfType<LinkLabel>())
+                    Assert.True(link.Height > link.Font.Height, link.Name + " is no taller than its font");
 
                 // J19: the selected reports go at once, their defects with them.
                 Select(frm, "cboOutBiz", "m_dgvOutRpt", "B1", "R1", "R2");

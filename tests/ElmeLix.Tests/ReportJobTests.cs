@@ -145,6 +145,7 @@ namespace ElmeLix.Tests
 
             ToolStripComboBox fields = Field<ToolStripComboBox>(work, "tscbFields");
             ToolStripTextBox keyword = Field<ToolStripTextBox>(work, "tstxtKeyword");
+            Assert.True(keyword.Bounds.Width >= 140, "keyword box laid out " + keyword.Bounds.Width + " px wide");
             rpt.CurrentCell = rpt.Rows[1].Cells["보고서번호"];     // R2 clicked: its editor opens (EditOnEnter)
             fields.Text = "관로번호";
             keyword.Text = "R1";

@@ -303,7 +303,7 @@ namespace ElmeLix.GUI
             this.lnkDelOutRpt.LinkColor = System.Drawing.Color.BlueViolet;
             this.lnkDelOutRpt.Location = new System.Drawing.Point(580, 89);
             this.lnkDelOutRpt.Name = "lnkDelOutRpt";
-            this.lnkDelOutRpt.Size = new System.Drawing.Size(130, 11);
+            this.lnkDelOutRpt.Size = new System.Drawing.Size(79, 14);
             this.lnkDelOutRpt.TabIndex = 335;
             this.lnkDelOutRpt.TabStop = true;
             this.lnkDelOutRpt.Text = "선택 보고서 삭제";
@@ -318,7 +318,7 @@ namespace ElmeLix.GUI
             this.lnkDelOutCustomer.LinkColor = System.Drawing.Color.BlueViolet;
             this.lnkDelOutCustomer.Location = new System.Drawing.Point(724, 64);
             this.lnkDelOutCustomer.Name = "lnkDelOutCustomer";
-            this.lnkDelOutCustomer.Size = new System.Drawing.Size(112, 11);
+            this.lnkDelOutCustomer.Size = new System.Drawing.Size(66, 14);
             this.lnkDelOutCustomer.TabIndex = 334;
             this.lnkDelOutCustomer.TabStop = true;
             this.lnkDelOutCustomer.Text = "사업정보 삭제";
@@ -342,7 +342,7 @@ namespace ElmeLix.GUI
             this.lnkSelAllCurRpt.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lnkSelAllCurRpt.Location = new System.Drawing.Point(9, 89);
             this.lnkSelAllCurRpt.Name = "lnkSelAllCurRpt";
-            this.lnkSelAllCurRpt.Size = new System.Drawing.Size(130, 11);
+            this.lnkSelAllCurRpt.Size = new System.Drawing.Size(79, 14);
             this.lnkSelAllCurRpt.TabIndex = 329;
             this.lnkSelAllCurRpt.TabStop = true;
             this.lnkSelAllCurRpt.Text = "모든 보고서 선택";
@@ -356,7 +356,7 @@ namespace ElmeLix.GUI
             this.lnkSelAllOutRpt.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lnkSelAllOutRpt.Location = new System.Drawing.Point(447, 89);
             this.lnkSelAllOutRpt.Name = "lnkSelAllOutRpt";
-            this.lnkSelAllOutRpt.Size = new System.Drawing.Size(130, 11);
+            this.lnkSelAllOutRpt.Size = new System.Drawing.Size(79, 14);
             this.lnkSelAllOutRpt.TabIndex = 330;
             this.lnkSelAllOutRpt.TabStop = true;
             this.lnkSelAllOutRpt.Text = "모든 보고서 선택";

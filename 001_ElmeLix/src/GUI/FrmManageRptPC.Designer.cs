@@ -211,7 +211,7 @@ namespace ElmeLix.GUI
             this.lnkSelAllCurRpt.LinkColor = System.Drawing.Color.Blue;
             this.lnkSelAllCurRpt.Location = new System.Drawing.Point(10, 89);
             this.lnkSelAllCurRpt.Name = "lnkSelAllCurRpt";
-            this.lnkSelAllCurRpt.Size = new System.Drawing.Size(130, 11);
+            this.lnkSelAllCurRpt.Size = new System.Drawing.Size(79, 14);
             this.lnkSelAllCurRpt.TabIndex = 330;
             this.lnkSelAllCurRpt.TabStop = true;
             this.lnkSelAllCurRpt.Text = "모든 보고서 선택";
@@ -225,7 +225,7 @@ namespace ElmeLix.GUI
             this.lnkSelAllOutRpt.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lnkSelAllOutRpt.Location = new System.Drawing.Point(447, 89);
             this.lnkSelAllOutRpt.Name = "lnkSelAllOutRpt";
-            this.lnkSelAllOutRpt.Size = new System.Drawing.Size(130, 11);
+            this.lnkSelAllOutRpt.Size = new System.Drawing.Size(79, 14);
             this.lnkSelAllOutRpt.TabIndex = 331;
             this.lnkSelAllOutRpt.TabStop = true;
             this.lnkSelAllOutRpt.Text = "모든 보고서 선택";

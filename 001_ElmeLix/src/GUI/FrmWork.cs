@@ -934,6 +934,7 @@ namespace ElmeLix.GUI
             this.tstxtKeyword.Font = new Font("Arial", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.tstxtKeyword.Name = "tstxtKeyword";
             this.tstxtKeyword.Size = new Size(140, 0x19);
+            this.tstxtKeyword.TextBox.MinimumSize = new Size(140, 0);
             this.tstxtKeyword.KeyPress += new KeyPressEventHandler(this.tstxtKeyword_KeyPress);
             this.tsbSearch.Font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.tsbSearch.Image = Resources.ico_search;
@@ -970,6 +971,7 @@ namespace ElmeLix.GUI
             this.txtCategory1.Name = "txtCategory1";
             this.txtCategory1.ReadOnly = true;
             this.txtCategory1.Size = new Size(110, 0x19);
+            this.txtCategory1.TextBox.MinimumSize = new Size(110, 0);
             this.txtCategory1.TextBoxTextAlign = HorizontalAlignment.Center;
             this.toolStripSeparator6.Margin = new Padding(0, 0, 2, 0);
             this.toolStripSeparator6.Name = "toolStripSeparator6";
@@ -1080,6 +1082,7 @@ namespace ElmeLix.GUI
             this.txtCategory2.ReadOnly = true;
             this.txtCategory2.RightToLeft = RightToLeft.Yes;
             this.txtCategory2.Size = new Size(110, 0x19);
+            this.txtCategory2.TextBox.MinimumSize = new Size(110, 0);
             this.txtCategory2.TextBoxTextAlign = HorizontalAlignment.Center;
             this.toolStripSeparator5.Margin = new Padding(0, 0, 2, 0);
             this.toolStripSeparator5.Name = "toolStripSeparator5";
