@@ -108,6 +108,12 @@ namespace ElmeLix.Control
 						{
 							pbxImage.Image = img;
 						}
+						if ((pbxImage.Image.PixelFormat & PixelFormat.Indexed) != 0)
+						{
+							Image imgIndexed = pbxImage.Image;
+							pbxImage.Image = new Bitmap(imgIndexed);
+							imgIndexed.Dispose();
+						}
 						m_bModified = true;
 					}
 				}
@@ -139,12 +145,19 @@ namespace ElmeLix.Control
 			saveFile.Filter = "JPEG파일(*.jpg)|*.jpg";
 			if (saveFile.ShowDialog() == DialogResult.OK)
 			{
-				pbxImage.Image.Save(saveFile.FileName, ImageFormat.Jpeg);
+				if (pbxImage.Image != null)
+				{
+					pbxImage.Image.Save(saveFile.FileName, ImageFormat.Jpeg);
+				}
 			}
 		}
 
 		private void btnIncreBright_Click(object sender, EventArgs e)
 		{
+			if (pbxImage.Image == null)
+			{
+				return;
+			}
 			Bitmap bmp = new Bitmap(pbxImage.Image);
 			ImageFilter.ToBrightness(bmp, 10);
 			Image imgOri = pbxImage.Image;
@@ -160,6 +173,10 @@ namespace ElmeLix.Control
 
 		private void btnDecreBright_Click(object sender, EventArgs e)
 		{
+			if (pbxImage.Image == null)
+			{
+				return;
+			}
 			Bitmap bmp = new Bitmap(pbxImage.Image);
 			ImageFilter.ToBrightness(bmp, -10);
 			Image imgOri = pbxImage.Image;
@@ -221,7 +238,7 @@ namespace ElmeLix.Control
 
 		private void pbxImage_MouseDown(object sender, MouseEventArgs e)
 		{
-			if (e.Button == MouseButtons.Left)
+			if ((e.Button == MouseButtons.Left) && (pbxImage.Image != null))
 			{
 				m_drawTool.StartPoint = new Point(e.X, e.Y);
 				m_drawTool.Drawing = true;
