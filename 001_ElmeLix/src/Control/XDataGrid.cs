@@ -802,9 +802,9 @@ namespace ElmeLix.Control
 				get{ return this.Value.ToShortDateString(); }
 				set
 					{
-						// Non-string values are ignored. A string that does not parse as a date
-						// throws FormatException.
-						if (value is String)
+						// Non-string values and empty strings are ignored. A string that does not
+						// parse as a date throws FormatException.
+						if (value is String && ((String)value).Length > 0)
 							this.Value = DateTime.Parse((String)value);
 					}
 			}
