@@ -347,6 +347,8 @@ namespace ElmeLix.Core
                 throw new NotImplementedException("DirectShow SampleGrabber not installed/registered!");
             comobj = Activator.CreateInstance(comtype);
             m_Splitter = (IBaseFilter)comobj; comobj = null;
+            hr = m_GB.AddFilter(m_Splitter, "LAV Splitter");
+            if (hr < 0) Marshal.ThrowExceptionForHR(hr);
 
             // 加载视频解码过滤器
             comtype = Type.GetTypeFromCLSID(Clsid.LAVVideo);
@@ -354,6 +356,8 @@ namespace ElmeLix.Core
                 throw new NotImplementedException("DirectShow SampleGrabber not installed/registered!");
             comobj = Activator.CreateInstance(comtype);
             m_VideoDecoder = (IBaseFilter)comobj; comobj = null;
+            hr = m_GB.AddFilter(m_VideoDecoder, "LAV Video Decoder");
+            if (hr < 0) Marshal.ThrowExceptionForHR(hr);
 
             // 加载视频渲染过滤器
             comtype = Type.GetTypeFromCLSID(Clsid.VideoRenderer);
@@ -361,26 +365,37 @@ namespace ElmeLix.Core
                 throw new NotImplementedException("DirectShow SampleGrabber not installed/registered!");
             comobj = Activator.CreateInstance(comtype);
             m_VideoRenderer = (IBaseFilter)comobj; comobj = null;
+            hr = m_GB.AddFilter(m_VideoRenderer, "Video Renderer");
+            if (hr < 0) Marshal.ThrowExceptionForHR(hr);
 
             #endregion
             #region 查引脚和连接过滤器
 
             {
+                FindPin2(m_Source, PinDirection.Output, out m_OutVideoPin);
+                FindPin2(m_Splitter, PinDirection.Input, out m_VideoRenderInPin);
+                hr = m_GB.Connect(m_OutVideoPin, m_VideoRenderInPin);
+                if (hr < 0) Marshal.ThrowExceptionForHR(hr);
+
                 // Query Video Pin
-                m_Splitter.FindPin("Video", out m_OutVideoPin);
+                hr = m_Splitter.FindPin("Video", out m_OutVideoPin);
+                if (hr < 0) Marshal.ThrowExceptionForHR(hr);
 
                 FindPin2(m_VideoDecoder, PinDirection.Input, out m_VideoRenderInPin);
-                m_GB.Connect(m_OutVideoPin, m_VideoRenderInPin);
+                hr = m_GB.Connect(m_OutVideoPin, m_VideoRenderInPin);
+                if (hr < 0) Marshal.ThrowExceptionForHR(hr);
 
-                FindPin2(m_VideoDecoder, PinDirection.Output, out m_VideoRenderInPin);
+                FindPin2(m_VideoDecoder, PinDirection.Output, out m_OutVideoPin);
 
                 FindPin2(sgf, PinDirection.Input, out m_VideoRenderInPin);
-                m_GB.Connect(m_OutVideoPin, m_VideoRenderInPin);
+                hr = m_GB.Connect(m_OutVideoPin, m_VideoRenderInPin);
+                if (hr < 0) Marshal.ThrowExceptionForHR(hr);
 
-                FindPin2(sgf, PinDirection.Output, out m_VideoRenderInPin);
+                FindPin2(sgf, PinDirection.Output, out m_OutVideoPin);
 
                 FindPin2(m_VideoRenderer, PinDirection.Input, out m_VideoRenderInPin);
-                m_GB.Connect(m_OutVideoPin, m_VideoRenderInPin);
+                hr = m_GB.Connect(m_OutVideoPin, m_VideoRenderInPin);
+                if (hr < 0) Marshal.ThrowExceptionForHR(hr);
             }
 
             #endregion
