@@ -261,8 +261,8 @@ namespace ElmeLix.GUI
             // A background thread does not keep the process alive after the form closes.
             this.m_thLoadThumb = new Thread(this.LoadThumb);
             this.m_thLoadThumb.IsBackground = true;
-            this.m_thLoadThumb.Start(sFolderPath);
             this.m_bRun = true;
+            this.m_thLoadThumb.Start(sFolderPath);
         }
 
         private void LoadThumb(object param)
@@ -294,15 +294,11 @@ namespace ElmeLix.GUI
             }
             finally
             {
-                if (this.m_thLoadThumb != null)
+                if (this.m_thLoadThumb == Thread.CurrentThread)
                 {
-                    if (this.m_thLoadThumb.IsAlive)
-                    {
-                        this.m_thLoadThumb.Abort();
-                    }
                     this.m_thLoadThumb = null;
+                    this.m_bRun = false;
                 }
-                this.m_bRun = false;
             }
         }
 
