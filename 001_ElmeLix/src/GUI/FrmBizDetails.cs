@@ -277,6 +277,12 @@ namespace ElmeLix.GUI
                 this.txtPKColNameBiz.Focus();
                 return false;
             }
+            if (this.CodeExists())
+            {
+                MessageBox.Show("동일한 사업코드가 존재합니다.", "확인");
+                this.txtPKColNameBiz.Focus();
+                return false;
+            }
             return true;
         }
 
@@ -337,14 +343,21 @@ namespace ElmeLix.GUI
         }
 
         /// <summary>
-        /// Runs only in Add mode, each time focus leaves the code box. A count above zero in 사업정보
-        /// means the code already exists.
+        /// Only in Add mode: a count above zero in 사업정보 means the typed code already exists.
+        /// </summary>
+        private bool CodeExists()
+        {
+            return (this.m_formMode == FormMode.Add) && (OleGate.Instance(Constant.Provider, Constant.DataSource).GetDataCount(
+                "사업정보",
+                "WHERE 사업코드='" + EscapeQuotes(this.txtPKColNameBiz.Text.Trim()) + "'") > 0);
+        }
+
+        /// <summary>
+        /// Runs each time focus leaves the code box.
         /// </summary>
         private void txtPKColNameBiz_Leave(object sender, EventArgs e)
         {
-            if ((this.m_formMode == FormMode.Add) && (OleGate.Instance(Constant.Provider, Constant.DataSource).GetDataCount(
-                "사업정보",
-                "WHERE 사업코드='" + EscapeQuotes(this.txtPKColNameBiz.Text.Trim()) + "'") > 0))
+            if (this.CodeExists())
             {
                 MessageBox.Show("동일한 사업코드가 존재합니다.", "확인");
                 this.txtPKColNameBiz.Focus();
