@@ -499,10 +499,9 @@ namespace ElmeLix.GUI
 			}
 
 			string strUsers = GetAllUsers();
-			// Recipients come from m_strUsersAll, which is built once in FrmGroup_Load, so users
-			// added or deleted after that are not reflected. The message has the form
-			// header#kim^lee^&text.
-			string strSend = (int)Net.Header.CLIENT_OTHER_MSG + "#" + m_strUsersAll + "&" + txtSend.Text.Trim();
+			// Recipients come from the current table, so users added or deleted after load are
+			// reflected. The message has the form header#kim^lee^&text.
+			string strSend = (int)Net.Header.CLIENT_OTHER_MSG + "#" + strUsers + "&" + txtSend.Text.Trim();
 
 			Net.NetClient.Instance.Write(strSend);
 
@@ -876,9 +875,14 @@ namespace ElmeLix.GUI
 					// Child i of the root is assumed to be row i of m_dtUsers; this holds only
 					// while the tree is built from the same rows in the same order by InitUsers or
 					// RefreshUsers. Image index 1 happens to equal enNodePos.NodeUsers and marks a
-					// user as online; nothing here ever sets a node back to image 2.
+					// user as online; users not in the list are set back to image 2.
 					tvUsers.Nodes[0].Nodes[i].ImageIndex = (int)enNodePos.NodeUsers;
 					tvUsers.Nodes[0].Nodes[i].SelectedImageIndex = (int)enNodePos.NodeUsers;
+				}
+				else
+				{
+					tvUsers.Nodes[0].Nodes[i].ImageIndex = 2;
+					tvUsers.Nodes[0].Nodes[i].SelectedImageIndex = 2;
 				}
 			}
 		}
