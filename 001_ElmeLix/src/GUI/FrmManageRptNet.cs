@@ -567,7 +567,7 @@ namespace ElmeLix.GUI
 
 		private void cboOutBiz_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			BindDgvOutRptByFKCode(cboOutBiz.SelectedValue.ToString());
+			BindDgvOutRptByFKCode(Convert.ToString(cboOutBiz.SelectedValue));
 		}
 		#endregion
 
