@@ -130,7 +130,7 @@ namespace ElmeLix.GUI
 
         private void cboOutBiz_SelectedIndexChanged(object sender, EventArgs e)
         {
-            BindDgvOutRptByFKCode(cboOutBiz.SelectedValue.ToString());
+            BindDgvOutRptByFKCode(Convert.ToString(cboOutBiz.SelectedValue));
         }
 
         private void ExportProj()
@@ -420,7 +420,7 @@ namespace ElmeLix.GUI
             SaveFileDialog dlgSaveProj = new SaveFileDialog();
 
             dlgSaveProj.InitialDirectory = Constant.DBFolder;
-            dlgSaveProj.OverwritePrompt = false; //기존파일 겹침 무시
+            dlgSaveProj.OverwritePrompt = true; //기존파일 겹침 확인
             dlgSaveProj.FileName = "cyvibex_" + Utility.GetDateNowStringLY();
             dlgSaveProj.Filter = "프로젝트(*.mdb)|*.mdb";
 
