@@ -424,8 +424,8 @@ namespace ElmeLix.GUI
         /// <summary>
         /// Draws labels two per row, left then right, from m_nCurRpt to m_nRptEnd. It sets
         /// HasMorePages when the next pair does not fit. An exception shows a message and ends the
-        /// job, because HasMorePages is then left false; a DBNull 조사일자, for example, fails the
-        /// DateTime cast this way.
+        /// job, because HasMorePages is then left false. A 조사일자 that is not a DateTime is
+        /// drawn as an empty date.
         /// </summary>
         private void printDoc_PrintPage(object sender, PrintPageEventArgs e)
         {
@@ -619,8 +619,8 @@ namespace ElmeLix.GUI
                     nLeft = nLeft + nUnit * 3;
                     e.Graphics.DrawRectangle(Pens.Black,
                         nLeft, nTop, nUnit * 15, nCellHeight);
-                    e.Graphics.DrawString(((DateTime)m_dtRpt.Rows[m_nCurRpt]
-                        ["조사일자"]).ToShortDateString(),
+                    e.Graphics.DrawString(m_dtRpt.Rows[m_nCurRpt]["조사일자"] is DateTime ?
+                        ((DateTime)m_dtRpt.Rows[m_nCurRpt]["조사일자"]).ToShortDateString() : "",
                         m_ftFores, Brushes.Black,
                         new RectangleF(nLeft, nTop, nUnit * 15, nCellHeight + 4),
                         m_sfLeft);
@@ -862,8 +862,8 @@ namespace ElmeLix.GUI
                         nLeft = nLeft + nUnit * 3;
                         e.Graphics.DrawRectangle(Pens.Black,
                             nLeft, nTop, nUnit * 15, nCellHeight);
-                        e.Graphics.DrawString(((DateTime)m_dtRpt.Rows[m_nCurRpt]
-                            ["조사일자"]).ToShortDateString(),
+                        e.Graphics.DrawString(m_dtRpt.Rows[m_nCurRpt]["조사일자"] is DateTime ?
+                            ((DateTime)m_dtRpt.Rows[m_nCurRpt]["조사일자"]).ToShortDateString() : "",
                             m_ftFores, Brushes.Black,
                             new RectangleF(nLeft, nTop, nUnit * 15, nCellHeight + 4),
                             m_sfLeft);
