@@ -605,6 +605,8 @@ using ElmeLix.Net;
 			m_nCurDefect = 0;
 			m_nCurPage = 0;
 			m_nCurPageForRpt = 0;
+			m_nRevRunStart = -1;
+			m_bPrintCover = chkPrintCover.Checked;
 			m_nCurRptPC = cboStart.SelectedIndex;
 
 			m_sOutput = Constant.OutputFolder + "\\" + cboBiz.Text;
@@ -850,8 +852,8 @@ using ElmeLix.Net;
 				#region print cover + 	
 
 				// The cover is a page of its own. The flag is cleared so the next PrintPage call
-				// draws report content. InitPrintPageVals reloads it from the checkbox before
-				// every print or preview.
+				// draws report content. InitBeginPrintVals reloads it from the checkbox at the
+				// start of every print or preview pass.
 				if (m_bPrintCover)
 				{
 					PrintCover(e);
@@ -1129,7 +1131,8 @@ using ElmeLix.Net;
 
 				nLeft += nUnit * 5;
 				e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit * 6, nCellHeight);
-				e.Graphics.DrawString(((DateTime)m_dtRpt.Rows[m_nCurRpt]["조사일자"]).ToShortDateString(), m_ftFore, Brushes.Black,
+				e.Graphics.DrawString(m_dtRpt.Rows[m_nCurRpt]["조사일자"] is DateTime ?
+					((DateTime)m_dtRpt.Rows[m_nCurRpt]["조사일자"]).ToShortDateString() : "", m_ftFore, Brushes.Black,
 					new RectangleF(nLeft, nTop, nUnit * 6, nCellHeight + nGap2), m_sfLeft);
 
 				nLeft += nUnit * 6;
