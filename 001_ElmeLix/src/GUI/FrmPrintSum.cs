@@ -71,8 +71,7 @@ namespace ElmeLix.GUI
         bool m_bNewChapter = true;	// 새로운 표출력을 시작하는지
         int m_nStartDefect = 0;	// 좌측에서부터 표를 출력하는 이상 항목의 순번
         /// <summary>
-        /// Reset on every page from m_nColCntForPage. The initial 10 matters only for the chapter
-        /// count before the first print.
+        /// Reset on every page from m_nColCntForPage.
         /// </summary>
         int m_nDefectCntForPage = 10;	// 시작페이지 좌측에 정보항목이 있으므로 10개만;
         List<string> m_arDefectName = new List<string>();
@@ -289,10 +288,9 @@ namespace ElmeLix.GUI
                     m_arDefectName.Add(grbDefects.Controls[i].Text);
                 }
             }
-            // Uses whatever m_nDefectCntForPage holds at this moment. That is 10 before the first
-            // print, and afterwards the value the last printed page left. For example, 18 checked
-            // categories / 10 = 1.8, which rounds up to 2 tables.
-            m_nChapterCnt = (int)Math.Ceiling((float)m_arDefectName.Count / (float)m_nDefectCntForPage);
+            // The first table holds m_nColCntForPage - 1 categories and every later table holds
+            // m_nColCntForPage. For example, 18 checked categories give 10 + 8, which is 2 tables.
+            m_nChapterCnt = 1 + (int)Math.Ceiling((float)Math.Max(0, m_arDefectName.Count - (m_nColCntForPage - 1)) / (float)m_nColCntForPage);
             // Works only while cboBiz is bound to m_dtBiz, so that the selected index is also the
             // row index.
             m_strBizName = m_dtBiz.Rows[cboBiz.SelectedIndex]["사업명"].ToString();
@@ -313,10 +311,12 @@ namespace ElmeLix.GUI
             m_nCurRpt = cboStart.SelectedIndex;		// 출력 보고서 범위의 시작순서
             m_nRptEnd = cboEnd.SelectedIndex;		// 출력 보고서 범위의 끝순서
             m_nRptCnt = m_nRptEnd - m_nCurRpt + 1;	// 출력할 보고서의 수
+            m_nTotalDistSum = 0;
+            m_nRunDistSum = 0;
+            m_nNotRunDistSum = 0;
             for (int i = m_nCurRpt; i <= m_nRptEnd; i++)
             {
-                // The distance sums are zeroed in InitPrintGVals, not here. This loop only adds to
-                // them.
+                // The distance sums are zeroed just above. This loop only adds to them.
                 m_nTotalDistSum += Convert.ToSingle(m_dtRpt.Rows[i]["연장"]);
                 m_nRunDistSum += Convert.ToSingle(m_dtRpt.Rows[i]["총주행거리"]);
                 // Recomputed on every pass, so after the loop it equals total minus run. For
@@ -686,7 +686,7 @@ namespace ElmeLix.GUI
 
                 // 구분셀제목 출력 (검색결과와 같은 줄);
                 // 첫번째 모음에서만 맨홀부/지관부 구분셀 출력;
-                if (m_nCurChapter < m_nChapterCnt - 1)
+                if (m_nCurChapter == 0)
                 {
                     e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit * 3, nCellHeight);	// No셀타이틀;
                     nLeft += nUnit * 3;
@@ -994,16 +994,18 @@ namespace ElmeLix.GUI
                 }
 
                 // This is reached only on the final page, because the other branches return.
-                for (int i = 0; i < m_arDefectName.Count; i++)
+                for (int i = 0; i < grbDefects.Controls.Count; i++)
                 {
-                    // The label is looked up by position in m_arDefectName, so lblDefectN receives
-                    // the N-th selected category. That equals chkDefectN only while every earlier
-                    // box is checked.
-                    System.Windows.Forms.Control[] ctrls = grbDefects.Controls.Find("lblDefect" + i, false);
+                    // Each chkDefectN writes to its own lblDefectN. A category that was not
+                    // printed shows 0.
+                    CheckBox chk = grbDefects.Controls[i] as CheckBox;
+                    if (chk == null) continue;
+                    System.Windows.Forms.Control[] ctrls = grbDefects.Controls.Find(chk.Name.Replace("chkDefect", "lblDefect"), false);
                     if (ctrls != null)
                     {
                         Label lbl = ctrls[0] as Label;
-                        lbl.Text = m_arSumOfDefect[i].ToString();
+                        int idx = m_arDefectName.IndexOf(chk.Text);
+                        lbl.Text = idx < 0 ? "0" : m_arSumOfDefect[idx].ToString();
                     }
                 }
                 
