@@ -61,7 +61,7 @@ namespace ElmeLix.Net
             try
             {
                 m_sockServer = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-                IPEndPoint LocalServer = new IPEndPoint(IPAddress.Parse(strClientIP), 2011);
+                IPEndPoint LocalServer = new IPEndPoint(IPAddress.Parse(strClientIP), nFilePort);
                 m_sockServer.Bind(LocalServer);
                 m_sockServer.Listen(128);
 
@@ -98,10 +98,10 @@ namespace ElmeLix.Net
                     int nPrgValue = 0;
 					this.m_frmGroup.SetPrgWork(nPrgValue);
 
-                    // OpenOrCreate keeps the bytes already on disk, so a resumed transfer adds to
-                    // the partial file instead of truncating it. FileShare.None locks the file
-                    // while the transfer runs.
-                    fs = new FileStream(sFilePath, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+                    // A resumed transfer opens the partial file and adds to it; a fresh one
+                    // starts from an empty file. FileShare.None locks the file while the
+                    // transfer runs.
+                    fs = new FileStream(sFilePath, nOldDataSize > 0 ? FileMode.OpenOrCreate : FileMode.Create, FileAccess.ReadWrite, FileShare.None);
                     if (nOldDataSize > 0) fs.Seek(nOldDataSize, SeekOrigin.Begin);
                     bwWriter = new BinaryWriter(fs);
                     while (nReceive < nFileSize)
