@@ -12,19 +12,16 @@ namespace fenriza.daolib.core
         private static MySqlGate m_instance = new MySqlGate();
         public static MySqlGate Instance
         {
-            get
-            {
-                if (m_instance == null)
-                {
-                    m_instance = new MySqlGate();
-                }
-                return m_instance;
-            }
+            get { return m_instance; }
         }
 
         public static void ResetInstance()
         {
-            m_instance = null;
+            if (m_instance != null)
+            {
+                m_instance.Dispose();
+            }
+            m_instance = new MySqlGate();
         }
  
         MySqlConnection m_dbconn;
@@ -115,12 +112,12 @@ namespace fenriza.daolib.core
                         column.ReadOnly = false;
                     }
 
-                    if (column.DataType == System.Type.GetType("System.Single")
-                        || column.DataType == System.Type.GetType("System.Int32"))
+                    if (i >= nPKColumnPos && (column.DataType == System.Type.GetType("System.Single")
+                        || column.DataType == System.Type.GetType("System.Int32")))
                     {
                         column.DefaultValue = 0;
                     }
-                    else if (column.DataType == System.Type.GetType("System.DateTime"))
+                    else if (i >= nPKColumnPos && column.DataType == System.Type.GetType("System.DateTime"))
                     {
                         column.DefaultValue = System.DateTime.Now.ToShortDateString();
                     }
@@ -347,7 +344,12 @@ namespace fenriza.daolib.core
                 m_cmd.CommandText = "SELECT SUM(" + sColumn + ") FROM " + sTable + " " + sCondition;
                 m_dbconn.Open();
 
-                return (float)Convert.ToDouble(m_cmd.ExecuteScalar());
+                Object vret = m_cmd.ExecuteScalar();
+                if (vret is DBNull)
+                {
+                    return 0;
+                }
+                return (float)Convert.ToDouble(vret);
             }
             catch (Exception)
             {
