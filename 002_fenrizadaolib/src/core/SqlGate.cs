@@ -17,7 +17,11 @@ namespace fenriza.daolib.core
 
         public static void ResetInstance()
         {
-            m_instance = null;
+            if (m_instance != null)
+            {
+                m_instance.Dispose();
+            }
+            m_instance = new SqlGate();
         }
 
         private SqlGate()
@@ -100,13 +104,13 @@ namespace fenriza.daolib.core
                         column.ReadOnly = false;
                     }
 
-                    if (column.DataType == Type.GetType("System.Single") ||
-                        column.DataType == Type.GetType("System.Int32")
+                    if (i >= nPKColumnPos && (column.DataType == Type.GetType("System.Single") ||
+                        column.DataType == Type.GetType("System.Int32"))
                         )
                     {
                         column.DefaultValue = 0;
                     }
-                    else if (column.DataType == Type.GetType("System.DateTime"))
+                    else if (i >= nPKColumnPos && column.DataType == Type.GetType("System.DateTime"))
                     {
                         column.DefaultValue = DateTime.Now.ToShortDateString();
                     }
