@@ -27,13 +27,22 @@ namespace fenriza.daolib.projecta
                 item.사업코드 = reader["사업코드"].ToString();
                 item.사업명 = reader["사업명"].ToString();
                 item.발주처 = reader["발주처"].ToString();
-                item.사업시작일 = reader["사업시작일"].ToString().Remove(10);
-                item.사업완료일 = reader["사업완료일"].ToString().Remove(10);
+                item.사업시작일 = DatePart(reader["사업시작일"].ToString());
+                item.사업완료일 = DatePart(reader["사업완료일"].ToString());
             }
 
             reader.Close();
 
             return item;
+        }
+
+        /// <summary>
+        /// The first 10 characters (the date) of a date read as text; a shorter text, such as the
+        /// empty text of a NULL date, is returned as it is.
+        /// </summary>
+        internal static string DatePart(string s)
+        {
+            return s.Length > 10 ? s.Remove(10) : s;
         }
 
         public static ProjectBean OleGetItem(string sProvider, string sDataSource, string sTable, string sColumn, string sCondition)
@@ -56,8 +65,8 @@ namespace fenriza.daolib.projecta
                 item.사업코드 = reader["사업코드"].ToString();
                 item.사업명 = reader["사업명"].ToString();
                 item.발주처 = reader["발주처"].ToString();
-                item.사업시작일 = reader["사업시작일"].ToString().Remove(10);
-                item.사업완료일 = reader["사업완료일"].ToString().Remove(10);
+                item.사업시작일 = DatePart(reader["사업시작일"].ToString());
+                item.사업완료일 = DatePart(reader["사업완료일"].ToString());
             }
 
             reader.Close();
