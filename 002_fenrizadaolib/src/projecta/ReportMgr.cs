@@ -24,7 +24,7 @@ namespace fenriza.daolib.projecta
 				bean.관로번호 = reader["관로번호"].ToString();
 				bean.도엽번호 = reader["도엽번호"].ToString();
 				bean.조사목적 = reader["조사목적"].ToString();
-				bean.조사일자 = reader["조사일자"].ToString().Remove(10);
+				bean.조사일자 = ProjectMgr.DatePart(reader["조사일자"].ToString());
 				bean.조사자 = reader["조사자"].ToString();
 				bean.시공자 = reader["시공자"].ToString();
 				bean.처리구역 = reader["처리구역"].ToString();
@@ -59,7 +59,8 @@ namespace fenriza.daolib.projecta
 				bean.미주행발생지점 = (float)reader["미주행발생지점"];
 				bean.미주행사유 = reader["미주행사유"].ToString();
 				bean.미주행비고 = reader["미주행비고"].ToString();
-				bean.미주행발생지점2 = (float)reader["미주행발생지점2"];
+				if (reader["미주행발생지점2"] != System.DBNull.Value)
+					bean.미주행발생지점2 = (float)reader["미주행발생지점2"];
 				bean.미주행사유2 = reader["미주행사유2"].ToString();
 				bean.미주행비고2 = reader["미주행비고2"].ToString();
 				bean.비고 = reader["비고"].ToString();
@@ -95,7 +96,7 @@ namespace fenriza.daolib.projecta
 				bean.관로번호 = reader["관로번호"].ToString();
 				bean.도엽번호 = reader["도엽번호"].ToString();
 				bean.조사목적 = reader["조사목적"].ToString();
-				bean.조사일자 = reader["조사일자"].ToString().Remove(10);
+				bean.조사일자 = ProjectMgr.DatePart(reader["조사일자"].ToString());
 				bean.조사자 = reader["조사자"].ToString();
 				bean.시공자 = reader["시공자"].ToString();
 				bean.처리구역 = reader["처리구역"].ToString();
@@ -130,7 +131,8 @@ namespace fenriza.daolib.projecta
 				bean.미주행발생지점 = (float)reader["미주행발생지점"];
 				bean.미주행사유 = reader["미주행사유"].ToString();
 				bean.미주행비고 = reader["미주행비고"].ToString();
-				bean.미주행발생지점2 = (float)reader["미주행발생지점2"];
+				if (reader["미주행발생지점2"] != System.DBNull.Value)
+					bean.미주행발생지점2 = (float)reader["미주행발생지점2"];
 				bean.미주행사유2 = reader["미주행사유2"].ToString();
 				bean.미주행비고2 = reader["미주행비고2"].ToString();
 				bean.비고 = reader["비고"].ToString();
