@@ -26,7 +26,7 @@ namespace fenriza.daolib.projectb
 				{
 					if(i > 0)	sb.Append(" UNION ");
 					sb.Append("(SELECT  "+sTarget+".* FROM "+sTarget);
-					sb.Append(" WHERE "+sTarget+".보고서번호 LIKE '%"+MySqlHelper.EscapeString(sFK ?? "")+"%' AND "+sTarget+".이상번호 LIKE '%"+MySqlHelper.EscapeString(sPK ?? "")+"%')");
+					sb.Append(" WHERE "+sTarget+".보고서번호 = '"+MySqlHelper.EscapeString(sFK ?? "")+"' AND "+sTarget+".이상번호 = '"+MySqlHelper.EscapeString(sPK ?? "")+"')");
 					i++;
 				}
 			}
