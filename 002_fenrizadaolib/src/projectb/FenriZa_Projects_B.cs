@@ -38,7 +38,7 @@ namespace fenriza.daolib.projectb
 				{
 					if (nCount > 0)
 						builder.Append(" UNION ");
-					builder.Append("(SELECT  " + sUserDB + ".* FROM " + sUserDB + " WHERE " + sUserDB + ".사업코드 LIKE '%" + sKey + "%')");
+					builder.Append("(SELECT  " + sUserDB + ".* FROM " + sUserDB + " WHERE " + sUserDB + ".사업코드 = '" + sKey + "')");
 					nCount++;
 				}
 			}
@@ -51,8 +51,8 @@ namespace fenriza.daolib.projectb
 				item.사업코드 = drProject["사업코드"].ToString();
 				item.사업명 = drProject["사업명"].ToString();
 				item.발주처 = drProject["발주처"].ToString();
-				item.사업시작일 = drProject["사업시작일"].ToString().Remove(10);
-				item.사업완료일 = drProject["사업완료일"].ToString().Remove(10);
+				item.사업시작일 = projecta.ProjectMgr.DatePart(drProject["사업시작일"].ToString());
+				item.사업완료일 = projecta.ProjectMgr.DatePart(drProject["사업완료일"].ToString());
 			}
 			drProject.Close();
 			
