@@ -113,8 +113,8 @@ namespace fenriza.daolib.projectb
                         query.Append(" UNION ");
                     }
                     query.Append("(SELECT  " + dbtable + ".* FROM " + dbtable + " WHERE "
-                          + dbtable + ".사업코드 LIKE '%" + sFKEsc + "%' AND "
-                          + dbtable + ".보고서번호 LIKE '%" + sPKEsc + "%')");
+                          + dbtable + ".사업코드 = '" + sFKEsc + "' AND "
+                          + dbtable + ".보고서번호 = '" + sPKEsc + "')");
                     ++j;
                 }
             }
@@ -128,7 +128,7 @@ namespace fenriza.daolib.projectb
                 beRet.관로번호     = reader["관로번호"].ToString();
                 beRet.도엽번호     = reader["도엽번호"].ToString();
                 beRet.조사목적      =  reader["조사목적"].ToString();
-                beRet.조사일자      =  reader["조사일자"].ToString().Remove(10);
+                beRet.조사일자      =  projecta.ProjectMgr.DatePart(reader["조사일자"].ToString());
                 beRet.조사자        =  reader["조사자"].ToString();
                 beRet.시공자        =  reader["시공자"].ToString();
                 beRet.처리구역      =  reader["처리구역"].ToString();
@@ -163,7 +163,8 @@ namespace fenriza.daolib.projectb
                 beRet.미주행발생지점=  (float)reader["미주행발생지점"];
                 beRet.미주행사유    =  reader["미주행사유"].ToString();
                 beRet.미주행비고    =  reader["미주행비고"].ToString();
-                beRet.미주행발생지점2= (float)reader["미주행발생지점2"];
+                if (reader["미주행발생지점2"] != DBNull.Value)
+                    beRet.미주행발생지점2= (float)reader["미주행발생지점2"];
                 beRet.미주행사유2   =  reader["미주행사유2"].ToString();
                 beRet.미주행비고2   =  reader["미주행비고2"].ToString();
                 beRet.비고          =  reader["비고"].ToString();
