@@ -327,7 +327,12 @@ namespace fenriza.daolib.core
 				m_cmd.CommandType = CommandType.Text;
 				m_cmd.CommandText = "SELECT SUM("+sColumn+") FROM " + sTable+ " " +sCondition;
 				m_dbconn.Open();
-				return (float)Convert.ToDouble(m_cmd.ExecuteScalar());
+				object nResult = m_cmd.ExecuteScalar();
+				if(nResult is System.DBNull)
+				{
+					return 0;
+				}
+				return (float)Convert.ToDouble(nResult);
 			}
 			catch(System.Exception e)
 			{
