@@ -184,6 +184,17 @@ namespace ElmeLix.Tests
                     Assert.Equal(DialogResult.OK, frm.DialogResult);
                 }
 
+                // Enter in the code box, so that focus never leaves it, with a code that exists: refused.
+                using (FrmBizDetails frm = new FrmBizDetails(dt))
+                using (DialogAnswerer dialogs = new DialogAnswerer())
+                {
+                    frm.formMode = FormMode.Add;
+                    frm.Show();
+                    Ctl<TextBox>(frm, "txtPKColNameBiz").Text = "B7";
+                    typeof(FrmBizDetails).GetMethod("FrmBizDetails_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(frm, new object[] { frm, new KeyPressEventArgs('\r') });
+                    Assert.Equal(new[] { "동일한 사업코드가 존재합니다." }, dialogs.Seen);
+                }
                 Assert.Equal(1, dt.Rows.Count);
                 DataRow saved = Gate.ExecuteQueryTable("사업정보", DBHelper.dicColsString["사업정보"], "WHERE 사업코드='B7'", DBHelper.PKColPosBiz, "").Rows[0];
                 Assert.Equal("우수관 조사", saved["사업명"]);

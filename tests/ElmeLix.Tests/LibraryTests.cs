@@ -155,6 +155,7 @@ namespace ElmeLix.Tests
             m_project.AddReport("B1", "R2", "합류", 17.25f, 17.25f);
 
             Assert.Equal(59.75f, Gate.GetSumData("보고서정보", "연장", "WHERE 사업코드='B1'"));
+            Assert.Equal(0f, Gate.GetSumData("보고서정보", "연장", "WHERE 사업코드='없음'"));
         }
 
         [Fact]

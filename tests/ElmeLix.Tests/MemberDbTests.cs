@@ -154,6 +154,7 @@ namespace ElmeLix.Tests
 
             Assert.Equal(2, gate.GetDataCount(DBHelper.TableRpt, "WHERE 사업코드='TB0001'"));
             Assert.Equal(42.5f, gate.GetSumData(DBHelper.TableRpt, "연장", "WHERE 사업코드='TB0001'"));
+            Assert.Equal(0f, gate.GetSumData(DBHelper.TableRpt, "연장", "WHERE 사업코드='없음'"));
             Assert.Equal(1003, gate.GetNewUID(DBHelper.TableRpt, "보고서번호"));
             Assert.Equal(-1, gate.GetDataCount("없는표", ""));
 
@@ -265,9 +266,18 @@ namespace ElmeLix.Tests
                 Assert.Equal("관파손및크랙", defect.이상항목);
 
                 Assert.Null(fenriza.daolib.projecta.ProjectMgr.GetItem(Db, Constant.AdminID, Constant.AdminPwd, "사업코드='없음'"));
+
+                // A business without dates, and a report without 조사일자 and 미주행발생지점2 (NULL).
+                MySqlAdmin.Instance.InsertRow(Db + ".사업정보", "사업코드", "'TN0001'");
+                MySqlAdmin.Instance.InsertRow(Db + ".보고서정보", "사업코드,보고서번호,맨홀EL,맨홀관저고,맨홀깊이,맨홀EL2,맨홀관저고2,맨홀깊이2,연장,총주행거리,미주행발생지점",
+                    "'TN0001','TN-1',1,1,1,1,1,1,5,5,0");
+                Assert.Equal("", fenriza.daolib.projecta.ProjectMgr.GetItem(Db, Constant.AdminID, Constant.AdminPwd, "사업코드='TN0001'").사업시작일);
+                var bare = fenriza.daolib.projecta.ReportMgr.GetItem(Db, Constant.AdminID, Constant.AdminPwd, "보고서번호='TN-1'");
+                Assert.Equal(new object[] { "", 0f }, new object[] { bare.조사일자, bare.미주행발생지점2 });
             }
             finally
             {
+                MySqlAdmin.Instance.ExecuteSQL("DELETE FROM " + Db + ".사업정보 WHERE 사업코드='TN0001'");
                 MySqlUser.ResetInstance();
             }
         }
@@ -289,6 +299,12 @@ namespace ElmeLix.Tests
 
             var defect = fenriza.daolib.projectb.DefectMgr.GetItem("1001", "D0001");
             Assert.Equal("정방향", defect.주행방향);
+
+            // Keys are matched whole: a part of one finds nothing.
+            Assert.Null(fenriza.daolib.projectb.ProjectMgr.GetItem("TB000"));
+            Assert.Null(fenriza.daolib.projectb.ReportMgr.GetItem("TB000", "1002"));
+            Assert.Null(fenriza.daolib.projectb.ReportMgr.GetItem("TB0001", "100"));
+            Assert.Null(fenriza.daolib.projectb.DefectMgr.GetItem("1001", "D000"));
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -94,6 +95,12 @@ namespace ElmeLix.Tests
                 };
                 Invoke(frm, "btnPreviewPage_Click");
                 Assert.Equal(4, nPreviewPages);
+                // The preview's own print button prints the same document again, the cover with it.
+                PrintDocument doc = Field<PrintDocument>(frm, "m_printDoc");
+                PreviewPrintController again = new PreviewPrintController();
+                doc.PrintController = again;
+                doc.Print();
+                Assert.Equal(4, again.GetPreviewPageInfo().Length);
 
                 // J60 print: 프린터 → PrintDialog (OK) → the PDF queue
                 string sPdfDir = PdfFolder();

@@ -83,6 +83,35 @@ namespace ElmeLix.Tests
         }
 
         /// <summary>
+        /// A second export with 11 items checked still makes two tables (the first holds 10); each total shows
+        /// beside its own box, 0 beside an unchecked one; printing the same document again (as the preview's
+        /// print button does) does not add the lengths twice.
+        /// </summary>
+        [Fact]
+        public void PrintSumAgainWithOtherItemsKeepsTablesTotalsAndLengths()
+        {
+            using (FrmPrintSum frm = new FrmPrintSum())
+            using (DialogAnswerer dialogs = new DialogAnswerer())
+            {
+                frm.Show();
+                Ctl<RadioButton>(frm, "rbTypeImg").Checked = true;
+                Invoke(frm, "btnPrintPage_Click");
+                foreach (int i in new[] { 1, 2, 3, 6, 7, 8, 9 })
+                    Ctl<CheckBox>(frm, "chkDefect" + i).Checked = false;
+                string imgDir = CleanOutput("B1");
+                Invoke(frm, "btnPrintPage_Click");
+
+                Assert.Equal(2, Directory.GetFiles(imgDir).Length);
+                Assert.Equal(new[] { "3", "0", "2", "1", "1" }, new[] { 0, 1, 4, 5, 17 }.Select(i => Ctl<Label>(frm, "lblDefect" + i).Text));
+                Ctl<RadioButton>(frm, "rbTypePrinter").Checked = true;
+                PrintDocument doc = Field<PrintDocument>(frm, "m_printDoc");
+                doc.PrintController = new PreviewPrintController();
+                doc.Print();
+                Assert.Equal(62.5f, Field<float>(frm, "m_nTotalDistSum"));
+            }
+        }
+
+        /// <summary>
         /// Every 이상항목 a user can pick (the code table) is one of the 집계표's columns; an item of
         /// 구조적내부결함 and one of 운영적내부결함 are counted in their columns under their grades.
         /// </summary>
@@ -169,6 +198,7 @@ namespace ElmeLix.Tests
             for (int i = 4; i <= 12; i++)
                 m_proj.AddReport("B1", "R" + i, "합류식", 10f, 10f, "CD-" + i.ToString("00"));
             m_proj.AddReport("B1", "R13", "합류식", 10f, 10f, "");
+            m_proj.Gate.ExecuteNonQuery("UPDATE 보고서정보 SET 조사일자=NULL WHERE 보고서번호='R5'");   // its label, no date
             Assert.Equal(new[] { 2, 2 }, PreviewAndExport(new FrmPrintCDLabel(), "label"));
         }
 
@@ -194,16 +224,14 @@ namespace ElmeLix.Tests
             using (frm)
             using (DialogAnswerer dialogs = new DialogAnswerer())
             {
-                dialogs.OnForm = f =>
+                dialogs.OnFormLater = f =>
                 {
-                    PrintPreviewDialog preview = f as PrintPreviewDialog;
-                    if (preview == null) return false;
+                    PrintPreviewDialog preview = (PrintPreviewDialog)f;
                     PreviewPrintController controller = new PreviewPrintController();
                     preview.Document.PrintController = controller;
                     preview.Document.Print();
                     pages = controller.GetPreviewPageInfo().Length;
                     preview.Close();
-                    return true;
                 };
                 frm.Show();
                 Invoke(frm, "btnPreview_Click");
