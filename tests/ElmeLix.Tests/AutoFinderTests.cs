@@ -22,7 +22,7 @@ namespace ElmeLix.Tests
     public class AutoFinderTests : DefectJobBase
     {
         /// <summary>
-        /// J51: AutoFinder opens on the file system root (the drive tree's stand-in for C: off Windows); the user
+        /// AutoFinder opens on the file system root (the drive tree's stand-in for C: off Windows); the user
         /// opens the folders down to the capture folder and selects it: the capture images (JPG, BMP, GIF) appear
         /// as thumbnails in name order, the videos in the video list, and the folder becomes DShow24's SavePath.
         /// </summary>
@@ -47,7 +47,7 @@ namespace ElmeLix.Tests
         }
 
         /// <summary>
-        /// J55, J56, J57: 캡쳐복사 copies the selected capture files into the folder chosen in the folder dialog,
+        /// 캡쳐복사 copies the selected capture files into the folder chosen in the folder dialog,
         /// 캡쳐이동 moves them there (they leave the list), and the Delete key deletes the selected file.
         /// </summary>
         [Fact]
@@ -82,7 +82,7 @@ namespace ElmeLix.Tests
         }
 
         /// <summary>
-        /// J40 from AutoFinder: capture files selected in AutoFinder's list and dragged onto FrmWork's defect grid
+        /// Capture files selected in AutoFinder's list and dragged onto FrmWork's defect grid
         /// (lstFile_ItemDrag drags the list's selection; the grid finds the folder in the open AutoFinder) become
         /// defects of the selected report, with the time from each file name.
         /// </summary>

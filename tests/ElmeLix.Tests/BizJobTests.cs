@@ -8,14 +8,14 @@ using static ElmeLix.Tests.TestSupport;
 namespace ElmeLix.Tests
 {
     /// <summary>
-    /// The business jobs J20, J22 and J23 in the business list (FrmBiz) the main window opens after the
+    /// The business jobs in the business list (FrmBiz) the main window opens after the
     /// login (adding a business is in FormTests).
     /// </summary>
     [Collection("Project database")]
     public class BizJobTests : BizRptJobBase
     {
         /// <summary>
-        /// J20/J22: the list shows the project's businesses; 사업수정 on B2 changes its name and its code,
+        /// The list shows the project's businesses; 사업수정 on B2 changes its name and its code,
         /// and its reports follow the new code in the project file.
         /// </summary>
         [Fact]
@@ -46,7 +46,7 @@ namespace ElmeLix.Tests
         }
 
         /// <summary>
-        /// J22 delete: 삭제 asks first; No keeps the business, Yes deletes it from the project file with
+        /// 삭제 asks first; No keeps the business, Yes deletes it from the project file with
         /// its reports and their defects, and the other business keeps its own.
         /// </summary>
         [Fact]
@@ -74,7 +74,7 @@ namespace ElmeLix.Tests
         }
 
         /// <summary>
-        /// J23: 보고서정보 opens the chosen business's reports as a child window of the main window, with
+        /// 보고서정보 opens the chosen business's reports as a child window of the main window, with
         /// the business code in its header and only that business's reports.
         /// </summary>
         [Fact]

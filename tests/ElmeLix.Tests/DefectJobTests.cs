@@ -73,7 +73,7 @@ namespace ElmeLix.Tests
     public class DefectJobTests : DefectJobBase
     {
         /// <summary>
-        /// J34, J39, J45: 이상정보캡쳐 on FrmWork opens FrmDefect for the selected report; 이미지 캡쳐 takes two image
+        /// 이상정보캡쳐 on FrmWork opens FrmDefect for the selected report; 이미지 캡쳐 takes two image
         /// files from the file dialog and adds one defect each (352×240 JPEG, time 00:00:00, the defaults), which
         /// FrmWork's grid writes into the project file; the dialog's folder is kept as Document/ImgPath; 저장하기
         /// then saves the grid again without doubling the rows.
@@ -115,7 +115,7 @@ namespace ElmeLix.Tests
         }
 
         /// <summary>
-        /// J40: capture files dropped from the file manager (DataFormats.FileDrop) onto the defect grid of FrmWork,
+        /// Capture files dropped from the file manager (DataFormats.FileDrop) onto the defect grid of FrmWork,
         /// of FrmRptDetails (보고서조회및수정) and of FrmDefect become defects; the time comes from a capture file name
         /// (video_HHMMSS) or is 00:00:00; a file that is no BMP/JPG/GIF is passed over.
         /// </summary>
@@ -145,7 +145,7 @@ namespace ElmeLix.Tests
         }
 
         /// <summary>
-        /// J43: in each defect grid, 역주행 makes 거리 negative and 순주행 positive; 이상항목 and 등급 set 비고 from the
+        /// In each defect grid, 역주행 makes 거리 negative and 순주행 positive; 이상항목 and 등급 set 비고 from the
         /// 구조적내부결함 or 운영적내부결함 table (empty when neither has the pair). FrmWork's grid writes the edit into the
         /// file; FrmDefect gives its next capture the direction last chosen.
         /// </summary>
@@ -201,7 +201,7 @@ namespace ElmeLix.Tests
         }
 
         /// <summary>
-        /// J44: the Delete key on FrmWork's defect grid deletes the selected defect, and autosave deletes it from the
+        /// The Delete key on FrmWork's defect grid deletes the selected defect, and autosave deletes it from the
         /// file. (삭제 on the toolbar and the context menu sends the same key through Win32.SendMessage, which Mono
         /// does not deliver.)
         /// </summary>
@@ -226,7 +226,7 @@ namespace ElmeLix.Tests
         }
 
         /// <summary>
-        /// J48, J49: a click on a defect's 이상그림 in FrmWork's grid opens FrmPreview; a line drawn on it, 따로 저장
+        /// A click on a defect's 이상그림 in FrmWork's grid opens FrmPreview; a line drawn on it, 따로 저장
         /// writes the picture as a JPEG file, and OK puts it back into the defect, which autosave writes into the file.
         /// </summary>
         [Fact]
@@ -271,7 +271,7 @@ namespace ElmeLix.Tests
         }
 
         /// <summary>
-        /// J37, J38 without a video (DirectShow cannot open one here): 영상 캡쳐 needs a session; with one, Space
+        /// Without a video (DirectShow cannot open one here): 영상 캡쳐 needs a session; with one, Space
         /// (the capture key) adds a defect with a blank 352×240 frame at the player position 00:00:00, and 재캡쳐
         /// replaces the picture and time of the selected defect.
         /// </summary>
@@ -315,7 +315,7 @@ namespace ElmeLix.Tests
         }
 
         /// <summary>
-        /// J42 up to the video: the link (이상그림위치) of a defect whose report has no video file, in FrmWork's,
+        /// Up to the video: the link (이상그림위치) of a defect whose report has no video file, in FrmWork's,
         /// FrmRptDetails' and FrmDefect's grid, says the file is missing and offers to pick another; declined,
         /// nothing opens.
         /// </summary>

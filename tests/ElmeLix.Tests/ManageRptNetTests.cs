@@ -75,7 +75,7 @@ namespace ElmeLix.Tests
                 Invoke(frm, "btnConnect_Click");
                 Assert.Equal(new[] { "접속 되었습니다." }, answerer.Take());
 
-                // J16: R1 of B1 goes up with its defect; B1 is made on the server first.
+                // R1 of B1 goes up with its defect; B1 is made on the server first.
                 Select(frm, "cboCurBiz", "m_dgvCurRpt", "B1", "R1");
                 Invoke(frm, "btnExport_Click");
                 Assert.Equal(new[] { "내보내기 작업 완료." }, answerer.Take());
@@ -101,7 +101,7 @@ namespace ElmeLix.Tests
                 Assert.Equal("P-R1", fenriza.daolib.projectb.ReportMgr.GetItem("B1", "R1").관로번호);
                 Assert.Equal("관파손및크랙", fenriza.daolib.projectb.DefectMgr.GetItem("R1", "D1").이상항목);
 
-                // J17: another, empty project is opened and R1 is merged into it from the server.
+                // Another, empty project is opened and R1 is merged into it from the server.
                 m_merged = new ProjectFile();
                 Constant.DataSource = m_merged.FileName;
                 OleGate.ResetInstance();
@@ -141,13 +141,13 @@ namespace ElmeLix.Tests
                 foreach (LinkLabel link in frm.Controls.OfType<LinkLabel>())
                     Assert.True(link.Height > link.Font.Height, link.Name + " is no taller than its font");
 
-                // J19: the selected reports go at once, their defects with them.
+                // The selected reports go at once, their defects with them.
                 Select(frm, "cboOutBiz", "m_dgvOutRpt", "B1", "R1", "R2");
                 Invoke(frm, "lnkDelOutRpt_LinkClicked");
                 Assert.Equal("R3", Scalar("SELECT GROUP_CONCAT(보고서번호) FROM 보고서정보"));
                 Assert.Equal("D3", Scalar("SELECT GROUP_CONCAT(이상번호) FROM 이상정보"));
 
-                // J18: asked first; "No" keeps the business, "Yes" deletes it with R3 and D3.
+                // Asked first; "No" keeps the business, "Yes" deletes it with R3 and D3.
                 answerer.Answer = text => DialogResult.No;
                 Invoke(frm, "lnkDelOutBiz_LinkClicked");
                 Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM 사업정보"));

@@ -158,7 +158,7 @@ namespace ElmeLix.Tests
             Assert.Equal(1003, gate.GetNewUID(DBHelper.TableRpt, "보고서번호"));
             Assert.Equal(-1, gate.GetDataCount("없는표", ""));
 
-            // Deleting a business deletes its reports and their defects (J18).
+            // Deleting a business deletes its reports and their defects.
             try
             {
                 gate.ExecuteNonQuery("INSERT INTO 사업정보 (사업코드) VALUES ('TC0001')");
@@ -325,7 +325,7 @@ namespace ElmeLix.Tests
                 Assert.Equal(20.5f, fenriza.daolib.projecta.ReportMgr.OleGetItem(provider, file, "보고서정보", "*", "").연장);
                 Assert.Equal("관변형", fenriza.daolib.projecta.DefectMgr.OleGetItem(provider, file, "이상정보", "*", "이상번호='TO-D1'").이상항목);
 
-                // J16: a report read from the project file is inserted into the member database.
+                // A report read from the project file is inserted into the member database.
                 DBHelper.LoadMySQLColumnsType(Constant.ServerIP, Constant.DBServerPort, Db, Constant.AdminID, Constant.AdminPwd,
                     new[] { DBHelper.TableBiz, DBHelper.TableRpt, DBHelper.TableDefect });
                 MySqlGate.Instance.ExecuteNonQuery("INSERT INTO 사업정보 (사업코드) VALUES ('TO0001')");

@@ -80,7 +80,7 @@ namespace ElmeLix.Tests
                 Field<CheckBox>(frm, "chkPrintCover").Checked = true;
                 Field<ComboBox>(frm, "cboPicCnt").SelectedIndex = 0;   // 6 photos a page: R1 takes two pages
 
-                // J59 preview: cover, R1 (2 pages), R2
+                // Preview: cover, R1 (2 pages), R2
                 int nPreviewPages = -1;
                 DateTime giveUp = DateTime.Now.AddSeconds(60);
                 dialogs.OnForm = f =>
@@ -102,7 +102,7 @@ namespace ElmeLix.Tests
                 doc.Print();
                 Assert.Equal(4, again.GetPreviewPageInfo().Length);
 
-                // J60 print: 프린터 → PrintDialog (OK) → the PDF queue
+                // Print: 프린터 → PrintDialog (OK) → the PDF queue
                 string sPdfDir = PdfFolder();
                 HashSet<string> oldPdfs = new HashSet<string>(Directory.GetFiles(sPdfDir, "*.pdf"));
                 bool bPrintDialog = false;
@@ -119,7 +119,7 @@ namespace ElmeLix.Tests
                 Assert.Equal(3, Count(sText, "전체거리:"));
                 Assert.Empty(dialogs.Seen);
 
-                // J61 export: 이미지 파일 (Jpeg) → Output\B1\document_001.jpg ...
+                // Export: 이미지 파일 (Jpeg) → Output\B1\document_001.jpg ...
                 dialogs.OnForm = null;
                 Field<RadioButton>(frm, "rbTypeImg").Checked = true;
                 Invoke(frm, "btnPrintPage_Click");

@@ -120,13 +120,13 @@ namespace ElmeLix.Tests
     }
 
     /// <summary>
-    /// The report jobs J24–J33 in the report window (FrmWork) of B1, opened from the business list.
+    /// The report jobs in the report window (FrmWork) of B1, opened from the business list.
     /// </summary>
     [Collection("Project database")]
     public class ReportJobTests : BizRptJobBase
     {
         /// <summary>
-        /// J24/J25: the grid lists B1's reports with the relabelled address headers; choosing a report
+        /// The grid lists B1's reports with the relabelled address headers; choosing a report
         /// shows its defects; a search filters the list by substring (text column) or by value (number
         /// column), and 전체 보고서 shows all again.
         /// </summary>
@@ -162,7 +162,7 @@ namespace ElmeLix.Tests
         }
 
         /// <summary>
-        /// J26 from the report window: 보고서추가 asks for the number (FrmRptNew), adds the row with the
+        /// From the report window, 보고서추가 asks for the number (FrmRptNew), adds the row with the
         /// survey and location fields of the last report and opens its details; 보고서 추가 there adds
         /// another (surveyor = the member's company) and switches the dialog to it, and 저장 및 닫기
         /// writes it with the fields the dialog shows.
@@ -214,7 +214,7 @@ namespace ElmeLix.Tests
         }
 
         /// <summary>
-        /// J27/J33: 보고서조회및수정 on R1 shows the code tables in the combos, the member's company as
+        /// 보고서조회및수정 on R1 shows the code tables in the combos, the member's company as
         /// surveyor, 미완주 with 7.5 m undriven, and the stored address; 시도→구군→동 cascade, and leaving
         /// 총주행거리 recomputes the run. 저장 및 닫기 refuses an empty pipe number, then writes the
         /// dialog back into the project file through the report grid. 작성 예제 shows the sample.
@@ -275,7 +275,7 @@ namespace ElmeLix.Tests
         }
 
         /// <summary>
-        /// J28: a combo column of the report grid lists its code table; a value chosen in its cell
+        /// A combo column of the report grid lists its code table; a value chosen in its cell
         /// editor is in the project file once the row is left (autosave). 조사자 cannot be edited.
         /// </summary>
         [Fact]
@@ -297,7 +297,7 @@ namespace ElmeLix.Tests
         }
 
         /// <summary>
-        /// J29: 삭제 hands the Delete key to the grid through Win32.SendMessage, which Mono does not
+        /// 삭제 hands the Delete key to the grid through Win32.SendMessage, which Mono does not
         /// deliver, so nothing happens here. The Delete key itself asks first: No keeps the report,
         /// Yes deletes it from the project file with its defects.
         /// </summary>
@@ -326,7 +326,7 @@ namespace ElmeLix.Tests
         }
 
         /// <summary>
-        /// J30: 저장 writes every change of the report table that is not in the project file yet (here
+        /// 저장 writes every change of the report table that is not in the project file yet (here
         /// with the grid's row autosave unhooked, XDataGrid.RemoveEventRowUpdate): an edited and an
         /// added report.
         /// </summary>
@@ -346,7 +346,7 @@ namespace ElmeLix.Tests
         }
 
         /// <summary>
-        /// J31: 출력 opens FrmPrintDgv with the table name as title; 미리보기 lays the list out on pages
+        /// 출력 opens FrmPrintDgv with the table name as title; 미리보기 lays the list out on pages
         /// (60 reports: two portrait pages). Mono's preview dialog cannot print (its print button
         /// only writes "do print here").
         /// </summary>
@@ -391,7 +391,7 @@ namespace ElmeLix.Tests
         }
 
         /// <summary>
-        /// J32: 엑셀 puts the whole report table into a shown workbook (the stand-in writes it as CSV).
+        /// 엑셀 puts the whole report table into a shown workbook (the stand-in writes it as CSV).
         /// </summary>
         [Fact]
         public void ExcelWritesTheReportList()
