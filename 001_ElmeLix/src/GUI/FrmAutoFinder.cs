@@ -326,7 +326,7 @@ namespace ElmeLix.GUI
                 // The thumbnail is always 68 high, with width scaled by aspect ratio and centred
                 // in 100. For example, 640x480 gives w = 90.67 at x = 4.67. Images wider than 100
                 // are cut at both sides: 1920x1080 gives w = 120.9 at x = -10.4.
-                h = (float)68;
+                h = 68f;
                 w = h * ((float)img.Width / (float)img.Height);
 
                 this.m_grp.DrawImage(img, new RectangleF((100.0f - w) / 2.0f, 0, w, h));

@@ -375,14 +375,14 @@ using ElmeLix.Net;
 
 		private void InitControlVals()
 		{
-			m_ftCoverTitle = new Font("돋움체", (float)24.0f, FontStyle.Bold, GraphicsUnit.Point);
-			m_ftCoverFore = new Font("돋움체", (float)10.0f, FontStyle.Regular, GraphicsUnit.Point);
-			m_ftTitle = new Font("돋움체", (float)20.0f, FontStyle.Bold, GraphicsUnit.Point);
-			m_ftFore = new Font("굴림", (float)9.0f, FontStyle.Regular, GraphicsUnit.Point);
-			m_ftForeb = new Font("굴림", (float)9.0f, FontStyle.Bold, GraphicsUnit.Point);
-			m_ftFores = new Font("돋움", (float)8.0f, FontStyle.Regular, GraphicsUnit.Point);
-			m_ftForesb = new Font("돋움", (float)8.0f, FontStyle.Bold, GraphicsUnit.Point);
-			m_ftLogo = new Font("굴림", (float)9.0f, FontStyle.Regular, GraphicsUnit.Point);
+			m_ftCoverTitle = new Font("돋움체", 24.0f, FontStyle.Bold, GraphicsUnit.Point);
+			m_ftCoverFore = new Font("돋움체", 10.0f, FontStyle.Regular, GraphicsUnit.Point);
+			m_ftTitle = new Font("돋움체", 20.0f, FontStyle.Bold, GraphicsUnit.Point);
+			m_ftFore = new Font("굴림", 9.0f, FontStyle.Regular, GraphicsUnit.Point);
+			m_ftForeb = new Font("굴림", 9.0f, FontStyle.Bold, GraphicsUnit.Point);
+			m_ftFores = new Font("돋움", 8.0f, FontStyle.Regular, GraphicsUnit.Point);
+			m_ftForesb = new Font("돋움", 8.0f, FontStyle.Bold, GraphicsUnit.Point);
+			m_ftLogo = new Font("굴림", 9.0f, FontStyle.Regular, GraphicsUnit.Point);
 
 			m_sfCenter = new StringFormat();
 			m_sfCenter.Alignment = StringAlignment.Center;

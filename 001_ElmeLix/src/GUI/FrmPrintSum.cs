@@ -760,7 +760,7 @@ namespace ElmeLix.GUI
                     e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit * 3, 67.5f);	// 셀배경;
                     if (i < m_arDefectName.Count)
                     {									// 셀제목 - 세로텍스트;
-                        e.Graphics.DrawString((String)m_arDefectName[i], m_ftFore, m_brFore, new RectangleF(nLeft, nTop, nUnit * 3, 67.5f), m_sfCenter);
+                        e.Graphics.DrawString(m_arDefectName[i], m_ftFore, m_brFore, new RectangleF(nLeft, nTop, nUnit * 3, 67.5f), m_sfCenter);
                     }
                     nLeft += nUnit * 3;
                 }

@@ -287,7 +287,7 @@ namespace fenriza.daolib.core
             {
                 m_cmd.Connection = m_dbconn;
                 m_cmd.CommandType = CommandType.Text;
-                m_cmd.CommandText = strQuery.ToString();
+                m_cmd.CommandText = strQuery;
                 m_dbconn.Open();
 
                 return Convert.ToInt32(m_cmd.ExecuteScalar());
@@ -312,7 +312,7 @@ namespace fenriza.daolib.core
             {
                 m_cmd.Connection = m_dbconn;
                 m_cmd.CommandType = CommandType.Text;
-                m_cmd.CommandText = strQuery.ToString();
+                m_cmd.CommandText = strQuery;
                 m_dbconn.Open();
 
                 Object vret = m_cmd.ExecuteScalar();

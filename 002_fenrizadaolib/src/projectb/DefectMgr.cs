@@ -21,7 +21,7 @@ namespace fenriza.daolib.projectb
 
 			for(int j=0; j<ReportMgr.g_listUserDB.Count; j++)
 			{
-				sTarget = (string)ReportMgr.g_listUserDB[j]+"."+"이상정보";
+				sTarget = ReportMgr.g_listUserDB[j]+"."+"이상정보";
 				if(sTarget.Length >= 7 && sTarget.Remove(6).Equals("userid"))
 				{
 					if(i > 0)	sb.Append(" UNION ");
