@@ -227,9 +227,9 @@ namespace ElmeLix.GUI
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     tslbUserID.Text = "사용자 : " + NetClient.Instance.UserID;
-                    // The port is fixed at 2010. The credentials are the ones NetClient holds
-                    // after the dialog closes.
-                    NetClient.Instance.Connect(Constant.ServerIP, 2010, NetClient.Instance.UserID, NetClient.Instance.UserPwd);
+                    // The port is Constant.ServerPort. The credentials are the ones NetClient
+                    // holds after the dialog closes.
+                    NetClient.Instance.Connect(Constant.ServerIP, Constant.ServerPort, NetClient.Instance.UserID, NetClient.Instance.UserPwd);
                 }
                 else
                 {
