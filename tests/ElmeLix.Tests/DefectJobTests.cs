@@ -87,15 +87,19 @@ namespace ElmeLix.Tests
             {
                 FrmWork work = OpenWork(main);
                 dialogs.FileName = "\"" + a + "\" \"" + b + "\"";
+                System.Windows.Forms.Timer ticker = null;
                 dialogs.OnFormLater = f =>
                 {
                     Assert.Equal("R1", Field<ToolStripTextBox>((FrmDefect)f, "txtCategory1").Text);
                     Field<Button>(f, "btnImgCapture").PerformClick();
                     Field<ToolStripButton>(f, "tsbSave").PerformClick();
+                    ticker = Field<System.Windows.Forms.Timer>(f, "m_ticker");
+                    ticker.Start();     // running, as ▶ leaves it while a video plays (no video plays here)
                     Field<Button>(f, "btnExit").PerformClick();
                 };
                 Field<ToolStripButton>(work, "tsbUpdate2").PerformClick();
                 Assert.True(dialogs.Seen.Count == 0, string.Join("\n", dialogs.Seen));
+                Assert.False(ticker.Enabled, "the play timer still ticks after 종료");
                 work.Close();
             }
 

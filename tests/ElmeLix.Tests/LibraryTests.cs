@@ -167,6 +167,8 @@ namespace ElmeLix.Tests
 
             OleMgr.Instance.UpdateRow(Provider, sSource, "보고서정보", "동영상파일='C:\\영상\\R1.avi'", "보고서번호='R1'");
             Assert.Equal("C:\\영상\\R1.avi", OleMgr.Instance.GetColumnValue(Provider, sSource, "보고서정보", "동영상파일", "보고서번호='R1'"));
+            // A report that is not (yet) in the file has no video: an empty path, no exception.
+            Assert.Equal("", OleMgr.Instance.GetColumnValue(Provider, sSource, "보고서정보", "동영상파일", "보고서번호='R9'"));
 
             DataTable rpt = OleMgr.Instance.GetDataSet(Provider, sSource, "보고서정보", DBHelper.dicColsString["보고서정보"], "사업코드='B1'").Tables["보고서정보"];
             Assert.Equal(1, rpt.Rows.Count);

@@ -151,6 +151,9 @@ namespace ElmeLix.Tests
             keyword.Text = "R1";
             Invoke(work, "tsbSearch_Click");
             Assert.Equal(new[] { "R1" }, rpt.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["보고서번호"].Value.ToString()));
+            keyword.Text = "R'1";     // an apostrophe in the keyword is searched for, not a broken filter
+            Invoke(work, "tsbSearch_Click");
+            Assert.Equal(0, rpt.Rows.Count);
             fields.Text = "연장";
             keyword.Text = "30";
             Invoke(work, "tsbSearch_Click");

@@ -1264,6 +1264,7 @@ namespace ElmeLix.GUI
 		private void btnExit_Click(object sender, System.EventArgs e)
 		{
 			m_DShow.Stop();
+			m_ticker.Stop();
 			m_DShow.Final();
 			this.Close();
 		}

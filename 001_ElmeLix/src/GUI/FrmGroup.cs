@@ -967,8 +967,9 @@ namespace ElmeLix.GUI
 
 		private void OnCtxmGroupPoup(object sender, EventArgs e)
 		{			
-			// Only depth 0 and depth 1 change the menu. At any other depth the items keep their
-			// previous Enabled state.
+			// Only depth 0 and depth 1 change the menu. With no node selected, or at any other
+			// depth, the items keep their previous Enabled state.
+			if (tvUsers.SelectedNode == null) return;
 			int pos = GetNodePos(tvUsers.SelectedNode);
 			if(pos == (int)enNodePos.NodeGroup)
 			{

@@ -558,6 +558,7 @@ namespace ElmeLix.GUI
                 m_formMode = FormMode.Add;
                 m_PKCode = sReportNo;
                 m_dgvDefect.DataSource = m_parent.DgvDefect.DataSource;
+                m_dgvDefect.FKCode = m_PKCode;
                 FillControls();
                 txt관로번호.Focus();
             }

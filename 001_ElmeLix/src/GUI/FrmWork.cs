@@ -782,7 +782,7 @@ namespace ElmeLix.GUI
             {
                 if (((DataView) this.m_dgvRpt.DataSource).Table.Columns[columnName].DataType == Type.GetType("System.String"))
                 {
-                    ((DataView) this.m_dgvRpt.DataSource).RowFilter = columnName + " LIKE '%" + str2 + "%'";
+                    ((DataView) this.m_dgvRpt.DataSource).RowFilter = columnName + " LIKE '%" + EscapeSql(str2) + "%'";
                 }
                 else
                 {

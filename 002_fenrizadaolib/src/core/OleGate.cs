@@ -105,10 +105,10 @@ namespace fenriza.daolib.core
 						col.ReadOnly = false;
 					}
 
-					if( col.DataType == System.Type.GetType("System.Single") || col.DataType ==
-						System.Type.GetType("System.Int32"))
+					if(i >= nPKColumnPos && (col.DataType == System.Type.GetType("System.Single") || col.DataType ==
+						System.Type.GetType("System.Int32")))
 						col.DefaultValue = 0;
-					else if(col.DataType == System.Type.GetType("System.DateTime"))
+					else if(i >= nPKColumnPos && col.DataType == System.Type.GetType("System.DateTime"))
 						col.DefaultValue = System.DateTime.Now.ToShortDateString();
 
 					dt.Columns.Add(col);

@@ -519,7 +519,7 @@ namespace fenriza.daolib.core
 
 			string sQuery = "SELECT " + sColumn + " FROM " + sTable + " WHERE " + sCondition;
 
-			return ExecuteScalar(GetDBConnString(sProvider, sDatasource), sQuery).ToString();
+			return Convert.ToString(ExecuteScalar(GetDBConnString(sProvider, sDatasource), sQuery));
 		}
 
 
